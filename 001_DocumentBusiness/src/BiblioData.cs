@@ -46,7 +46,7 @@ namespace Document.Business
             for (int i = 0; i <= aFields.Count - 1; i++)
             {
                 itemField = (schema.Field)aFields[i];
-                if (itemField.Type == FieldType.INT || itemField.Type == FieldType.INTEGER)
+                if (itemField.Type == FieldType.INT || itemField.Type == FieldType.INT)
                 {
                     string tmpValue = itemField.Value;
                     // An empty integer value counts as "0", so a blank INT field whose default is

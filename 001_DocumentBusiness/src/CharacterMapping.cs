@@ -50,7 +50,7 @@ namespace Document.Business
 
         public CharacterMapping()
         {
-            ds = new Document.Data.CharacterMapping().Load();
+            ds = new global::Document.Data.CharacterMapping().Load();
         }
 
         /// <summary>

@@ -220,7 +220,7 @@ namespace Document.Business
 							field = oDatas.Fields.GetField(field.Name + "_Text", field.Name,field.Index);
 						// Only fields changed since loading are written out; unchanged images keep
 						// their existing file names.
-						if (field != null && field.State == schema.FieldState.NewValue)
+						if (field != null && field.State == schema.FieldState.Edited)
 						{
 							string strDES = "" + strTemp;
 							string strValue = "";

@@ -87,7 +87,7 @@ namespace Document.Business
         /// </summary>
         public DocumentConfig()
         {
-            ds = new Document.Data.DocumentConfig().Load();
+            ds = new global::Document.Data.DocumentConfig().Load();
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace Document.Business
             {
                 // The data layer receives every setting except SizeRange. Any exception is turned
                 // into a false result, so the caller cannot tell the causes apart.
-                return new Document.Data.DocumentConfig().Save(
+                return new global::Document.Data.DocumentConfig().Save(
                                 strItemCode,
                                 strItemName,
                                 intCharacterType,

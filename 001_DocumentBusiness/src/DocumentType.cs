@@ -11,7 +11,7 @@ namespace Document.Business
         {
             // Each instance reloads the master data, and this happens again for every DocumentType
             // built while listing.
-            ds = new Document.Data.MasterData().Load();
+            ds = new global::Document.Data.MasterData().Load();
         }
 
         public DocumentType[] GetDocumentTypes()

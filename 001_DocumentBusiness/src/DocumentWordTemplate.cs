@@ -41,7 +41,7 @@ namespace Document.Business
                     oTemplateDoc = oWordApp.Documents.Add(ref oTemplate, ref oDocumentType, ref oNewTemplate, ref oVisible);
                     oTemplateDoc.PageSetup.PaperSize = WdPaperSize.wdPaperA4;
                     Word.Global app = new Global();
-                    Document.Business.Configuration config = new Document.Business.Configuration();
+                    global::Document.Business.Configuration config = new global::Document.Business.Configuration();
                     if (config.KhoGiay == 1)
                      oTemplateDoc.PageSetup.Orientation = WdOrientation.wdOrientPortrait;
                     else
@@ -507,7 +507,7 @@ namespace Document.Business
         {
             if (!string.IsNullOrEmpty(this.oApplication.DocumentType))
             {
-                Document.Business.Configuration config = new Document.Business.Configuration();
+                global::Document.Business.Configuration config = new global::Document.Business.Configuration();
                 foreach (Word.Section section in oTemplateDoc.Sections)
                 {
                     Word.Range footerRange = section.Headers[Word.WdHeaderFooterIndex.wdHeaderFooterFirstPage].Range;
@@ -602,7 +602,7 @@ namespace Document.Business
             // table when that value is empty. Missing tables are skipped by the empty catch.
             if (this.oApplication.DocumentType == "1.5")
             {
-                Document.Business.Configuration config = new Document.Business.Configuration();
+                global::Document.Business.Configuration config = new global::Document.Business.Configuration();
                 foreach (Word.Section section in oTemplateDoc.Sections)
                 {
                     Word.Range footerRange = section.Footers[Word.WdHeaderFooterIndex.wdHeaderFooterFirstPage].Range;
@@ -708,7 +708,7 @@ namespace Document.Business
                 FieldType oType = oField.Type;
                 switch (oType)
                 {
-                    case  FieldType.Image:
+                    case  FieldType.IMAGE:
                         if (field.Result.Text.Equals("«" + oField.TableName + "#" + oField.Name + "»"))
                         {
                             object oMissing = field.Result;
@@ -717,7 +717,7 @@ namespace Document.Business
                             object strNullable = string.Empty;
                             field.Result.Text = string.Empty;
                             string strFileImage = string.Empty;
-                            if (oField.State == FieldState.Save)
+                            if (oField.State == FieldState.Edited)
                             {
                                 strFileImage = oApplication.DocumentID.Substring(0, oApplication.DocumentID.LastIndexOf('\\')) + "\\" + oField.Value;
                             }
@@ -729,8 +729,7 @@ namespace Document.Business
                             oTemplateDoc.InlineShapes.AddPicture(strFileImage, ref oFalse, ref oTrue, ref oMissing);
                         }
                         break;    
-                    case FieldType.Currency:
-                    case FieldType.Float:
+                    case FieldType.DECIMAL:
                         if (field.Result.Text.Equals("«" + oField.TableName + "#" + oField.Name + "»"))
                         {
                             double value=0;
@@ -752,7 +751,7 @@ namespace Document.Business
                             }
                         }
                         break;                            
-                    case FieldType.DateTime:
+                    case FieldType.DATE:
                         if (field.Result.Text.Equals("«" + oField.TableName + "#" + oField.Name + "»"))
                         {
                             DateTime value = DateTime.Now;
@@ -1714,15 +1713,15 @@ namespace Document.Business
             switch (oMap.TableDes)
             { 
                 case "LoaiQuyetDinh" :
-                    Document.Business.LoaiQuyetDinh oLoaiQD= new Document.Business.LoaiQuyetDinh().GetLoaiQuyetDinh(strCode);
+                    global::Document.Business.LoaiQuyetDinh oLoaiQD= new global::Document.Business.LoaiQuyetDinh().GetLoaiQuyetDinh(strCode);
                     result = oLoaiQD.Name;
                     break;               
                 case "Quyche":
-                    Document.Business.ShortChar oQuyChe = new Document.Business.ShortChar().GetShortChar(strCode);
+                    global::Document.Business.ShortChar oQuyChe = new global::Document.Business.ShortChar().GetShortChar(strCode);
                     result = oQuyChe.Name ;
                     break;
                 case "ChucVu":
-                    Document.Business.ChucVu oLoaiCV = new Document.Business.ChucVu().GetChucVu(strCode);
+                    global::Document.Business.ChucVu oLoaiCV = new global::Document.Business.ChucVu().GetChucVu(strCode);
                     result = oLoaiCV.Name ;
                     break;             
                 

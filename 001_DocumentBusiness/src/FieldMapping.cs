@@ -38,7 +38,7 @@ namespace Document.Business
         }
         public FieldMapping()
         {
-            ds = new Document.Data.FieldMapping().Load();
+            ds = new global::Document.Data.FieldMapping().Load();
         }
         /// <summary>
         /// This loads the mapping data twice: once here, and once more inside the FieldMapping
@@ -46,7 +46,7 @@ namespace Document.Business
         /// </summary>
         public FieldMapping(string fieldName, string tableName)
         {
-            ds = new Document.Data.FieldMapping().Load();
+            ds = new global::Document.Data.FieldMapping().Load();
             FieldMapping s = GetFieldMapping(fieldName, tableName);
             FieldSource = s.FieldSource;
             TableSource = s.TableSource;

@@ -38,7 +38,7 @@ namespace Document.Business
             for (int i = 0; i <= oBiblioData.Fields.Count - 1; i++)
             {
                 Field iField = oBiblioData.Fields.GetField(i);
-                if (iField.Type == FieldType.Logo && !_oFields.Contains(iField.Name, iField.TableName, iField.Index))
+                if (iField.Type == FieldType.IMAGE && !_oFields.Contains(iField.Name, iField.TableName, iField.Index))
                 {
                     _oFields.Add(iField);
                 }

@@ -10,7 +10,7 @@ namespace Document.Business
         {
             // Each instance reloads the master data, and this happens again for every row object
             // created below.
-            ds = new Document.Data.MasterData().Load();
+            ds = new global::Document.Data.MasterData().Load();
         }
         public LoaiQuyetDinh[] LoaiQuyetDinhs()
         {
