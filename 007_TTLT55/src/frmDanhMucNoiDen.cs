@@ -133,8 +133,8 @@ namespace TTLT55
         {
             if (grvNoiDen.SelectedRows.Count > 0)
             {
-                txtCode.Text = grvNoiDen.SelectedRows[0].Cells[1].Value.ToString();
-                txtName.Text = grvNoiDen.SelectedRows[0].Cells[2].Value.ToString();
+                txtCode.Text = grvNoiDen.SelectedRows[0].Cells[2].Value.ToString();
+                txtName.Text = grvNoiDen.SelectedRows[0].Cells[1].Value.ToString();
                 txtCode.Enabled = false;
             }
         }
@@ -143,8 +143,8 @@ namespace TTLT55
         {
             if (grvNoiDen.SelectedRows.Count > 0)
             {
-                txtCode.Text = grvNoiDen.SelectedRows[0].Cells[1].Value.ToString();
-                txtName.Text = grvNoiDen.SelectedRows[0].Cells[2].Value.ToString();
+                txtCode.Text = grvNoiDen.SelectedRows[0].Cells[2].Value.ToString();
+                txtName.Text = grvNoiDen.SelectedRows[0].Cells[1].Value.ToString();
                 txtCode.Enabled = false;
             }
         }
@@ -186,7 +186,7 @@ namespace TTLT55
             {
                 Document.Business.Noiden noiden = new Document.Business.Noiden();
                 // The grid is reloaded only when the delete reports success.
-                if (noiden.Delete(selectedRow.Cells[1].Value.ToString()))
+                if (noiden.Delete(selectedRow.Cells[2].Value.ToString()))
                 {
                     LoadData();
                 }
@@ -229,8 +229,8 @@ namespace TTLT55
                 TTLT5508_cmdCancel.Enabled = false;
                 if (grvNoiDen.SelectedRows.Count > 0)
                 {
-                    txtCode.Text = grvNoiDen.SelectedRows[0].Cells[1].Value.ToString();
-                    txtName.Text = grvNoiDen.SelectedRows[0].Cells[2].Value.ToString();
+                    txtCode.Text = grvNoiDen.SelectedRows[0].Cells[2].Value.ToString();
+                    txtName.Text = grvNoiDen.SelectedRows[0].Cells[1].Value.ToString();
                     txtCode.Enabled = false;
                 }
                 LoadData();
@@ -246,8 +246,8 @@ namespace TTLT55
             TTLT5508_cmdCancel.Enabled = false;
             if (grvNoiDen.SelectedRows.Count > 0)
             {
-                txtCode.Text = grvNoiDen.SelectedRows[0].Cells[1].Value.ToString();
-                txtName.Text = grvNoiDen.SelectedRows[0].Cells[2].Value.ToString();
+                txtCode.Text = grvNoiDen.SelectedRows[0].Cells[2].Value.ToString();
+                txtName.Text = grvNoiDen.SelectedRows[0].Cells[1].Value.ToString();
                 txtCode.Enabled = false;
             }
         }

@@ -453,7 +453,7 @@ namespace TTLT55
                         if (!xField.IsAttribute && !xField.InVisible)
                         {
                             System.Windows.Forms.CheckBox cb;
-                            if (xField.Type == schema.FieldType.Logical)
+                            if (xField.Type == schema.FieldType.BOOLEAN)
                             {
                                 //Nếu nó thuộc kiểu luận lý thì sinh ra một checkbox
                                 cb = new System.Windows.Forms.CheckBox();
@@ -475,7 +475,7 @@ namespace TTLT55
                                 oGroup.Controls.Add(cb);
 
                             }
-                            else if (xField.Type == FieldType.Date)
+                            else if (xField.Type == FieldType.DATE)
                             {
                                 oLabel = new Label();
                                 oLabel.AutoSize = true;
@@ -502,7 +502,7 @@ namespace TTLT55
                                     IsHasDateControl = true;
                                 }
                             }
-                            else if (xField.Type == FieldType.Picture)
+                            else if (xField.Type == FieldType.IMAGE)
                             {//nếu kiểu là hình ảnh thì sinh ra một pictureBox và một nút mở file
                                 //sinh ra picturebox
                                 PictureBox pic = new PictureBox();
@@ -2581,10 +2581,10 @@ namespace TTLT55
                         // Number fields are checked from the control text: Integer must parse as
                         // int and Numeric as decimal. An empty box therefore fails, even for an
                         // optional field.
-                        if (xField.Type == schema.FieldType.Integer || xField.Type == schema.FieldType.Numeric)
+                        if (xField.Type == schema.FieldType.INT || xField.Type == schema.FieldType.DECIMAL)
                         {
                             bool ValueIsNumeric = true;
-                            if (xField.Type == schema.FieldType.Integer)
+                            if (xField.Type == schema.FieldType.INT)
                             {
                                 int intTemp;
                                 ValueIsNumeric = int.TryParse(((System.Windows.Forms.TextBox)ctl).Text, out intTemp);
@@ -2647,10 +2647,10 @@ namespace TTLT55
                     {
                         // The editor follows the same rules as text boxes, but no orange mark is
                         // set when it fails.
-                        if (xField.Type == schema.FieldType.Integer || xField.Type == schema.FieldType.Numeric)
+                        if (xField.Type == schema.FieldType.INT || xField.Type == schema.FieldType.DECIMAL)
                         {
                             bool ValueIsNumeric = true;
-                            if (xField.Type == schema.FieldType.Integer)
+                            if (xField.Type == schema.FieldType.INT)
                             {
                                 int intTemp;
                                 ValueIsNumeric = int.TryParse(((AdvancedTextEditor)ctl).Text, out intTemp);

@@ -146,7 +146,7 @@ namespace TTLT55
                         // Midnight time parts are stripped from time fields, so "1/5/2014 12:00:00
                         // AM" shows as "1/5/2014". The "0:00:00" case covers the 24-hour form of
                         // the same value.
-                        if (fld.Type == FieldType.flTime)
+                        if (fld.Type == FieldType.DATE)
                             drDoc[fld.Name] = fld.Value.Replace("12:00:00 AM", "").Replace("0:00:00", "").Trim();
                         else
                             drDoc[fld.Name] = fld.Value;

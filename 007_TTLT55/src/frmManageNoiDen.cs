@@ -74,7 +74,7 @@ namespace TTLT55
             dtgNoiDen.Columns.Add(ColTenDiaChi);
             /////lay danh sach noi den da nhap
             Noiden oNoiDen =  new Noiden() ;
-            DataTable dt =  oNoiDen.Noidens () ;
+            Noiden[] dt =  oNoiDen.Noidens () ;
             dtgNoiDen .DataSource = dt;
             // This only turns Edit and Delete on when rows exist. It never turns them off.
             if (dtgNoiDen.RowCount > 0)
@@ -92,7 +92,7 @@ namespace TTLT55
             {
                 DataGridViewRow dr = dtgNoiDen.SelectedRows[0];
                  // The dialog result is compared as a string, and Yes is the only button offered.
-                 if (MessageBox.Show("Bạn có chắc chắn xóa nơi đến đã chọn?", this.Text, WinFormsUI.MessageBox.MessageBoxButtons.Yes, WinFormsUI.MessageBox.MessageBoxIcon.Question) == "Yes".ToString())
+                 if (MessageBox.Show("Bạn có chắc chắn xóa nơi đến đã chọn?", this.Text, WinFormsUI.MessageBox.MessageBoxButtons.YesNo, WinFormsUI.MessageBox.MessageBoxIcon.Question) == "Yes".ToString())
                 {                  
                     Noiden oNoiDen = new Noiden();
                     // The row is deleted by its code in the first cell. The grid reloads only when

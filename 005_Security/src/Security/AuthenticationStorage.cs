@@ -126,7 +126,7 @@ namespace Security
 			_Roles = new RoleCollection();
 			_Privileges = new PrivilegeCollection();
 		}
-		public User (string userName)
+		public User (string userName) : this()
 		{
 			// Loads from the cache when caching is on and the name is cached, otherwise from the
 			// storage backend, which must already be set.
