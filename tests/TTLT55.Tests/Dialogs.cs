@@ -9,7 +9,7 @@ namespace TTLT55.Tests
 	/// <summary>Runs a form's handler as a user's click would, answering the modal boxes it shows.</summary>
 	static class Dialogs
 	{
-		/// <summary>Runs the action, presses the named button on each message box it shows and returns their texts.</summary>
+		/// <summary>Runs the action, presses the named button (or OK where it has none) on each message box it shows and returns their texts.</summary>
 		public static List<string> Answer(string button, Action action)
 		{
 			List<string> texts = new List<string>();
@@ -18,7 +18,7 @@ namespace TTLT55.Tests
 			{
 				foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
 				{
-					Control pressed = box.Controls[button];
+					Control pressed = box.Controls[button] ?? box.Controls["OK"];
 					if (box.Modal && pressed is Button)
 					{
 						texts.Add(string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text)));
