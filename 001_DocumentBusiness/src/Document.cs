@@ -366,7 +366,7 @@ namespace Document.Business
                 // Renames the DataSet root to the document type element and strips the DataSet
                 // wrapper so the file matches the schema.
                 strTemp = strTemp.Replace("<NewDataSet", "<TTLT55-" + this.DocumentType);
-                strTemp = strTemp.Replace(">\r\n  <TTLT55-" + this.DocumentType, string.Empty);
+                strTemp = strTemp.Replace(">" + Environment.NewLine + "  <TTLT55-" + this.DocumentType, string.Empty);
                 strTemp = strTemp.Replace("</NewDataSet>", string.Empty);
                 // A midnight date with an offset, e.g. "T00:00:00+07:00", is removed entirely,
                 // leaving only the date part.
@@ -412,7 +412,7 @@ namespace Document.Business
                 string strTemp = GetFileContents(strSourceFile);
 
                 strTemp = strTemp.Replace("<NewDataSet", "<TTLT55-" + this.DocumentType);
-                strTemp = strTemp.Replace(">\r\n  <TTLT55-" + this.DocumentType, string.Empty);
+                strTemp = strTemp.Replace(">" + Environment.NewLine + "  <TTLT55-" + this.DocumentType, string.Empty);
                 strTemp = strTemp.Replace("</NewDataSet>", string.Empty);
                 int Timezone = strTemp.IndexOf("T00:00:00");
 

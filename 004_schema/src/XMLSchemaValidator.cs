@@ -56,9 +56,9 @@ namespace schema
 				// previous failure would otherwise stick.
 				isValidXml = true;
 				docReader = new XmlTextReader(fileXML);
-				// Clearing the resolver keeps the reader from fetching external DTDs or entities
+				// Ignoring DTDs keeps the reader from fetching external DTDs or entities
 				// referenced by the document.
-				docReader.XmlResolver = null;
+				docReader.DtdProcessing = DtdProcessing.Ignore;
 				reader = new XmlValidatingReader(docReader); 
 				reader.ValidationType = ValidationType.Schema;
 				reader.Schemas.Add("", schemaDoc); //can also add extra schemas here
@@ -102,7 +102,7 @@ namespace schema
 			{
 				isValidXml = true;
 				docReader = new XmlTextReader(fileXML);
-				docReader.XmlResolver = null;
+				docReader.DtdProcessing = DtdProcessing.Ignore;
 				reader = new XmlValidatingReader(docReader); 
 				reader.ValidationType = ValidationType.Schema;
 				reader.Schemas.Add("", schemaDoc); //can also add extra schemas here

@@ -22,10 +22,11 @@ namespace TTLT55.Tests
 		}
 
 		[Fact]
-		public void LoginWindowChecksItsFieldsThenTheMainWindowEnablesTheAdministratorsMenus()
+		public void LoginWindowChecksItsFieldsAndRemembersTheUserForTheMainWindowsNextStart()
 		{
+			const string key = "SOFTWARE\\TTLT55.TESTS";
 			frmLogin login = new frmLogin();
-			Dialogs.Get<CheckBox>(login, "chkRemberPassword").Checked = false;
+			login.SubKey = key;
 			Action clickLogin = () => Dialogs.Click(login, "EF01_btnLogin_Click");
 			Assert.Equal(new[] { login.ReadResourceElement("TTLT5502_02") }, Dialogs.Answer("OK", clickLogin));
 			Dialogs.Get<TextBox>(login, "TTLT5502_txtUserName").Text = "admin";
@@ -33,11 +34,15 @@ namespace TTLT55.Tests
 			Dialogs.Get<TextBox>(login, "TTLT5502_txtPassword").Text = "wrong-password";
 			Assert.Equal(new[] { string.Format(login.ReadResourceElement("TTLT5502_04"), "admin") }, Dialogs.Answer("OK", clickLogin));
 			Dialogs.Get<TextBox>(login, "TTLT5502_txtPassword").Text = "admin123";
+			Dialogs.Get<CheckBox>(login, "chkRemberPassword").Checked = true;
 			Assert.Empty(Dialogs.Answer("OK", clickLogin));
 			Assert.Equal("ADMIN", frmLogin.getUser().UserName);
 
+			frmLogin.setUser(User.UnknownUser);
 			frmMain main = new frmMain();
-			Dialogs.Call(main, "DisplayOrEnableControls");
+			main.SubKey = key;
+			Dialogs.Click(main, "frmMain_Load");
+			Assert.Equal(main.ReadResourceElement("TTLT5501_User") + "ADMIN", Dialogs.Get<StatusStrip>(main, "TTLT5501_staMain").Items[0].Text);
 			foreach (string menu in new[] { "TTLT5501_mniConfiguaration", "TTLT5501_mniUserManagement", "TTLT5501_mniDanhMucChucVu", "TTLT5501_mni11_1", "TTLT5501_mni119", "TTLT5501_mniBanSaoVanban" })
 				Assert.True(Dialogs.Get<ToolStripMenuItem>(main, menu).Enabled, menu);
 		}
