@@ -327,9 +327,9 @@ namespace Document.Business
                     foreach (string strFile in oFile)
                     {
                         // An existing file of the same name in the document folder is overwritten.
-                        if (File.Exists(strFolder + strFile.Substring(strFile.LastIndexOf('\\'))))
-                            File.Delete(strFolder + strFile.Substring(strFile.LastIndexOf('\\')));
-                        File.Move(strFile, strFolder + strFile.Substring(strFile.LastIndexOf('\\')));
+                        if (File.Exists(strFolder + "\\" + Path.GetFileName(strFile)))
+                            File.Delete(strFolder + "\\" + Path.GetFileName(strFile));
+                        File.Move(strFile, strFolder + "\\" + Path.GetFileName(strFile));
                     }
                     blnRes = true;
                 }
@@ -357,10 +357,10 @@ namespace Document.Business
                     Directory.CreateDirectory(strTemFolder);
 
                 File.SetAttributes(strTemFolder, FileAttributes.Normal);
-                if (File.Exists(strTemFolder + strFile.Substring(strFile.LastIndexOf("\\"))))
-                    File.Delete(strTemFolder + strFile.Substring(strFile.LastIndexOf("\\")));
+                if (File.Exists(strTemFolder + "\\" + Path.GetFileName(strFile)))
+                    File.Delete(strTemFolder + "\\" + Path.GetFileName(strFile));
 
-                File.Copy(strFile, strTemFolder + strFile.Substring(strFile.LastIndexOf("\\")));
+                File.Copy(strFile, strTemFolder + "\\" + Path.GetFileName(strFile));
                 string strTemp = GetFileContents(strFile);
 
                 // Renames the DataSet root to the document type element and strips the DataSet
@@ -380,8 +380,8 @@ namespace Document.Business
                     strTemp = strTemp.Replace(TimeZone + "-" + TimeZone1, string.Empty);
                 }
 
-                SaveTextFile(strTemp, strTemFolder + strFile.Substring(strFile.LastIndexOf("\\")));
-                return strTemFolder + strFile.Substring(strFile.LastIndexOf("\\"));
+                SaveTextFile(strTemp, strTemFolder + "\\" + Path.GetFileName(strFile));
+                return strTemFolder + "\\" + Path.GetFileName(strFile);
             }
             catch (Exception ex)
             {
