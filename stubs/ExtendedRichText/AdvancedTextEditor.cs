@@ -2,6 +2,7 @@
 // control built on the RichTextBox that runs under Mono, with the members the project calls.
 using System;
 using System.Drawing;
+using System.Text;
 using System.Windows.Forms;
 
 namespace ExtendedRichText
@@ -9,6 +10,12 @@ namespace ExtendedRichText
 	public class ExtendedRichTextBox : RichTextBox
 	{
 		public enum RichTextAlign { Left = 1, Right = 2, Center = 3, Justify = 4 }
+
+		/// <summary>Selects the whole text (Mono's SelectAll can leave the selection empty).</summary>
+		public new void SelectAll()
+		{
+			Select(0, TextLength);
+		}
 	}
 
 	public class AdvancedTextEditor : UserControl
@@ -35,9 +42,25 @@ namespace ExtendedRichText
 			get { return textEditor; }
 		}
 
+		/// <summary>
+		/// The text as RTF in the editor's font. Written here because Mono's RichTextBox writes
+		/// characters above 255 as \' escapes that no reader takes back; \u escapes are read fine.
+		/// </summary>
 		public string Rtf
 		{
-			get { return textEditor.Rtf; }
+			get
+			{
+				Font font = textEditor.Font;
+				StringBuilder rtf = new StringBuilder(@"{\rtf1\ansi\deff0{\fonttbl{\f0 " + font.Name + @";}}\f0\fs" + (int)(font.SizeInPoints * 2) + " ");
+				foreach (char c in textEditor.Text)
+				{
+					if (c == '\\' || c == '{' || c == '}') rtf.Append('\\').Append(c);
+					else if (c == '\n') rtf.Append(@"\par ");
+					else if (c > 127) rtf.Append(@"\u" + (short)c + "?");
+					else rtf.Append(c);
+				}
+				return rtf.Append("}").ToString();
+			}
 			set { textEditor.Rtf = value; }
 		}
 

@@ -100,22 +100,22 @@ namespace Microsoft.Office.Interop.Word
                 {
                     // The row's text goes into its first cell; the other cells are emptied.
                     List<XElement> cells = box.Elements(X.W + "tc").ToList();
-                    for (int i = 0; i < cells.Count; i++) SetBlocks(cells[i], X.Paras(i == 0 ? text : string.Empty, null, null));
+                    for (int i = 0; i < cells.Count; i++) SetBlocks(cells[i], X.Paras(i == 0 ? text : string.Empty, null, null), true);
                 }
-                else SetBlocks(box, X.Paras(text, null, null));
+                else SetBlocks(box, X.Paras(text, null, null), true);
             }
         }
 
         private XElement FirstRPr() { return Scope(X.W + "r").Select(r => r.Element(X.W + "rPr")).FirstOrDefault(p => p != null); }
 
-        // Replaces the block content (paragraphs, tables) of a story element; new paragraphs and runs without
-        // formatting take the formatting of the first old paragraph and run.
-        private static void SetBlocks(XElement story, List<XElement> blocks)
+        // Replaces the block content (paragraphs, tables) of a story element; with plain text, the new paragraphs and
+        // runs take the formatting of the first old paragraph and run.
+        private static void SetBlocks(XElement story, List<XElement> blocks, bool plain)
         {
             XElement pPr = story.Elements(X.W + "p").Select(p => p.Element(X.W + "pPr")).FirstOrDefault();
             XElement rPr = story.Descendants(X.W + "r").Select(r => r.Element(X.W + "rPr")).FirstOrDefault(p => p != null);
             story.Elements().Where(e => e.Name == X.W + "p" || e.Name == X.W + "tbl").Remove();
-            foreach (XElement p in blocks.Where(b => b.Name == X.W + "p"))
+            foreach (XElement p in blocks.Where(b => plain && b.Name == X.W + "p"))
             {
                 if (p.Element(X.W + "pPr") == null && pPr != null) p.AddFirst(new XElement(pPr));
                 foreach (XElement r in p.Descendants(X.W + "r").Where(r => r.Element(X.W + "rPr") == null && rPr != null)) r.AddFirst(new XElement(rPr));
@@ -159,7 +159,8 @@ namespace Microsoft.Office.Interop.Word
         {
             string clip = Clip.Read();
             List<XElement> blocks;
-            if (clip != null && (Clip.Own == null || clip != Clip.Seen)) blocks = X.Paras(clip, null, null);
+            bool plain = clip != null && (Clip.Own == null || clip != Clip.Seen);
+            if (plain) blocks = X.Paras(clip, null, null);
             else if (Clip.Own != null) blocks = Clip.Own.Select(e => new XElement(e)).ToList();
             else return;
             blocks.SelectMany(b => b.Descendants(X.Aml + "annotation")).ToList().Remove();
@@ -169,7 +170,7 @@ namespace Microsoft.Office.Interop.Word
                 XElement rPr = FirstRPr();
                 start.AddAfterSelf(X.Inline(blocks.First(), rPr));
             }
-            else SetBlocks(box.Name == X.W + "tr" ? box.Element(X.W + "tc") : box, blocks);
+            else SetBlocks(box.Name == X.W + "tr" ? box.Element(X.W + "tc") : box, blocks, plain);
         }
 
         // The first pasted paragraph becomes the field result; further ones become paragraphs after the field's
@@ -214,10 +215,11 @@ namespace Microsoft.Office.Interop.Word
             try
             {
                 if (System.Windows.Forms.Clipboard.ContainsText()) return System.Windows.Forms.Clipboard.GetText();
-                if (System.Windows.Forms.Clipboard.ContainsData(System.Windows.Forms.DataFormats.Rtf))
+                string rtf = System.Windows.Forms.Clipboard.GetData(System.Windows.Forms.DataFormats.Rtf) as string;
+                if (rtf != null)
                     using (System.Windows.Forms.RichTextBox box = new System.Windows.Forms.RichTextBox())
                     {
-                        box.Rtf = (string)System.Windows.Forms.Clipboard.GetData(System.Windows.Forms.DataFormats.Rtf);
+                        box.Rtf = rtf;
                         return box.Text;
                     }
             }

@@ -37,14 +37,11 @@ namespace Microsoft.Office.Interop.Word
         public float CentimetersToPoints(float Centimeters) { return Centimeters * 72f / 2.54f; }
     }
 
-    public class Documents : IEnumerable
+    public class Documents
     {
         internal readonly List<Document> List = new List<Document>();
         private readonly Application app;
         internal Documents(Application app) { this.app = app; }
-        public int Count { get { return List.Count; } }
-        public IEnumerator GetEnumerator() { return List.GetEnumerator(); }
-
         /// <summary>Opens the template file (Word 2003 XML) as a new document.</summary>
         public Document Add(ref object Template, ref object NewTemplate, ref object DocumentType, ref object Visible)
         {
@@ -80,13 +77,7 @@ namespace Microsoft.Office.Interop.Word
             }
         }
 
-        internal XElement DocPr
-        {
-            get
-            {
-                return X.Prop(Xml.Root, "docPr", X.RootOrder);
-            }
-        }
+        internal XElement DocPr { get { return X.Prop(Xml.Root, "docPr", X.RootOrder); } }
 
         public Application Application { get { return app; } }
         public PageSetup PageSetup { get { return pageSetup; } }
@@ -203,7 +194,6 @@ namespace Microsoft.Office.Interop.Word
             starts = doc.Xml.Root.Descendants(X.Aml + "annotation").Where(e => (string)e.Attribute(X.W + "type") == "Word.Bookmark.Start")
                 .OrderBy(e => (string)e.Attribute(X.W + "name"), StringComparer.OrdinalIgnoreCase).ToList();
         }
-        public int Count { get { return starts.Count; } }
         public IEnumerator GetEnumerator()
         {
             foreach (XElement s in starts)
@@ -228,7 +218,6 @@ namespace Microsoft.Office.Interop.Word
     {
         private readonly List<XElement> list;
         internal Fields(IEnumerable<XElement> fields) { list = fields.ToList(); }
-        public int Count { get { return list.Count; } }
         public IEnumerator GetEnumerator()
         {
             foreach (XElement f in list)
@@ -256,7 +245,6 @@ namespace Microsoft.Office.Interop.Word
     {
         private readonly Document doc;
         internal Sections(Document doc) { this.doc = doc; }
-        public int Count { get { return 1; } }
         public IEnumerator GetEnumerator() { yield return new Section(doc); }
     }
 
@@ -328,7 +316,6 @@ namespace Microsoft.Office.Interop.Word
     {
         private readonly List<XElement> list;
         internal Tables(IEnumerable<XElement> tables) { list = tables.ToList(); }
-        public int Count { get { return list.Count; } }
         [IndexerName("Items")]
         public Table this[int Index] { get { return Item(Index); } }
         public Table Item(int Index) { return new Table(X.At(list, Index)); }
@@ -339,7 +326,6 @@ namespace Microsoft.Office.Interop.Word
         private readonly XElement tbl;
         internal Table(XElement tbl) { this.tbl = tbl; }
         public Rows Rows { get { return new Rows(tbl, null); } }
-        public Range Range { get { return new Range(tbl); } }
         private XElement TblW { get { return X.Prop(X.Props(tbl, "tblPr"), "tblW", X.TblPrOrder); } }
 
         public WdPreferredWidthType PreferredWidthType
@@ -358,14 +344,12 @@ namespace Microsoft.Office.Interop.Word
         public void Delete() { X.DeleteBlock(tbl); }
     }
 
-    public class Rows : IEnumerable
+    public class Rows
     {
         private readonly XElement tbl;
         private readonly List<XElement> fixedRows;
         internal Rows(XElement tbl, List<XElement> rows) { this.tbl = tbl; fixedRows = rows; }
         private List<XElement> List { get { return fixedRows ?? tbl.Elements(X.W + "tr").ToList(); } }
-        public int Count { get { return List.Count; } }
-        public IEnumerator GetEnumerator() { return List.Select(r => new Row(r)).GetEnumerator(); }
         [IndexerName("Items")]
         public Row this[int Index] { get { return Item(Index); } }
         public Row Item(int Index) { return new Row(X.At(List, Index)); }
@@ -393,13 +377,12 @@ namespace Microsoft.Office.Interop.Word
         public void Delete() { X.DeleteBlock(Tr); }
     }
 
-    public class Cells : IEnumerable
+    public class Cells
     {
         private readonly XElement tr;
         internal Cells(XElement tr) { this.tr = tr; }
         private List<XElement> List { get { return tr.Elements(X.W + "tc").ToList(); } }
         public int Count { get { return List.Count; } }
-        public IEnumerator GetEnumerator() { return List.Select(c => new Cell(c)).GetEnumerator(); }
         [IndexerName("Items")]
         public Cell this[int Index] { get { return Item(Index); } }
         public Cell Item(int Index) { return new Cell(X.At(List, Index)); }
@@ -457,7 +440,6 @@ namespace Microsoft.Office.Interop.Word
     {
         private readonly Range range;
         internal Paragraphs(Range range) { this.range = range; }
-        public int Count { get { return range.Paras().Count; } }
         public float SpaceAfter { get { return Space("after"); } set { Space("after", value); } }
         public float SpaceBefore { get { return Space("before"); } set { Space("before", value); } }
         private float Space(string side) { return X.Twips(range.Paras().Select(p => p.Element(X.W + "pPr")).Where(p => p != null).Select(p => p.Element(X.W + "spacing")).FirstOrDefault(), side) / 20f; }
