@@ -47,7 +47,9 @@ namespace Document.Business
                         int f = itemFile.LastIndexOf(".");
                         if (itemFile.Substring(f).ToUpper().Equals(".XML"))
                         {
-                            Document tmpDoc = new Document(this.strDocumentType, itemFile);
+                            // Mono's GetFiles joins the name with "/", and Document.Save cuts the ID at
+                            // its last "\" (wrong folder, failed save), so the ID is rejoined with "\".
+                            Document tmpDoc = new Document(this.strDocumentType, tmpPathTodoc + @"\" + Path.GetFileName(itemFile));
                             // Each XML file is checked through a temporary template file, which is
                             // deleted afterwards whether or not it passed. Only documents that
                             // pass the schema check are returned.

@@ -158,6 +158,9 @@ namespace TTLT55
                     // the column order in either method misaligns every cell.
                     TTLT5505_grdDocuments.Rows.Add(drDoc.ItemArray);
                 }
+                // Mono sizes the AllCells columns on Rows.Clear but not on Rows.Add, so a reload
+                // left them header-wide with the titles cut: they are sized to the new rows here.
+                TTLT5505_grdDocuments.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
                 TTLT5505_grdDocuments.Sort(TTLT5505_grdDocuments.Columns[1], System.ComponentModel.ListSortDirection.Ascending);
                 // Open, Delete and Print are enabled only when at least one row exists. The first
                 // row is selected so that handlers reading SelectedRows[0] find a row.
@@ -261,13 +264,15 @@ namespace TTLT55
             // The delete acts on checked rows, not on the selected row. The question is only asked
             // when at least one box is checked. This message box returns a string, so the answer
             // is compared with the text of DialogResult.Yes.
-            if (this.GetCheckedDocuments().Length > 0 &&
+            // Mono's ShowDialog disables this form and its OnEnabledChanged calls Refresh, which
+            // reloads the rows and clears the ticks: so the checked IDs are read before the dialog.
+            string[] checkedDocuments = this.GetCheckedDocuments();
+            if (checkedDocuments.Length > 0 &&
                 MessageBox.Show(ReadResourceElement("QUES_MSG_01"), this.Text, 
                     WinFormsUI.MessageBox.MessageBoxButtons.YesNo, WinFormsUI.MessageBox.MessageBoxIcon.Question) == DialogResult.Yes.ToString())
             {
-                // The checked IDs are read again after the dialog closes. Each document is loaded
-                // by type and ID, then deleted.
-                foreach (string docID in this.GetCheckedDocuments())
+                // Each document is loaded by type and ID, then deleted.
+                foreach (string docID in checkedDocuments)
                 {
                     Document.Business.Document doc = new Document.Business.Document(strDocumentTypeID, docID);
                     doc.Delete();
