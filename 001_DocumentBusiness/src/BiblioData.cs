@@ -501,14 +501,16 @@ namespace Document.Business
                                             if (itemField != null)
                                             {
                                                 Field tmpField = this._oFields.GetField(table.Columns[y].ColumnName, table.TableName, i);
+                                                // A date reads back as dd/MM/yyyy, the text the screen and ConvertFieldsToTables
+                                                // take; DateTime.ToString() follows the culture (MM/dd/yyyy under Mono's invariant one).
                                                 if (tmpField != null)
                                                 {
-                                                    tmpField.Value = table.Rows[i - 1][y].ToString();
+                                                    tmpField.Value = table.Rows[i - 1][y] is DateTime ? string.Format("{0:dd/MM/yyyy}", table.Rows[i - 1][y]) : table.Rows[i - 1][y].ToString();
                                                 }
                                                 else
                                                 {
                                                     Field tField = new Field(itemField);
-                                                    tField.Value = table.Rows[i - 1][y].ToString();
+                                                    tField.Value = table.Rows[i - 1][y] is DateTime ? string.Format("{0:dd/MM/yyyy}", table.Rows[i - 1][y]) : table.Rows[i - 1][y].ToString();
                                                     tField.Index = i;
                                                     this._oFields.Add(tField);
                                                 }

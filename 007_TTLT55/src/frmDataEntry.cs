@@ -832,6 +832,12 @@ namespace TTLT55
                                             }
                                         }
                                     }
+                                    else //kiểu hình ảnh
+                                        if (o1 is System.Windows.Forms.PictureBox)
+                                        {
+                                            xField = xFields.GetField(((System.Windows.Forms.PictureBox)o1).Name, cGroup.Name, 1);
+                                            ((System.Windows.Forms.PictureBox)o1).Image = GetImage(oDocument.DocumentID.Substring(0, oDocument.DocumentID.LastIndexOf('\\')) + "\\" + xField.Value);
+                                        }
                         }
                         // A DocumentID that is not an existing file means a new document. Only
                         // then are the header fields prefilled from the Configuration settings, so
@@ -1600,7 +1606,9 @@ namespace TTLT55
                                 // The rich editor version of the same save-and-restore. Rtf is
                                 // kept instead of Text so formatting survives the reload that the
                                 // navigator change triggers.
-                                string oldValue = ((System.Windows.Forms.RichTextBox)sender).Rtf;
+                                // The RTF is read from the editor (AdvancedTextEditor.Rtf): Mono's RichTextBox.Rtf
+                                // writes letters above 255 (most Vietnamese ones) as escapes no reader takes back.
+                                string oldValue = ((AdvancedTextEditor)((ExtendedRichTextBox)sender).Parent).Rtf;
                                 comboBinding.Items.Clear();
                                 comboBinding.Items.Add("1/1");
                                 comboBinding.SelectedIndex = 0;
@@ -1611,9 +1619,9 @@ namespace TTLT55
                             {
                                 //Gán giá trị khi có sự thay đổi dữ liệu
                                 xField = this.oDocument.BiblioDatas.Fields.GetField(((ExtendedRichTextBox)sender).Parent.Name, thisGroup.Name, xRecordNumber);
-                                if (((xField != null)) && (xField.Value != ((System.Windows.Forms.RichTextBox)sender).Rtf))
+                                if (((xField != null)) && (xField.Value != ((AdvancedTextEditor)((ExtendedRichTextBox)sender).Parent).Rtf))
                                 {
-                                    xField.Value = ((System.Windows.Forms.RichTextBox)sender).Rtf;
+                                    xField.Value = ((AdvancedTextEditor)((ExtendedRichTextBox)sender).Parent).Rtf;
                                     xField.State = schema.FieldState.Edited;
                                 }
                             }
@@ -3068,7 +3076,8 @@ namespace TTLT55
 
                 case "Phamvi":
                     {
-                        Phamvi o = new Phamvi().GetPhamvi(cbo.Text);
+                        // The combo lists names, so the entry is found by its name.
+                        Phamvi o = new Phamvi().PhamvisbyList().Find(delegate(Phamvi p) { return p.Name.Equals(cbo.Text); });
                         {
                             if (txtTemp != null)
                             {

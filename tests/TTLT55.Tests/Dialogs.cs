@@ -12,18 +12,26 @@ namespace TTLT55.Tests
 		/// <summary>Runs the action, presses the named button (or OK where it has none) on each message box it shows and returns their texts.</summary>
 		public static List<string> Answer(string button, Action action)
 		{
+			return Answer(button, action, null);
+		}
+
+		/// <summary>As Answer, and hands each other modal window it shows (a dialog without such buttons) to answer.</summary>
+		public static List<string> Answer(string button, Action action, Action<Form> answer)
+		{
 			List<string> texts = new List<string>();
 			Timer timer = new Timer { Interval = 50 };
 			timer.Tick += delegate
 			{
 				foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
 				{
-					Control pressed = box.Controls[button] ?? box.Controls["OK"];
+					Control pressed = box.Controls[button] ?? box.Controls["OK"] ?? box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
 					if (box.Modal && pressed is Button)
 					{
 						texts.Add(string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text)));
 						((Button)pressed).PerformClick();
 					}
+					else if (box.Modal && box.Visible && answer != null)
+						answer(box);
 				}
 			};
 			timer.Start();
