@@ -74,7 +74,7 @@ namespace Document.Business
         public bool Save(string strFileName) {
             try
             {
-                File.Copy(strWordFile.ToString(), strFileName);
+                File.Copy(strWordFile.ToString(), strFileName, true);
                 return true;
             }
             catch {
@@ -717,7 +717,7 @@ namespace Document.Business
                             object strNullable = string.Empty;
                             field.Result.Text = string.Empty;
                             string strFileImage = string.Empty;
-                            if (oField.State == FieldState.Edited)
+                            if (oField.State != FieldState.Edited)
                             {
                                 strFileImage = oApplication.DocumentID.Substring(0, oApplication.DocumentID.LastIndexOf('\\')) + "\\" + oField.Value;
                             }
@@ -1186,14 +1186,12 @@ namespace Document.Business
                                                 // "- " line ending in ";" and the last one ends in
                                                 // ".". For example, 3 rows give "- A;", "- B;", "-
                                                 // C.". In all types but "1.9", the first line is
-                                                // pushed down with "\n". These steps overwrite any
-                                                // mapping or casing applied above, and an empty
-                                                // value throws.
-                                                field.Result.Text = "- " + oField.Value.Substring(0, 1).ToUpper() + oField.Value.Substring(1) + ";";
+                                                // pushed down with "\n".
+                                                field.Result.Text = "- " + field.Result.Text + ";";
                                             }
                                             else
                                             {
-                                                field.Result.Text = "\n- " + oField.Value.Substring(0, 1).ToUpper() + oField.Value.Substring(1) + ";";
+                                                field.Result.Text = "\n- " + field.Result.Text + ";";
                                             }
                                         }
                                         else if (oField.Index == intMaxRowLuu)
@@ -1202,7 +1200,7 @@ namespace Document.Business
                                         }
                                         else
                                         {
-                                            field.Result.Text = "- " + oField.Value.Substring(0, 1).ToUpper() + oField.Value.Substring(1) + ";";
+                                            field.Result.Text = "- " + field.Result.Text + ";";
                                         }
                                     }
                                     else
