@@ -503,14 +503,15 @@ namespace Document.Business
                                                 Field tmpField = this._oFields.GetField(table.Columns[y].ColumnName, table.TableName, i);
                                                 // A date reads back as dd/MM/yyyy, the text the screen and ConvertFieldsToTables
                                                 // take; DateTime.ToString() follows the culture (MM/dd/yyyy under Mono's invariant one).
+                                                string strValue = table.Rows[i - 1][y] is DateTime ? string.Format("{0:dd/MM/yyyy}", table.Rows[i - 1][y]) : table.Rows[i - 1][y].ToString();
                                                 if (tmpField != null)
                                                 {
-                                                    tmpField.Value = table.Rows[i - 1][y] is DateTime ? string.Format("{0:dd/MM/yyyy}", table.Rows[i - 1][y]) : table.Rows[i - 1][y].ToString();
+                                                    tmpField.Value = strValue;
                                                 }
                                                 else
                                                 {
                                                     Field tField = new Field(itemField);
-                                                    tField.Value = table.Rows[i - 1][y] is DateTime ? string.Format("{0:dd/MM/yyyy}", table.Rows[i - 1][y]) : table.Rows[i - 1][y].ToString();
+                                                    tField.Value = strValue;
                                                     tField.Index = i;
                                                     this._oFields.Add(tField);
                                                 }
