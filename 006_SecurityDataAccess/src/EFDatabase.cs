@@ -151,11 +151,12 @@ namespace Security.DataAccess
 		}
 		
 		/// <summary>
-		/// This method deletes the row of the given user from the current view
+		/// This method deletes the row of the given user from a new view on the user table
 		/// </summary>
 		public void DeleteRow( string userName )
 		{
 			Cryptographer c = new Cryptographer();
+			SetDataView("user", "");
 			dv.RowFilter = string.Format("username='{0}'", c.Encrypt(userName) );
 			if(dv.Count > 0)
 				DeleteRow(0);

@@ -94,6 +94,7 @@ namespace Security.DataAccess
 		/// <param name="user">used to specify an object of the type User</param>
 		public void UpdateUser(User user)
 		{
+			efDatabase.DeleteRow(user.UserName.ToUpper());
 			efDatabase.AddNewUser(user);
 		}
 

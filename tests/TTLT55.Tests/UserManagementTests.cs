@@ -104,6 +104,9 @@ namespace TTLT55.Tests
 			Assert.Equal("Trần Thị C", user.FullName);
 			Assert.True(user.HasRole("Manager") && user.HasRole("Staff"));
 			Assert.True(user.Privileges.HasPrivilege("1.9") && user.Privileges.HasPrivilege("1.10"));
+			user.Position = "Trưởng phòng";
+			user.Update();
+			Assert.Equal("Trưởng phòng", Assert.Single(User.GetAllUsers(), u => u.UserName == "EDITOR").Position);
 		}
 
 		[Fact]
@@ -121,6 +124,10 @@ namespace TTLT55.Tests
 			Assert.Equal(form.ReadResourceElement("TTLT5503_4"), Toolbar(form, "TTLT5503_cmdDelete", "Yes").Last());
 			Assert.Null(Row(form, "LEAVER"));
 			Assert.Throws<System.Exception>(() => new User("leaver", "123456"));
+			Assert.Equal("", new User("LEAVER").UserName);
+			Security.DataAccess.XMLStorage storage = new Security.DataAccess.XMLStorage();
+			storage.Initialize();
+			storage.DeleteUser("NOBODY");
 			form.Close();
 		}
 	}

@@ -376,6 +376,7 @@ namespace Security
 			User user =  new User(userName);
 
 			_Current.DeleteUser(userName);
+			_UserNameCache.Remove(user.UserName);
 		}
 
 		public static void GetRole(Role role, string roleName)
