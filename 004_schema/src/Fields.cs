@@ -41,7 +41,7 @@ namespace schema
             }
             // Removing a field closes the gap: later copies with the same name and table each move
             // down one Index, so indexes stay consecutive.
-            int index_del=1;
+            int index_del=int.MaxValue;
             for (int i = 0; i < FieldList_temp.Count; i++)
             {
                 f = (Field)FieldList_temp[i];
@@ -50,7 +50,7 @@ namespace schema
                    
                     index_del = f.Index;
                     // Only a field matching on name, table and Index is removed; if none matches,
-                    // index_del stays 1 and every remaining copy moves down.
+                    // no copy moves.
                     FieldList.Remove(f);
                 }
             }

@@ -232,9 +232,9 @@ namespace schema
 				Field oAtt = new Field();
 				oAtt.Name = xsdSchemaAttribute.Name;
 				// The cast assumes an attribute always sits inside a complex type; any other
-				// parent throws InvalidCastException.
+				// parent throws InvalidCastException. A named top-level type has no element around it.
 				XmlSchemaComplexType xsAttParent = (XmlSchemaComplexType)xsdSchemaAttribute.Parent;
-				XmlSchemaElement xsAtteParent = (XmlSchemaElement)xsAttParent.Parent;
+				XmlSchemaElement xsAtteParent = xsAttParent.Parent as XmlSchemaElement;
 				// A named complex type gives the table name; an anonymous one takes it from the
 				// element that owns it.
 				if ((xsAttParent != null) && (xsAttParent.Name != null) )
@@ -315,7 +315,9 @@ namespace schema
 				{
 					
 					// A complex type with a sequence starts a table named after the element; its
-					// child elements inherit this table name and repeat count.
+					// child elements inherit this table name and repeat count. The element gets a
+					// field of its own, so the siblings after it stay in the parent's table.
+					oField = new Field();
 					XmlSchemaSequence xsBody = ComplexType.Particle as XmlSchemaSequence;
 					if (xsBody != null)
 					{

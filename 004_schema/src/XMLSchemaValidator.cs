@@ -72,6 +72,7 @@ namespace schema
 				
 				docReader.Close();
 				reader.Close();
+				schemaDoc.Close();
 				return isValidXml;
 			}
 			catch (Exception )
@@ -84,6 +85,7 @@ namespace schema
 				{
 					reader.Close();
 				}
+				schemaDoc.Close();
 				// Any exception, such as a missing file or malformed XML, is reported as invalid
 				// without setting ValidationError.
 				return false;
