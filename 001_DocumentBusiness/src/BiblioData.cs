@@ -100,6 +100,9 @@ namespace Document.Business
                         }
                     }
                 }
+                // Rows that were already accepted stay in Rows as Deleted (here or through a parent
+                // row) until the deletion is accepted, and the loop below would write into them.
+                table.AcceptChanges();
                 // Each parent table gets at least one row so the child rows added below have a row
                 // to point to. The grandparent relation's child table likewise gets a row, or else
                 // its first row's key columns are set to 0.
@@ -198,10 +201,10 @@ namespace Document.Business
                                             else
                                             {
                                                 // With no field under the parent, the field named
-                                                // like the table inside itself is used; this lookup
-                                                // is not null-checked.
+                                                // like the table inside itself is used; when that is
+                                                // missing too, the column is left empty.
                                                 tmpField = this._oFields.GetField(this._oFields.TableName(itemTable), this._oFields.TableName(itemTable), i);
-                                                if (("" + tmpField.Value) != "")
+                                                if (tmpField != null && ("" + tmpField.Value) != "")
                                                 {
                                                     row[table.Columns[y].ColumnName] = "" + tmpField.Value;
                                                 }
@@ -405,11 +408,15 @@ namespace Document.Business
                                                 }
                                                 else
                                                 {
-                                                    Field tField = new Field(tmpField);
-                                                    tField.Value = table.Rows[i - 1][y].ToString();
-                                                    tField.Index = i;
-                                                    this._oFields.Add(tField);
+                                                    tmpField.Value = table.Rows[i - 1][y].ToString();
                                                 }
+                                            }
+                                            else
+                                            {
+                                                Field tField = new Field(itemField);
+                                                tField.Value = table.Rows[i - 1][y].ToString();
+                                                tField.Index = i;
+                                                this._oFields.Add(tField);
                                             }
                                         }
                                         else

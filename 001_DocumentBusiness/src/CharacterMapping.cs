@@ -60,11 +60,11 @@ namespace Document.Business
         {
             List<CharacterMapping> lst = new List<CharacterMapping>(0);
             DataTable dt = ds.Tables["CharacterMapping"];
-            // Sorting DefaultView does not reorder dt.Rows, so rows come back in table order and
-            // not sorted by ItemCode.
+            // The rows are read through the sorted DefaultView, so they come back sorted by
+            // ItemCode.
             dt.DefaultView.Sort = "[ItemCode] asc";
             CharacterMapping cm;
-            foreach (DataRow dr in dt.Rows)
+            foreach (DataRowView dr in dt.DefaultView)
             {
                 cm = new CharacterMapping();
                 cm.ItemCode = dr["ItemCode"].ToString();

@@ -97,11 +97,11 @@ namespace Document.Business
         {
             List<DocumentConfig> lst = new List<DocumentConfig>(0);
             DataTable dt = ds.Tables["DocumentConfig"];
-            // Sorting DefaultView does not reorder dt.Rows. The loop below still visits rows in
-            // table order, so the result is not sorted by ItemCode.
+            // The loop below visits the rows through the sorted DefaultView, so the result is
+            // sorted by ItemCode.
             dt.DefaultView.Sort = "[ItemCode] asc";
             DocumentConfig documentConfig;
-            foreach (DataRow dr in dt.Rows)
+            foreach (DataRowView dr in dt.DefaultView)
             {
                 documentConfig = new DocumentConfig();
                 documentConfig.ItemCode = dr["ItemCode"].ToString();

@@ -17,11 +17,10 @@ namespace Document.Business
         {
             List<DocumentGroup> lst = new List<DocumentGroup>(0);
             DataTable dt = ds.Tables["DocumentGroup"];
-            // Sorting DefaultView leaves dt.Rows in table order, so the array follows the table
-            // order, not Code order.
+            // The rows are read through the sorted DefaultView, so the array follows Code order.
             dt.DefaultView.Sort = "[Code] asc";
             DocumentGroup oDocumentGroup;
-            foreach (DataRow dr in dt.Rows)
+            foreach (DataRowView dr in dt.DefaultView)
             {
                 oDocumentGroup = new DocumentGroup();
                 oDocumentGroup.Code = dr["Code"].ToString();
@@ -36,12 +35,15 @@ namespace Document.Business
             DataTable dt = ds.Tables["DocumentGroup"];
             dt.DefaultView.Sort = "[Code] asc";
             DocumentGroup oDocumentGroup;
-            foreach (DataRow dr in dt.Rows)
+            foreach (DataRowView dr in dt.DefaultView)
             {
-                oDocumentGroup = new DocumentGroup();
-                oDocumentGroup.Code = dr["Code"].ToString();
-                oDocumentGroup.Name = dr["Name"].ToString();
-                lst.Add(oDocumentGroup);
+                if (dr["Code"].ToString().Equals(strDocGroupCode))
+                {
+                    oDocumentGroup = new DocumentGroup();
+                    oDocumentGroup.Code = dr["Code"].ToString();
+                    oDocumentGroup.Name = dr["Name"].ToString();
+                    lst.Add(oDocumentGroup);
+                }
             }
             return lst.ToArray();
         }

@@ -18,11 +18,10 @@ namespace Document.Business
         {
             List<DocumentType> lst = new List<DocumentType>(0);
             DataTable dt = ds.Tables["DocumentType"];
-            // Sorting DefaultView leaves dt.Rows in table order, so the array is not sorted by
-            // Code.
+            // The rows are read through the sorted DefaultView, so the array is sorted by Code.
             dt.DefaultView.Sort = "[Code] asc";
             DocumentType oDocumentType;
-            foreach (DataRow dr in dt.Rows)
+            foreach (DataRowView dr in dt.DefaultView)
             {
                 oDocumentType = new DocumentType();
                 oDocumentType.Code = dr["Code"].ToString();
@@ -42,7 +41,7 @@ namespace Document.Business
             DataTable dt = ds.Tables["DocumentType"];
             dt.DefaultView.Sort = "[Code] asc";
             DocumentType oDocumentType;
-            foreach (DataRow dr in dt.Rows)
+            foreach (DataRowView dr in dt.DefaultView)
             {
                 if (dr["DocumentGroup"].ToString().Equals(strDocGroup))
                 {

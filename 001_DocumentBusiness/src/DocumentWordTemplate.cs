@@ -67,6 +67,7 @@ namespace Document.Business
             }
             catch (Exception exp)
             {
+                CloseWordObject();
                 throw new Exception(exp.Message);
             }
         }
@@ -94,9 +95,11 @@ namespace Document.Business
             // fields.
             oTemplateDoc.Fields.Unlink();
             object oMissing = System.Reflection.Missing.Value;
-            // GetTempFileName creates an empty temp file and ".doc" is appended to its name, so
-            // that file stays behind as well.
-            strWordFile = System.IO.Path.GetTempFileName() + ".doc";
+            // GetTempFileName creates an empty temp file and ".doc" is appended to its name; the
+            // empty file is deleted once the name is taken.
+            string strTempFile = System.IO.Path.GetTempFileName();
+            strWordFile = strTempFile + ".doc";
+            System.IO.File.Delete(strTempFile);
             oTemplateDoc.SaveAs(ref strWordFile,
                 ref oMissing, ref oMissing, ref oMissing,
                 ref oMissing, ref oMissing, ref oMissing, ref oMissing,
@@ -902,7 +905,7 @@ namespace Document.Business
                                     strRTFFooter = strRTFFooter + strSTTRTF;
 
                                     richTextField.Rtf = strRTFFooter;
-                                    richTextField.Rtf.Replace("  ", " ");
+                                    richTextField.Rtf = richTextField.Rtf.Replace("  ", " ");
 
                                     TextBox tempText;
                                     // The Windows clipboard is the only way text moves between the
@@ -959,13 +962,12 @@ namespace Document.Business
                                         intFind = richTextField.TextEditor.Text.IndexOf("\t", intFind) + 1;
                                         if (richTextField.TextEditor.Text.Length>(intFind+1))
                                         {
-                                            // This condition is always true, since one character
-                                            // cannot equal both ")" and "."; only the whitespace
-                                            // check on the character before the tab decides.
-                                            if (richTextField.TextEditor.Text.Substring(intFind + 1, 1) != ")" ||
+                                            // Other text after a tab has its first character
+                                            // capitalised, unless that character is blank.
+                                            if (richTextField.TextEditor.Text.Substring(intFind + 1, 1) != ")" &&
                                             richTextField.TextEditor.Text.Substring(intFind + 1, 1) != ".")
                                             {
-                                                if (!string.IsNullOrEmpty(richTextField.TextEditor.Text.Substring(intFind - 1, 1).Trim()))
+                                                if (!string.IsNullOrEmpty(richTextField.TextEditor.Text.Substring(intFind, 1).Trim()))
                                                 {
                                                     richTextField.TextEditor.SelectionStart = intFind;
                                                     richTextField.TextEditor.SelectionLength = 1;
@@ -1196,14 +1198,14 @@ namespace Document.Business
                                         }
                                         else if (oField.Index == intMaxRowLuu)
                                         {
-                                            field.Result.Text = "- " + oField.Value.Substring(0, 1).ToUpper() + oField.Value.Substring(1) + ".";
+                                            field.Result.Text = "- " + (oField.Value != "" ? oField.Value.Substring(0, 1).ToUpper() + oField.Value.Substring(1) : "") + ".";
                                         }
                                         else
                                         {
                                             field.Result.Text = "- " + field.Result.Text + ";";
                                         }
                                     }
-                                    else
+                                    else if (oField.Value != "")
                                     {
                                         field.Result.Text = oField.Value.Substring(0, 1).ToUpper() + oField.Value.Substring(1);
                                     }
@@ -1266,13 +1268,20 @@ namespace Document.Business
                             field.Result.Font.Bold = oConfig.Bold ? 1 : 0;
                             field.Result.Font.Size = oConfig.CharacterSize;
 
+                            // A field's casing rule depends on the fixed label text in the first
+                            // cell of its table; a field that is not in a table has no label.
+                            string strLabel = string.Empty;
+                            try
+                            {
+                                strLabel = field.Result.Rows.Item(1).Cells.Item(1).Range.Text;
+                            }
+                            catch
+                            {
+                            }
                             if (oConfig.CharacterType == 0)
                             {
                                
-                                // A field's casing rule depends on the fixed label text in the
-                                // first cell of its table. This throws when the field is not in a
-                                // table, and the empty catch then skips the rest of the styling.
-                                if (field.Result.Rows.Item(1).Cells.Item(1).Range.Text.IndexOf("Nghị quyết này đã được")>=0)
+                                if (strLabel.IndexOf("Nghị quyết này đã được")>=0)
                                 {
                                     if (oField.Name.Equals("HDND_KHOA"))
                                     {
@@ -1285,7 +1294,7 @@ namespace Document.Business
                                         field.Result.Font.Bold = 0;
                                     }
                                 }
-                                else if (field.Result.Rows.Item(1).Cells.Item(1).Range.Text.IndexOf("Ban hành kèm theo") >= 0)
+                                else if (strLabel.IndexOf("Ban hành kèm theo") >= 0)
                                 {
                                     if (oField.Name.Equals("TEN_CO_QUAN"))
                                     {
@@ -1306,7 +1315,7 @@ namespace Document.Business
                                     }
                                     field.Result.Font.Bold = 0;
                                 }
-                                else if (field.Result.Rows.Item(1).Cells.Item(1).Range.Text.IndexOf("Ban hành (phê duyệt) kèm theo") >= 0)
+                                else if (strLabel.IndexOf("Ban hành (phê duyệt) kèm theo") >= 0)
                                 {
                                     if (oField.Name.Equals("TEN_CO_QUAN"))
                                     {
@@ -1333,7 +1342,7 @@ namespace Document.Business
                             }
                             else if (oConfig.CharacterType == 1)
                             {
-                                if (field.Result.Rows.Item(1).Cells.Item(1).Range.Text.IndexOf("V/v ")>=0)
+                                if (strLabel.IndexOf("V/v ")>=0)
                                 {
                                     if (oField.Name.Equals("TRICH_YEU_NOI_DUNG"))
                                     {
@@ -1690,7 +1699,7 @@ namespace Document.Business
             {
                 object missing = null;
                 oTemplateDoc.Close(ref missing, ref missing, ref missing);
-                oTemplateDoc.Application.Quit(ref missing, ref missing, ref missing);
+                oWordApp.Quit(ref missing, ref missing, ref missing);
 
                 oWordApp = null;
                 oTemplateDoc = null;

@@ -43,9 +43,9 @@ namespace Document.Business
                     string tmpPathTodoc = docPath.Path + @"\" + this.intYear.ToString() + @"\" + this.strDocumentType;
                     foreach (string itemFile in Directory.GetFiles(tmpPathTodoc))
                     {
-                        // A file name without a dot gives -1 here, and Substring(-1) then throws.
+                        // A file name without a dot gives -1 here, and such a file is skipped.
                         int f = itemFile.LastIndexOf(".");
-                        if (itemFile.Substring(f).ToUpper().Equals(".XML"))
+                        if (f >= 0 && itemFile.Substring(f).ToUpper().Equals(".XML"))
                         {
                             // Mono's GetFiles joins the name with "/", and Document.Save cuts the ID at
                             // its last "\" (wrong folder, failed save), so the ID is rejoined with "\".
