@@ -74,8 +74,8 @@ namespace TTLT55
                     //Thong so cau hinh
                     Configuration cfg = new Configuration();
                     cfg.KhoGiay = rbtnDung.Checked ? 1 : 0;
-                    // An empty or non-numeric margin makes int.Parse throw before cfg.Save, and
-                    // the empty catch below swallows it, so none of this tab is stored.
+                    // An empty or non-numeric margin makes int.Parse throw before cfg.Save, so none
+                    // of this tab is stored and the catch below shows the error.
                     cfg.MarginTop = int.Parse(this.txtMarginTop.Text);
                     cfg.MarginBottom = int.Parse(this.txtMarginBottom.Text);
                     cfg.MarginLeft = int.Parse(this.txtMarginLeft.Text);
@@ -133,8 +133,9 @@ namespace TTLT55
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -814,7 +814,7 @@ namespace TTLT55
                                     {
                                         // The navigator combo is skipped; only data combos are
                                         // filled here.
-                                        if ((((System.Windows.Forms.ComboBox)o1).Name.Length < 8) || ((((System.Windows.Forms.ComboBox)o1).Name.Length > 8) && ((System.Windows.Forms.ComboBox)o1).Name.Substring(0, 8) != "cboCount"))
+                                        if ((((System.Windows.Forms.ComboBox)o1).Name.Length < 8) || ((((System.Windows.Forms.ComboBox)o1).Name.Length >= 8) && ((System.Windows.Forms.ComboBox)o1).Name.Substring(0, 8) != "cboCount"))
                                         {
 
                                             //Nếu là kiểu map thì lấy tên trường map
@@ -1134,6 +1134,7 @@ namespace TTLT55
                         frmDanhMucNoiDen frmNoiDen = new frmDanhMucNoiDen(oDocument);
                         frmNoiDen.EndWizard += new frmDanhMucNoiDen.FormEventHandler(this.LayDanhSachNoiDen);
                         frmNoiDen.ShowDialog();
+                        frmNoiDen.Dispose();
                         break;
                     case "btnNew":
                         //Kiểm tra giá trị nhỏ nhất của nhóm đó xem có vượt qua số lượng record hay không
@@ -1272,8 +1273,8 @@ namespace TTLT55
             System.Windows.Forms.ComboBox comboBinding = new System.Windows.Forms.ComboBox();
             GroupBox thisGroup = new GroupBox();
 
-            // Each branch takes the GroupBox from the sender's parent. A sender of another type
-            // leaves thisGroup as a new GroupBox with no navigator, so count stays 1.
+            // Each branch takes the GroupBox from the sender's parent, or the sender itself when it
+            // is the group.
             if (sender is System.Windows.Forms.TextBox)
             {
                 comboBinding = (System.Windows.Forms.ComboBox)(((System.Windows.Forms.TextBox)sender).Parent.Controls["cboCount-" + ((System.Windows.Forms.TextBox)sender).Parent.Name]);
@@ -1298,6 +1299,14 @@ namespace TTLT55
             {
                 comboBinding = (System.Windows.Forms.ComboBox)((TVDate)sender).Parent.Controls["cboCount-" + ((TVDate)sender).Parent.Name];
                 thisGroup = (GroupBox)((TVDate)sender).Parent;
+            }
+            else if (sender is System.Windows.Forms.Button)
+            {
+                thisGroup = (GroupBox)((System.Windows.Forms.Button)sender).Parent;
+            }
+            else if (sender is GroupBox)
+            {
+                thisGroup = (GroupBox)sender;
             }
 
 
@@ -2781,6 +2790,7 @@ namespace TTLT55
                         frmDocumentTitle frm = new frmDocumentTitle(xField);
                         frm.EndWizard += new frmDocumentTitle.FormEventHandler(this.LayTieuDeTaiLieu);
                         frm.ShowDialog();
+                        frm.Dispose();
                     }
                 }
                 if (oDocument.Save() == true)
@@ -2859,12 +2869,13 @@ namespace TTLT55
                 // so the file is closed right away. GDI+ needs the stream a Bitmap was made from
                 // to stay open while the Bitmap lives, which is why ms is left open. A missing
                 // file gives null.
-                FileStream fs = new FileStream(strFileName, FileMode.Open);
+                // The file is only read, so a read-only file or one another program holds open loads too.
+                FileStream fs = new FileStream(strFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 byte[] byByte = new byte[(int)(fs.Length)];
                 fs.Read(byByte, 0, (int)(fs.Length));
+                fs.Close();
                 MemoryStream ms = new MemoryStream(byByte);
                 Bitmap oBitmap =new  Bitmap(ms);
-                fs.Close();
                 return oBitmap;
             }
             else
@@ -3182,8 +3193,8 @@ namespace TTLT55
                 DataLocation.Location oPath = new DataLocation.Location();
                 // The Word template is "<DocumentTemplate folder>/Document-<type>.doc", e.g.
                 // "Document-1.4.doc" for type "1.4". After Transform, the generated file is opened
-                // through the shell's file association. Any failure is swallowed, and only the
-                // cursor is restored.
+                // through the shell's file association. A failure is shown, and the cursor is
+                // restored.
                 string wordTemplatePath = oPath.Path("DocumentTemplate");
                 //Đến thư mục chứa biểu mẫu mặc định
                 wordTemplatePath = wordTemplatePath + "/" + "Document-" + oDocument.DocumentType + ".doc";
@@ -3193,8 +3204,9 @@ namespace TTLT55
                 oInfo.FileName = oDoc.WordFile.ToString();
                 Process.Start(oInfo);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -3218,6 +3230,7 @@ namespace TTLT55
                         frmDocumentTitle frm = new frmDocumentTitle(xField);
                         frm.EndWizard += new frmDocumentTitle.FormEventHandler(this.LayTieuDeTaiLieu);
                         frm.ShowDialog();
+                        frm.Dispose();
                     }
                 }
                 // Same steps as Save, but the document's SaveAs is called. The button is enabled

@@ -15,10 +15,11 @@ namespace TTLT55
 
         private void frmDocumentConfig_Load(object sender, EventArgs e)
         {
-            LoadData();
             cboCoChu.SelectedIndex = 0;
             cboLoaiChu.SelectedIndex = 0;
             cboKieuChu.SelectedIndex = 0;
+            // Loaded after the defaults, so the selected row's values stay in the editor.
+            LoadData();
         }
 
         private void LoadData()
@@ -186,11 +187,12 @@ namespace TTLT55
                 }
                 
                 // After rebinding, the saved row is found again by its code and selected, which
-                // reloads the editor through SelectionChanged.
+                // reloads the editor through SelectionChanged. The code is the saved one, since
+                // rebinding already loaded the first row into the code box.
                 LoadData();
                 foreach (DataGridViewRow row in TTLT5503_grdCharacterConfig.Rows)
                 {
-                    if (row.Cells[0].Value.ToString().Equals(txtMaChitiet.Text))
+                    if (row.Cells[0].Value.ToString().Equals(doc.ItemCode))
                     {
                         row.Selected = true;
                         break;

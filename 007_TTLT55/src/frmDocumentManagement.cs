@@ -144,10 +144,10 @@ namespace TTLT55
                     foreach (Field fld in document.BiblioDatas.Fields.GetFields(TableName))
                     {
                         // Midnight time parts are stripped from time fields, so "1/5/2014 12:00:00
-                        // AM" shows as "1/5/2014". The "0:00:00" case covers the 24-hour form of
-                        // the same value.
+                        // AM" shows as "1/5/2014". The " 0:00:00" case covers the 24-hour form of
+                        // the same value; its space keeps 10:00:00 and 20:00:00 whole.
                         if (fld.Type == FieldType.DATE)
-                            drDoc[fld.Name] = fld.Value.Replace("12:00:00 AM", "").Replace("0:00:00", "").Trim();
+                            drDoc[fld.Name] = fld.Value.Replace("12:00:00 AM", "").Replace(" 0:00:00", "").Trim();
                         else
                             drDoc[fld.Name] = fld.Value;
                     }
@@ -178,8 +178,9 @@ namespace TTLT55
                     TTLT5505_cmdPrint.Enabled = false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, WinFormsUI.MessageBox.MessageBoxButtons.OK, WinFormsUI.MessageBox.MessageBoxIcon.Error);
             }
         }
 
@@ -240,10 +241,10 @@ namespace TTLT55
             // The preview opens as an MDI child of the main form. If the form has no parent,
             // nothing opens.
             frmMain parentForm = (frmMain)this.ParentForm;
-            if (parentForm != null)
+            // The Print button is enabled once ViewDocument has loaded rows and selected the first
+            // one, but the user can leave no row selected.
+            if (parentForm != null && TTLT5505_grdDocuments.SelectedRows.Count > 0)
             {
-                // SelectedRows is not checked here. The Print button is enabled only when
-                // ViewDocument has loaded rows and selected the first one.
                 string docID = TTLT5505_grdDocuments.SelectedRows[0].Cells["DocumentID"].Value.ToString();
 
                 Document.Business.Document doc = new Document.Business.Document(strDocumentTypeID, docID);
@@ -377,9 +378,9 @@ namespace TTLT55
                     // application associated with its extension.
                     Process.Start(startInfo);
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show(ex.Message, this.Text, WinFormsUI.MessageBox.MessageBoxButtons.OK, WinFormsUI.MessageBox.MessageBoxIcon.Error);
                 }
                 finally
                 {

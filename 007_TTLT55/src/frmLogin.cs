@@ -2,6 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using Language;
 using TTLT55.Utils;
@@ -83,7 +85,8 @@ namespace TTLT55
                     {
                         this.Write("IsRemenberUser", "1");
                         this.Write("CurrentUser", TTLT5502_txtUserName.Text);
-                        this.Write("CurrentPass", TTLT5502_txtPassword.Text);
+                        // The password is kept protected for the Windows user (DPAPI), never as typed.
+                        this.Write("CurrentPass", Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(TTLT5502_txtPassword.Text), null, DataProtectionScope.CurrentUser)));
                     }
                     else
                     {
@@ -146,6 +149,10 @@ namespace TTLT55
             {
                 return null;
             }
+            finally
+            {
+                sk1.Close();
+            }
         }
 
         // Write a new value in the current key
@@ -161,6 +168,7 @@ namespace TTLT55
                 RegistryKey sk1 = rk.CreateSubKey(subKey);
                 // Save the value
                 sk1.SetValue(KeyName.ToUpper(), Value);
+                sk1.Close();
 
                 return true;
             }

@@ -1,4 +1,6 @@
 using System;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using Language;
 using WinFormsUI.MessageBox;
@@ -125,6 +127,10 @@ namespace TTLT55
                 {
                     return null;
                 }
+                finally
+                {
+                    sk1.Close();
+                }
             }
         }
 
@@ -143,6 +149,7 @@ namespace TTLT55
                 RegistryKey sk1 = rk.CreateSubKey(subKey);
                 //Save 
                 sk1.SetValue(KeyName.ToUpper(), Value);
+                sk1.Close();
                 return true;
             }
             catch (Exception)
@@ -159,8 +166,18 @@ namespace TTLT55
 			frmLogin frm = new frmLogin();
 			if (Read("IsRemenberUser") == "1")
 			{ 
-				Security.User novaUser = new Security.User(Read("CurrentUser"), Read("CurrentPass"));
-				frmLogin.setUser(novaUser);
+				try
+				{
+					// The login window keeps the password protected for the Windows user (DPAPI).
+					string pass = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(Read("CurrentPass")), null, DataProtectionScope.CurrentUser));
+					Security.User novaUser = new Security.User(Read("CurrentUser"), pass);
+					frmLogin.setUser(novaUser);
+				}
+				catch (Exception)
+				{
+					// The remembered login no longer holds, for example after a password change.
+					frm.ShowDialog();
+				}
 			}
 			else
 			{

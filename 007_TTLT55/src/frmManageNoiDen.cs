@@ -91,7 +91,7 @@ namespace TTLT55
             if (dtgNoiDen.SelectedRows.Count > 0)
             {
                 DataGridViewRow dr = dtgNoiDen.SelectedRows[0];
-                 // The dialog result is compared as a string, and Yes is the only button offered.
+                 // The dialog result is compared as a string; only Yes deletes.
                  if (MessageBox.Show("Bạn có chắc chắn xóa nơi đến đã chọn?", this.Text, WinFormsUI.MessageBox.MessageBoxButtons.YesNo, WinFormsUI.MessageBox.MessageBoxIcon.Question) == "Yes".ToString())
                 {                  
                     Noiden oNoiDen = new Noiden();

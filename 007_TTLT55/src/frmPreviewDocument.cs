@@ -218,13 +218,15 @@ namespace TTLT55
                 //Hiển thị tài liệu.
                 wordCtl.LoadDocument(oDocumentWordTemplate.WordFile.ToString());
             }
-            catch
+            catch (Exception ex)
             {
                 // Load failed part-way, so close the embedded Word view and the template's Word
                 // instance to leave no Word process behind. If construction of the template itself
-                // threw, the template is still null and this cleanup throws.
+                // threw, there is no template to close.
                 wordCtl.CloseControl();
-                oDocumentWordTemplate.CloseWordObject();
+                if (oDocumentWordTemplate != null)
+                    oDocumentWordTemplate.CloseWordObject();
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {

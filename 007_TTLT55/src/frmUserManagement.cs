@@ -473,6 +473,8 @@ namespace TTLT55
 
                     if (editUser)
                     {
+                        // The stored user is kept to be written back if the changed one cannot be.
+                        User oldUser = new User(TTLT5503_txtUsername.Text);
                         User.Delete(TTLT5503_txtUsername.Text);
                         if (AddNewUserUpdate() == 1)
                         {
@@ -485,6 +487,10 @@ namespace TTLT55
                             TTLT5503_cmdCancel.Enabled = false;
                             TTLT5503_cmdNewUser.Enabled = true;
                             editUser = false;
+                        }
+                        else
+                        {
+                            oldUser.Update();
                         }
                     }
                     else

@@ -63,6 +63,12 @@ namespace TTLT55.Tests
 			Field<TextBox>(form, "NGUOI_KY", "TEN_NGUOI_KY").Text = "Lê Thị Bình";
 			Press(form, "btnNew", "NGUOI_KY");
 			Field<TextBox>(form, "NGUOI_KY", "TEN_NGUOI_KY").Text = "Trần Văn Cường";
+			// Ctrl+, and Ctrl+. move between the records from a navigator button or the group itself.
+			Control signers = Dialogs.Get<Panel>(form, "TTLT5506_MainPanel").Controls["NGUOI_KY"];
+			Dialogs.Call(form, "TTLT5506_btnGroup_KeyDown", signers.Controls["btnNew-NGUOI_KY"], new KeyEventArgs(Keys.Control | Keys.Oemcomma));
+			Assert.Equal("Lê Thị Bình", Field<TextBox>(form, "NGUOI_KY", "TEN_NGUOI_KY").Text);
+			Dialogs.Call(form, "TTLT5506_btnGroup_KeyDown", signers, new KeyEventArgs(Keys.Control | Keys.OemPeriod));
+			Assert.Equal("Trần Văn Cường", Field<TextBox>(form, "NGUOI_KY", "TEN_NGUOI_KY").Text);
 
 			Assert.Equal(new[] { form.ReadResourceElement("SUCESS_MSG_01") }, Save(form, "TTLT5506_cmdSave_Click", "Giấy nghỉ phép của ông An"));
 			string id = Id(form);
@@ -136,11 +142,13 @@ namespace TTLT55.Tests
 			Field<TextBox>(form, "NGUOI_KY", "TEN_NGUOI_KY").Text = "Lê Thị Bình";
 			// Mono's file dialog opens on the desktop folder and refuses to work where it is missing.
 			Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
-			Dialogs.Answer("OK", () => Press(form, "btnOpenFile", "NOI_DUNG_VAN_BAN"), box =>
-			{
-				box.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = picture;
-				box.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-			});
+			// The picture is open in another program, which lets others read it.
+			using (new FileStream(picture, FileMode.Open, FileAccess.Read, FileShare.Read))
+				Dialogs.Answer("OK", () => Press(form, "btnOpenFile", "NOI_DUNG_VAN_BAN"), box =>
+				{
+					box.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = picture;
+					box.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+				});
 			Assert.NotNull(Field<PictureBox>(form, "NOI_DUNG_VAN_BAN", "ANH").Image);
 			Save(form, "TTLT5506_cmdSave_Click", "Giấy chứng nhận");
 			string id = Id(form);

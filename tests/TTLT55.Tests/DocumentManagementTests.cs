@@ -30,9 +30,13 @@ namespace TTLT55.Tests
 			int year = new Configuration().CurrentYear;
 			string folder = new DocumentPath(year).Path;
 			new DocumentPath { YearPath = year, Path = @".\Documents" }.Save();
-			// The main window logs in as the remembered user, as the login window leaves it.
-			frmMain main = new frmMain { SubKey = "SOFTWARE\\TTLT55.TESTS" };
-			main.Write("IsRemenberUser", "1"); main.Write("CurrentUser", "admin"); main.Write("CurrentPass", "admin123");
+			// The main window logs in as the user the login window remembered.
+			frmLogin login = new frmLogin { SubKey = "SOFTWARE\\TTLT55.TESTS" };
+			Dialogs.Get<TextBox>(login, "TTLT5502_txtUserName").Text = "admin";
+			Dialogs.Get<TextBox>(login, "TTLT5502_txtPassword").Text = "admin123";
+			Dialogs.Get<CheckBox>(login, "chkRemberPassword").Checked = true;
+			Dialogs.Click(login, "EF01_btnLogin_Click");
+			frmMain main = new frmMain { SubKey = login.SubKey };
 			main.Show();
 			try
 			{
@@ -136,6 +140,35 @@ namespace TTLT55.Tests
 				}
 				finally
 				{
+					File.Delete(document.DocumentID);
+				}
+			});
+		}
+
+		[Fact]
+		public void PrintPreviewsTheSelectedDocumentAndWithNoRowSelectedOrNoTemplateOpensNoneWithoutFailing()
+		{
+			InDocumentFolder((main, form, grid) =>
+			{
+				Document.Business.Document document = Saved(Type, "Phiếu chuyển bản in");
+				string template = new DataLocation.Location().Path("DocumentTemplate") + "/Document-" + Type + ".doc";
+				try
+				{
+					Dialogs.Click(form, "TTLT5505_cmdRefesh_Click");
+					grid.ClearSelection();
+					Dialogs.Click(form, "TTLT5505_cmdPrint_Click");
+					Assert.Empty(main.MdiChildren.OfType<frmPreviewDocument>());
+					Select(grid, document);
+					File.Move(template, template + ".away");
+					Assert.Single(Dialogs.Answer("OK", () => Dialogs.Click(form, "TTLT5505_cmdPrint_Click")));
+					File.Move(template + ".away", template);
+					main.MdiChildren.OfType<frmPreviewDocument>().Single().Dispose();
+					Assert.Empty(Dialogs.Answer("OK", () => Dialogs.Click(form, "TTLT5505_cmdPrint_Click")));
+					Assert.Single(main.MdiChildren.OfType<frmPreviewDocument>());
+				}
+				finally
+				{
+					if (File.Exists(template + ".away")) File.Move(template + ".away", template);
 					File.Delete(document.DocumentID);
 				}
 			});

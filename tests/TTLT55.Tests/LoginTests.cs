@@ -37,6 +37,7 @@ namespace TTLT55.Tests
 			Dialogs.Get<CheckBox>(login, "chkRemberPassword").Checked = true;
 			Assert.Empty(Dialogs.Answer("OK", clickLogin));
 			Assert.Equal("ADMIN", frmLogin.getUser().UserName);
+			Assert.NotEqual("admin123", login.Read("CurrentPass"));
 
 			frmLogin.setUser(User.UnknownUser);
 			frmMain main = new frmMain();
@@ -45,6 +46,14 @@ namespace TTLT55.Tests
 			Assert.Equal(main.ReadResourceElement("TTLT5501_User") + "ADMIN", Dialogs.Get<StatusStrip>(main, "TTLT5501_staMain").Items[0].Text);
 			foreach (string menu in new[] { "TTLT5501_mniConfiguaration", "TTLT5501_mniUserManagement", "TTLT5501_mniDanhMucChucVu", "TTLT5501_mni11_1", "TTLT5501_mni119", "TTLT5501_mniBanSaoVanban" })
 				Assert.True(Dialogs.Get<ToolStripMenuItem>(main, menu).Enabled, menu);
+
+			// A remembered password that no longer logs in (here one kept as typed) brings the login window back.
+			main.Write("CurrentPass", "admin123");
+			frmLogin.setUser(User.UnknownUser);
+			bool asked = false;
+			Dialogs.Answer("Yes", () => Dialogs.Click(main, "frmMain_Load"), box => { asked |= box is frmLogin; box.Close(); });
+			Dialogs.Get<Timer>(main, "Clock").Stop();
+			Assert.True(asked);
 		}
 	}
 }

@@ -84,6 +84,8 @@ namespace TTLT55.Tests
 			frmConfiguration form = Open(new frmConfiguration());
 			try
 			{
+				Box(form, "txtMarginTop").Text = "";
+				Assert.Single(Dialogs.Answer("OK", () => Dialogs.Click(form, "TTLT5504_cmdSave_Click")));
 				Dialogs.Get<RadioButton>(form, "rbtnNgang").Checked = true;
 				Box(form, "txtMarginTop").Text = "25";
 				Box(form, "txtAfterMarginRight").Text = "30";
@@ -178,6 +180,8 @@ namespace TTLT55.Tests
 			Assert.Empty(Dialogs.Answer("OK", () => Dialogs.Click(form, "TTLT5508_cmdSave_Click")));
 			Assert.Equal("Ủy ban nhân dân xã Thử Nghiệm", new Noiden().GetNoiden("UBND xã Thử").Name);
 			Select(form, "dtgNoiDen", 0, "UBND xã Thử");
+			Assert.Single(Dialogs.Answer("No", () => Dialogs.Click(form, "TTLT5508_cmdDel_Click")));
+			Assert.Equal("UBND xã Thử", new Noiden().GetNoiden("UBND xã Thử").Code);
 			Assert.Single(Dialogs.Answer("Yes", () => Dialogs.Click(form, "TTLT5508_cmdDel_Click")));
 			Assert.Equal("", new Noiden().GetNoiden("UBND xã Thử").Code);
 			form.Close();
@@ -244,6 +248,7 @@ namespace TTLT55.Tests
 			{
 				SaveSize(form, "2", "15");
 				Assert.Equal(new[] { 14, 15, 13, 13 }, Sizes());
+				Assert.Equal("2", Box(form, "txtMaChitiet").Text);
 			});
 		}
 
