@@ -814,7 +814,7 @@ namespace TTLT55
                                     {
                                         // The navigator combo is skipped; only data combos are
                                         // filled here.
-                                        if ((((System.Windows.Forms.ComboBox)o1).Name.Length < 8) || ((((System.Windows.Forms.ComboBox)o1).Name.Length >= 8) && ((System.Windows.Forms.ComboBox)o1).Name.Substring(0, 8) != "cboCount"))
+                                        if ((((System.Windows.Forms.ComboBox)o1).Name.Length < 8) || (((System.Windows.Forms.ComboBox)o1).Name.Substring(0, 8) != "cboCount"))
                                         {
 
                                             //Nếu là kiểu map thì lấy tên trường map
