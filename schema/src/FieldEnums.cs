@@ -1,8 +1,3 @@
-using System.Windows.Forms;
-using Microsoft.Win32;
-using System.Data.SqlClient;
-
-
 namespace schema
 {
 	/// <summary>
