@@ -36,7 +36,7 @@ namespace schema
 		private string strName;
 		private string strValue;
 		private string strDefaultValue = String.Empty;
-		private FieldType strType;
+		private FieldType type;
 		private int intMinLenght;
 		private int intMaxLenght;
 		/// <summary>
@@ -95,22 +95,22 @@ namespace schema
 		{
 			get
 			{
-				string b = "";
+				string strTrimmed = "";
                 if (!String.IsNullOrEmpty(strValue))
                 {
-                    b = strValue.Trim();
+                    strTrimmed = strValue.Trim();
                     // Trailing semicolons are stripped on reading, for example "a;b;;" gives
                     // "a;b".
-                    while (b.Length > 0 && b.Substring(b.Length - 1, 1) == ";")
+                    while (strTrimmed.Length > 0 && strTrimmed.Substring(strTrimmed.Length - 1, 1) == ";")
                     {
-                        b = b.Substring(0, (b.Length - 1));
+                        strTrimmed = strTrimmed.Substring(0, (strTrimmed.Length - 1));
                     }
                 }
                 // The exact value "Căn cứ " keeps its trailing space and is returned unchanged;
                 // any other value is trimmed.
                 if (strValue != "Căn cứ ")
                 {
-                    return (string.Empty + b).Trim();
+                    return (string.Empty + strTrimmed).Trim();
 
                 }
                 else
@@ -135,11 +135,11 @@ namespace schema
 		{
 			get
 			{
-				return strType;
+				return type;
 			} 
 			set
 			{
-				strType = value;
+				type = value;
 			}
 		}
 
