@@ -73,9 +73,7 @@ namespace schema
 
 		public Field GetField(int index)
 		{
-			Field f = new Field();
-			f = (Field) FieldList[index];
-            return f;
+            return (Field) FieldList[index];
 		}
 
 		public Field GetField(string FieldName)
@@ -169,16 +167,16 @@ namespace schema
 		public Field GetField(Field pFieldMapping, string FieldName)
 		{
 			bool ret = false;
-			Field temp = new Field();
+			Field oKeyField = new Field();
 			int k;
 			//find by FieldName and Value
 			for (k=0;k<=FieldList.Count-1;++k)
 			{
-				temp = (Field) FieldList[k];
+				oKeyField = (Field) FieldList[k];
 				
 				if ("" + pFieldMapping.Value=="")
 				{
-					if ((temp.Name.ToUpper() == pFieldMapping.Name.ToUpper())  && (temp.TableName.ToUpper() == pFieldMapping.TableName.ToUpper() ))
+					if ((oKeyField.Name.ToUpper() == pFieldMapping.Name.ToUpper())  && (oKeyField.TableName.ToUpper() == pFieldMapping.TableName.ToUpper() ))
 					{
 						ret = true;
 						break;
@@ -186,7 +184,7 @@ namespace schema
 				}	
 				else
 				{
-					if ((temp.Name.ToUpper() == pFieldMapping.Name.ToUpper())  && (temp.TableName.ToUpper() == pFieldMapping.TableName.ToUpper() )&& (temp.Value == pFieldMapping.Value))
+					if ((oKeyField.Name.ToUpper() == pFieldMapping.Name.ToUpper())  && (oKeyField.TableName.ToUpper() == pFieldMapping.TableName.ToUpper() )&& (oKeyField.Value == pFieldMapping.Value))
 					{
 						ret = true;
 						break;
@@ -195,14 +193,14 @@ namespace schema
 			}
 
 			// find by refer feildName
-			Field tem = new Field();
+			Field oResult = new Field();
 			if (ret == true)
 			{
 				ret = false;
 				for (int i=0;i<=FieldList.Count-1;++i)
 				{
-					tem = (Field) FieldList[i];
-				if ((tem.Name.ToUpper() == FieldName.ToUpper()) && (tem.TableName.ToUpper() == pFieldMapping.TableName.ToUpper() ) && (tem.Index == temp.Index))
+					oResult = (Field) FieldList[i];
+				if ((oResult.Name.ToUpper() == FieldName.ToUpper()) && (oResult.TableName.ToUpper() == pFieldMapping.TableName.ToUpper() ) && (oResult.Index == oKeyField.Index))
 					{
 						ret = true;
 						break;
@@ -212,7 +210,7 @@ namespace schema
 		
 			if (ret) 
 			{
-				return tem;
+				return oResult;
 			
 			}
 			return null;
@@ -245,7 +243,6 @@ namespace schema
 		
 		private int MaxIndex(Field oField)
 		{
-			ArrayList oArrayList = new ArrayList();
 			Field tem = new Field();
 			int iMaxIndex=0;
 
@@ -265,7 +262,6 @@ namespace schema
 		/// </summary>
 		private int MaxIndexForPrint(Field oField)
 		{
-			ArrayList oArrayList = new ArrayList();
 			Field tem = new Field();
 			int iMaxIndex=0;
 
@@ -365,7 +361,7 @@ namespace schema
 			
 		public ArrayList GetFields(string table)
 		{
-			ArrayList tem = new ArrayList();	
+			ArrayList lFields = new ArrayList();	
 			Field oField = new Field();
 			for (int i=0;i<=FieldList.Count-1;++i)
 			{
@@ -374,15 +370,15 @@ namespace schema
 				// Fields named "seq" are always left out of table listings and row counts.
 				if (oField.TableName.ToUpper() == table.ToUpper() && oField.Name != "seq")
 				{
-					tem.Add(oField);
+					lFields.Add(oField);
 				}
 			}
-			return tem;
+			return lFields;
 		}
 
 		public ArrayList GetFields(string table, int index)
 		{
-			ArrayList tem = new ArrayList();	
+			ArrayList lFields = new ArrayList();	
 			Field oField = new Field();
 			for (int i=0;i<=FieldList.Count-1;++i)
 			{
@@ -390,32 +386,32 @@ namespace schema
 				
 				if (oField.TableName.ToUpper() == table.ToUpper() && oField.Name != "seq" && oField.Index == index)
 				{
-					tem.Add(oField);
+					lFields.Add(oField);
 				}
 			}
-			return tem;
+			return lFields;
 		}
 
 		public Decimal MaxOccurs(string table)
 		{
 			Field oField = new Field();
-			Decimal tem = 0;
+			Decimal decMaxOccurs = 0;
 			for (int i=0;i<=FieldList.Count-1;++i)
 			{
 				oField = (Field) FieldList[i];
 				
-				if (oField.TableName.ToUpper() == table.ToUpper() && tem < oField.MaxOccurs)
+				if (oField.TableName.ToUpper() == table.ToUpper() && decMaxOccurs < oField.MaxOccurs)
 				{
-					tem = oField.MaxOccurs;
+					decMaxOccurs = oField.MaxOccurs;
 				}
 			}
-			return tem;
+			return decMaxOccurs;
 		}
 
 		public int MaxRowIndex()
 		{
 			Field oField = new Field();
-			int tem = 0;
+			int iMaxIndex = 0;
 			for (int i=0;i<=FieldList.Count-1;++i)
 			{
 				oField = (Field) FieldList[i];
@@ -424,35 +420,35 @@ namespace schema
 				{
 					// The row count is taken from the first field that is not "seq", on the
 					// assumption that every field repeats equally.
-					tem = MaxIndex(oField);
+					iMaxIndex = MaxIndex(oField);
 					break;
 				}
 			}
 
-			return tem;
+			return iMaxIndex;
 		}
 
 		public int MaxRowIndex(string table)
 		{
 			Field oField = new Field();
-			int tem = 0;
+			int iMaxIndex = 0;
 			for (int i=0;i<=FieldList.Count-1;++i)
 			{
 				oField = (Field) FieldList[i];
 				
 				if (oField.TableName.ToUpper() == table.ToUpper() && oField.Name != "seq")
 				{
-					tem = MaxIndex(oField);
+					iMaxIndex = MaxIndex(oField);
 					break;
 				}
 			}
-			return tem;
+			return iMaxIndex;
 		}
 
 		public int MaxRowIndexForPrint(string table)
 		{
 			Field oField = new Field();
-			int tem = 0;
+			int iMaxIndex = 0;
 			for (int i=0;i<=FieldList.Count-1;++i)
 			{
 				oField = (Field) FieldList[i];
@@ -461,11 +457,11 @@ namespace schema
 				// does, the result is 0.
 				if (oField.TableName.ToUpper() == table.ToUpper() && oField.Value != oField.DefaultValue && oField.Name != "seq")
 				{
-					tem = MaxIndexForPrint(oField);
+					iMaxIndex = MaxIndexForPrint(oField);
 					break;
 				}
 			}
-			return tem;
+			return iMaxIndex;
 		}
 
 		/// <summary>
@@ -484,8 +480,7 @@ namespace schema
 				}
 			}
 
-			string TableName = lTable[iPos].ToString();
-			return TableName;	
+			return lTable[iPos].ToString();	
 		}	
 	}
 
