@@ -82,12 +82,12 @@ namespace schema
 		}
 
 
-		public Template(string agrstrIPType)
+		public Template(string strDocumentType)
 			
 		{
             try
             {
-                IPType = agrstrIPType;
+                IPType = strDocumentType;
                 oFields = new Fields();
                 oRmDefinedType = new ResourceManager("schema.XML_Template.DefineFields", Assembly.GetExecutingAssembly());
                 oRmInvisible = new ResourceManager("schema.XML_Template.InvisibleFields", Assembly.GetExecutingAssembly());
@@ -112,10 +112,10 @@ namespace schema
                 DataRow oDataRow;
                 DataTable oDataTable = new DataTable();
                 oDataTable.Columns.Add(new DataColumn("EmbeddedName", System.Type.GetType("System.String")));
-                string Path = Application.StartupPath; ;
+                string strStartupPath = Application.StartupPath; ;
                 // schema.dll is loaded from the startup folder, not taken from the executing
                 // assembly.
-                Assembly a = Assembly.LoadFrom(Path + "\\schema.dll");
+                Assembly a = Assembly.LoadFrom(strStartupPath + "\\schema.dll");
                 string[] manifestResources = a.GetManifestResourceNames();
                 foreach (string s in manifestResources)
                 {
@@ -140,15 +140,15 @@ namespace schema
         {
             try
             {
-                string str = "";
+                string strResourceName = "";
 				// The resource name is built from the type, for example type "01" gives
 				// "schema.XML_Template.Document-01.xsd".
-				str = "schema.XML_Template.Document-" + IPType + ".xsd";
-                string Path = Application.StartupPath; ;
-                Assembly a = Assembly.LoadFrom(Path + "\\schema.dll");
+				strResourceName = "schema.XML_Template.Document-" + IPType + ".xsd";
+                string strStartupPath = Application.StartupPath; ;
+                Assembly a = Assembly.LoadFrom(strStartupPath + "\\schema.dll");
                 // GetManifestResourceStream returns null for an unknown name, and the StreamReader
                 // then throws. The stream is kept open in oStream.
-                oStream = a.GetManifestResourceStream(str);
+                oStream = a.GetManifestResourceStream(strResourceName);
                 StreamReader sr = new StreamReader(oStream);
                 ReadXmlSchema(sr);
             }
@@ -158,12 +158,12 @@ namespace schema
             }
         }
 
-		private void ReadXmlSchema(StreamReader agrStreamReader)
+		private void ReadXmlSchema(StreamReader oStreamReader)
 		{
             try
             {
                 // Schema errors are written to the console and do not stop loading.
-                oSchema = XmlSchema.Read(agrStreamReader, new ValidationEventHandler(SchemaValidationHandler));
+                oSchema = XmlSchema.Read(oStreamReader, new ValidationEventHandler(SchemaValidationHandler));
                 Field oField = new Field();
                 ReadElements(oSchema, oField);
             }
@@ -234,21 +234,21 @@ namespace schema
 				// The cast assumes an attribute always sits inside a complex type; any other
 				// parent throws InvalidCastException. A named top-level type has no element around it.
 				XmlSchemaComplexType xsAttParent = (XmlSchemaComplexType)xsdSchemaAttribute.Parent;
-				XmlSchemaElement xsAtteParent = xsAttParent.Parent as XmlSchemaElement;
+				XmlSchemaElement xsAttElement = xsAttParent.Parent as XmlSchemaElement;
 				// A named complex type gives the table name; an anonymous one takes it from the
 				// element that owns it.
 				if ((xsAttParent != null) && (xsAttParent.Name != null) )
 				{
 					oAtt.TableName =xsAttParent.Name.ToString();
 				}
-                else if (xsAtteParent != null)
+                else if (xsAttElement != null)
 				{
-					oAtt.TableName = xsAtteParent.Name.ToString();
-					if (xsAtteParent.SchemaType is XmlSchemaComplexType)
+					oAtt.TableName = xsAttElement.Name.ToString();
+					if (xsAttElement.SchemaType is XmlSchemaComplexType)
 					{
 						oAtt.IsChildTable = true;
 					}
-					oAtt.MaxOccurs = xsAtteParent.MaxOccurs;
+					oAtt.MaxOccurs = xsAttElement.MaxOccurs;
 				}
 
 				oAtt.IsAttribute = true;
@@ -293,9 +293,9 @@ namespace schema
 					if (xsRestriction != null)
 					{
 						oFieldChild.Type = ConvertFieldType(xsRestriction.BaseTypeName.Name);
-						foreach  (XmlSchemaObject obj1 in xsRestriction.Facets)
+						foreach  (XmlSchemaObject xsChild in xsRestriction.Facets)
 						{
-							XmlSchemaFacet xsFacet1 = (XmlSchemaFacet) obj1;
+							XmlSchemaFacet xsFacet1 = (XmlSchemaFacet) xsChild;
 							ReadElements(xsFacet1,oFieldChild);
 						}
 					}
@@ -400,14 +400,14 @@ namespace schema
                 }
                 // This Add has no duplicate check.
                 oFields.Add(oField);
-                XmlSchemaSimpleTypeRestriction oFacet1 = xsSimpleType.Content as XmlSchemaSimpleTypeRestriction;
-                if (oFacet1 != null)
+                XmlSchemaSimpleTypeRestriction xsRestriction = xsSimpleType.Content as XmlSchemaSimpleTypeRestriction;
+                if (xsRestriction != null)
                 {
-                    oField.Type = ConvertFieldType(oFacet1.BaseTypeName.Name);
+                    oField.Type = ConvertFieldType(xsRestriction.BaseTypeName.Name);
                    
-                    foreach  (XmlSchemaObject obj1 in oFacet1.Facets)
+                    foreach  (XmlSchemaObject xsChild in xsRestriction.Facets)
                     {
-                        XmlSchemaFacet xsFacet1 = (XmlSchemaFacet)obj1;
+                        XmlSchemaFacet xsFacet1 = (XmlSchemaFacet)xsChild;
                         ReadElements(xsFacet1,oField);
                     }
                 }
@@ -421,9 +421,9 @@ namespace schema
                 if (xsBody != null)
                 {
                    
-				    foreach  (XmlSchemaObject obj1 in xsBody.Items)
+				    foreach  (XmlSchemaObject xsChild in xsBody.Items)
 				    {
-                            ReadElements(obj1, oField);
+                            ReadElements(xsChild, oField);
                     }
                 }
             }
@@ -435,10 +435,10 @@ namespace schema
 			{
 				if (property.PropertyType.FullName == "System.Xml.Schema.XmlSchemaObjectCollection")
 				{
-					XmlSchemaObjectCollection xsFacets = (XmlSchemaObjectCollection)property.GetValue(obj, null); 
-					foreach  (XmlSchemaObject obj1 in xsFacets)
+					XmlSchemaObjectCollection xsChildren = (XmlSchemaObjectCollection)property.GetValue(obj, null); 
+					foreach  (XmlSchemaObject xsChild in xsChildren)
 					{
-							ReadElements(obj1,oField);
+							ReadElements(xsChild,oField);
 					}
 				}			
 			}
@@ -451,10 +451,10 @@ namespace schema
 		/// Only these schema type names are mapped; any other name, including an empty one, gives
 		/// FieldType.NONE.
 		/// </summary>
-		private FieldType ConvertFieldType(string strOrginalType)
+		private FieldType ConvertFieldType(string strSchemaType)
 		{
 			FieldType  type = FieldType.NONE;
-			switch (strOrginalType)
+			switch (strSchemaType)
 			{
 				case "string":
 					type = FieldType.STRING;
