@@ -92,7 +92,7 @@ namespace schema
 			}
 		}
 
-		public bool ValidateSchema(String fileXML,Stream oStream)
+		public bool ValidateSchema(String filenameXml,Stream oStream)
 		{
 			XmlTextReader docReader =null;
 			XmlValidatingReader reader =null;
@@ -103,7 +103,7 @@ namespace schema
 			try
 			{
 				isValidXml = true;
-				docReader = new XmlTextReader(fileXML);
+				docReader = new XmlTextReader(filenameXml);
 				docReader.DtdProcessing = DtdProcessing.Ignore;
 				reader = new XmlValidatingReader(docReader); 
 				reader.ValidationType = ValidationType.Schema;
