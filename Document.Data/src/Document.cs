@@ -15,29 +15,29 @@ namespace Document.Data
 		{
 		}
 		
-		public DataSet Load ( Stream agrStream,
-						String strApplicationID)
+		public DataSet Load ( Stream schemaStream,
+						String strFilePath)
 		{
 			DataSet ds = new DataSet();
 			XmlDataDocument xml = new XmlDataDocument();
 			xml.XmlResolver = null;
 			ds = xml.DataSet;
 			// The schema comes from the stream and the data from the path.
-			ds.ReadXmlSchema(agrStream);
-			if(File.Exists(strApplicationID))
+			ds.ReadXmlSchema(schemaStream);
+			if(File.Exists(strFilePath))
 			{
-				xml.Load(strApplicationID);
+				xml.Load(strFilePath);
 			}
 			return ds;
 		}
 
-		public bool Save(DataSet ds,String strApplicationID)
+		public bool Save(DataSet ds,String strFilePath)
 		{
 
 			try
 			{
 				ds.AcceptChanges();
-				ds.WriteXml(strApplicationID);
+				ds.WriteXml(strFilePath);
 				return true;
 			}
 			catch
@@ -50,11 +50,11 @@ namespace Document.Data
 		/// Deleting a file that does not exist still returns true, since File.Delete does not throw
 		/// for that.
 		/// </summary>
-		public bool Delete ( String strApplicationID)
+		public bool Delete ( String strFilePath)
 		{
 			try
 			{
-				File.Delete(strApplicationID);
+				File.Delete(strFilePath);
 				return true;
 			}
 			catch
