@@ -51,10 +51,10 @@ namespace Document.Data
 				
 				DataRow drDocument;
 				// The result is a row index, or -1 when no row matches.
-				int intRecordCount = RecordIndex(strItemCode);
-				if(intRecordCount >= 0)
+				int intRecordIndex = RecordIndex(strItemCode);
+				if(intRecordIndex >= 0)
 				{
-					drDocument = dtDocument.Rows[intRecordCount];
+					drDocument = dtDocument.Rows[intRecordIndex];
 				}
 				else
 				{
@@ -68,7 +68,7 @@ namespace Document.Data
 				drDocument["CharacterStyle"] = intCharacterStyle;
 				drDocument["Bold"] = blnBold;
 
-				if(intRecordCount < 0)
+				if(intRecordIndex < 0)
 				{
 					dtDocument.Rows.Add(drDocument);
 				}

@@ -47,7 +47,7 @@ namespace Document.Data
 		/// Inserts or updates the folder for one year, then rewrites the whole configuration file,
 		/// which includes any other tables loaded in this instance.
 		/// </summary>
-		public bool Save(int intYearPath,
+		public bool Save(int intYear,
 						string strPath)
 		{
 			try
@@ -55,21 +55,21 @@ namespace Document.Data
 				DataTable dtDocumentPath = ds.Tables["DocumentPath"];
 
 				DataRow drDocumentPath;
-				int intRecordCount = RecordIndex(intYearPath);
-				if(intRecordCount >= 0)
+				int intRecordIndex = RecordIndex(intYear);
+				if(intRecordIndex >= 0)
 				{
-					drDocumentPath = dtDocumentPath.Rows[intRecordCount];
+					drDocumentPath = dtDocumentPath.Rows[intRecordIndex];
 				}
 				else
 				{
 					drDocumentPath = dtDocumentPath.NewRow();
 				}
 
-				drDocumentPath["Year"] = intYearPath;
+				drDocumentPath["Year"] = intYear;
 				drDocumentPath["Path"] = strPath;
 
 
-				if(intRecordCount < 0)
+				if(intRecordIndex < 0)
 				{
 					dtDocumentPath.Rows.Add(drDocumentPath);
 				}
