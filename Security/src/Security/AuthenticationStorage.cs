@@ -214,62 +214,62 @@ namespace Security
 			
 			// Builds the union of the functions of the Manager, Staff and System Admin roles the
 			// user holds; a function held by two of these roles appears twice.
-			bool Mgr=false, Stf=false, SysAdmin=false;
-			Function[] _Funct= new Function[0];
-			ArrayList _FuncList = new ArrayList();
+			bool isManager=false, isStaff=false, isSystemAdmin=false;
+			Function[] roleFunctions= new Function[0];
+			ArrayList functions = new ArrayList();
 			
 			
 			
-			Function _Function;
-			_Function = new Function();
+			Function lookup;
+			lookup = new Function();
 
-			Mgr = HasRole("Manager");
-			Stf = HasRole("Staff");
-			SysAdmin = HasRole("System Admin");
+			isManager = HasRole("Manager");
+			isStaff = HasRole("Staff");
+			isSystemAdmin = HasRole("System Admin");
 
-			if(Mgr)
+			if(isManager)
 			{
-				_Funct = _Function.GetAllFunction("Manager");
-				foreach(Function f in _Funct)
+				roleFunctions = lookup.GetAllFunction("Manager");
+				foreach(Function f in roleFunctions)
 				{
-					_FuncList.Add(f);
+					functions.Add(f);
 					
 				}
 				
 		
 			}
-			if(Stf)
+			if(isStaff)
 			{
-				_Funct = _Function.GetAllFunction("Staff");
-				foreach(Function f in _Funct)
+				roleFunctions = lookup.GetAllFunction("Staff");
+				foreach(Function f in roleFunctions)
 				{
-					_FuncList.Add(f);
+					functions.Add(f);
 				}
 				
 				
 			}
-			if(SysAdmin)
+			if(isSystemAdmin)
 			{
-				_Funct = _Function.GetAllFunction("System Admin");
-				foreach(Function f in _Funct)
+				roleFunctions = lookup.GetAllFunction("System Admin");
+				foreach(Function f in roleFunctions)
 				{
-					_FuncList.Add(f);
+					functions.Add(f);
 				}
 				
 			}
-			return _FuncList;
+			return functions;
 			
 		}
-		public bool CheckFunction(string FunctName)
+		public bool CheckFunction(string functionName)
 		{
 
 			// The list is built twice, so each call asks the storage for the functions of every
 			// held role two times; the comparison is exact and case-sensitive.
 			if(FunctionsList().Count > 0)
 			{
-				foreach(Function _F in FunctionsList())
+				foreach(Function f in FunctionsList())
 				{
-					if(FunctName == _F.FunctionCode)
+					if(functionName == f.FunctionCode)
 						return true;
 				}
 			}
