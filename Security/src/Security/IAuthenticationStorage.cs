@@ -22,7 +22,7 @@ namespace Security
 		User[] GetAllUsers();
 
 		void LoadRole(Role role, int roleId);
-		void LoadPrivilege(Privilege role, int privilegeId);
+		void LoadPrivilege(Privilege privilege, int privilegeId);
 		void LoadRole(Role role, string roleName);
 		void LoadPrivilege(Privilege privilege, string privilegeName);
 		Role[] LoadUserRoles(string userName);
@@ -38,7 +38,7 @@ namespace Security
 		/// Backs the function check; the check compares each FunctionCode exactly against the
 		/// requested name.
 		/// </summary>
-		Function[] GetAllFunctions(string roleNane);
+		Function[] GetAllFunctions(string roleName);
 		
 	}
 }
