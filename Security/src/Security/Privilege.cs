@@ -26,13 +26,13 @@ namespace Security
 		public Privilege()
 		{
 		}
-		public Privilege(string PrivilegeName)
+		public Privilege(string privilegeName)
 		{
-			Load(PrivilegeName);
+			Load(privilegeName);
 		}
-		public void Load(string PrivilegeName)
+		public void Load(string privilegeName)
 		{
-			AuthenticationStorage.GetPrivilege(this, PrivilegeName);
+			AuthenticationStorage.GetPrivilege(this, privilegeName);
 		}
 		public static Privilege[] GetAllPrivileges()
 		{
@@ -68,9 +68,9 @@ namespace Security
 			}
 		}
 
-		public Privilege this[string PrivilegeName]
+		public Privilege this[string privilegeName]
 		{
-			get {return (Privilege)_PrivilegeNameLookup[PrivilegeName];}
+			get {return (Privilege)_PrivilegeNameLookup[privilegeName];}
 			// The index name is ignored; the value is stored under its own PrivilegeName.
 			set {Add(value);}
 		}
