@@ -426,17 +426,11 @@ namespace Security
 		}
 		public static RoleCollection GetUserRoles(string userName)
 		{
-			Role[] roles = _Current.LoadUserRoles(userName);
-			RoleCollection roleCollection = new RoleCollection(roles);
-			
-			return roleCollection;
+			return new RoleCollection(_Current.LoadUserRoles(userName));
 		}
 		public static PrivilegeCollection GetUserPrivileges(string userName)
 		{
-			Privilege[] privileges = _Current.LoadUserPrivileges(userName);
-			PrivilegeCollection privilegeCollection = new PrivilegeCollection(privileges);
-			
-			return privilegeCollection;
+			return new PrivilegeCollection(_Current.LoadUserPrivileges(userName));
 		}
 		public static User[] GetRoleUsers(int roleId)
 		{
