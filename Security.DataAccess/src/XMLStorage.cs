@@ -229,22 +229,22 @@ namespace Security.DataAccess
 			DataView dv = efDatabase.SetDataView("user", "username");
 			dv.RowFilter = string.Format("username='{0}'", c.Encrypt(userName) );
 			DataRowView row = dv[0];
-			DataView rolesView = row.CreateChildView("user_privilege");
-			ArrayList rolesArr = new ArrayList();
-			foreach (DataRowView roleRow in rolesView)
+			DataView privilegesView = row.CreateChildView("user_privilege");
+			ArrayList privilegesArr = new ArrayList();
+			foreach (DataRowView privilegeRow in privilegesView)
 			{
-				Privilege role = new Privilege();
-				role.PrivilegeName = roleRow["privilege_Column"].ToString();
-				rolesArr.Add(role);
+				Privilege privilege = new Privilege();
+				privilege.PrivilegeName = privilegeRow["privilege_Column"].ToString();
+				privilegesArr.Add(privilege);
 			}
-			foreach (Privilege privilege in rolesArr)
+			foreach (Privilege privilege in privilegesArr)
 			{
 				privilege.Load();
 			}
-			return (Privilege[])rolesArr.ToArray( typeof(Privilege) );
+			return (Privilege[])privilegesArr.ToArray( typeof(Privilege) );
 		}
 
-		public void LoadPrivilege(Privilege role, int privilegeId)
+		public void LoadPrivilege(Privilege privilege, int privilegeId)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
