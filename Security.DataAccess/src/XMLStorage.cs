@@ -179,18 +179,18 @@ namespace Security.DataAccess
 			return (Role[])rolesArr.ToArray( typeof(Role) );
 		}
 
-		public Function[] GetAllFunctions(string roleNane)
+		public Function[] GetAllFunctions(string roleName)
 		{
 			DataView dv = efDatabase.SetDataView("Function" ,"role");
-			dv.RowFilter = string.Format("role='{0}'", roleNane == null ? null : roleNane.Replace("'", "''"));
-			ArrayList funnArr = new ArrayList();
+			dv.RowFilter = string.Format("role='{0}'", roleName == null ? null : roleName.Replace("'", "''"));
+			ArrayList functionsArr = new ArrayList();
 			foreach (DataRowView funRow in dv)
 			{
 				Function fun = new Function();
 				fun.FunctionCode = funRow["functioncode"].ToString();
-				funnArr.Add(fun);
+				functionsArr.Add(fun);
 			}
-			return (Function[])funnArr.ToArray( typeof(Function) );
+			return (Function[])functionsArr.ToArray( typeof(Function) );
 		}
 		
 		/// <summary>
