@@ -55,10 +55,10 @@ namespace Security.DataAccess
 			ds.Tables["user"].Rows.Add(row);
 			foreach (Role role in user.Roles.Items)
 			{
-				DataRow rolleRow = ds.Tables["role"].NewRow();
-				rolleRow["role_Column"] = role.RoleName;
-				rolleRow.SetParentRow(row);
-				ds.Tables["role"].Rows.Add(rolleRow);
+				DataRow roleRow = ds.Tables["role"].NewRow();
+				roleRow["role_Column"] = role.RoleName;
+				roleRow.SetParentRow(row);
+				ds.Tables["role"].Rows.Add(roleRow);
 			}
 			foreach (Privilege privilege in user.Privileges.Items)
 			{
