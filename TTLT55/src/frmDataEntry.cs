@@ -251,9 +251,9 @@ namespace TTLT55
             // i runs over all tables of the template, hidden ones included. The number in a
             // group's title is therefore its table position, and a hidden table still uses up a
             // number.
-            int xGroupLabel = xFields.TableCount;
+            int xTableCount = xFields.TableCount;
             int xLineDistance = 30;
-            for (i = 0; i <= xGroupLabel - 1; i++)
+            for (i = 0; i <= xTableCount - 1; i++)
             {
                 string xGroupName = xFields.TableName(i);
                 //Chỉ sinh những nhóm không phải là tham số ẩn của hệ thống
@@ -262,7 +262,7 @@ namespace TTLT55
                     // Reset for each group, and set once the group contains a date field.
                     IsHasDateControl = false;
                     int xLabelYTemp = 20;
-                    int xLabelTemp = xLocationY;
+                    int xGroupTop = xLocationY;
                     #region Tạo groupbox
                     System.Windows.Forms.GroupBox oGroup;
                     oGroup = new System.Windows.Forms.GroupBox();
@@ -290,7 +290,7 @@ namespace TTLT55
                     // at 485.
                     if ((xFields.MaxOccurs(xGroupName) > 1))
                     {
-                        int xth = xControlLocation;
+                        int xButtonLocation = xControlLocation;
                         System.Windows.Forms.Button oButtonMovePrevious;
                         System.Windows.Forms.Button oButtonMoveFirst;
                         System.Windows.Forms.Button oButtonMoveNext;
@@ -308,7 +308,7 @@ namespace TTLT55
                         oComboBindNavigator = new System.Windows.Forms.ComboBox();
                         //Tạo nút + để tạo record mới					
                         oButtonAddNew.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-                        oButtonAddNew.Location = new System.Drawing.Point(xth, xLabelYTemp);
+                        oButtonAddNew.Location = new System.Drawing.Point(xButtonLocation, xLabelYTemp);
                         oButtonAddNew.Font = new System.Drawing.Font("Time New Roman", 9.75F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
                         oButtonAddNew.ForeColor = System.Drawing.SystemColors.ControlText;
                         oButtonAddNew.Name = ("btnNew-" + xGroupName);
@@ -318,10 +318,10 @@ namespace TTLT55
                         oButtonAddNew.Click += new System.EventHandler(this.TTLT5506_btnGroup_Click);
                         oButtonAddNew.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TTLT5506_btnGroup_KeyDown);
                         oButtonAddNew.Enabled = true;
-                        xth = xth + 34;
+                        xButtonLocation = xButtonLocation + 34;
                         //Tạo nút Xóa record
                         oButtonDelete.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-                        oButtonDelete.Location = new System.Drawing.Point(xth, xLabelYTemp);
+                        oButtonDelete.Location = new System.Drawing.Point(xButtonLocation, xLabelYTemp);
                         oButtonDelete.Font = new System.Drawing.Font("Time New Roman", 9.75F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
                         oButtonDelete.ForeColor = System.Drawing.SystemColors.ControlText;
                         oButtonDelete.Name = ("btnDel-" + xGroupName);
@@ -331,10 +331,10 @@ namespace TTLT55
                         oButtonDelete.Click += new System.EventHandler(this.TTLT5506_btnGroup_Click);
                         oButtonDelete.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TTLT5506_btnGroup_KeyDown);
                         oButtonDelete.Enabled = true;
-                        xth = xth + 34;
+                        xButtonLocation = xButtonLocation + 34;
                         //Tạo nút MovFirst
                         oButtonMoveFirst.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-                        oButtonMoveFirst.Location = new System.Drawing.Point(xth, xLabelYTemp);
+                        oButtonMoveFirst.Location = new System.Drawing.Point(xButtonLocation, xLabelYTemp);
                         oButtonMoveFirst.Font = new System.Drawing.Font("Time New Roman", 9.75F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
                         oButtonMoveFirst.ForeColor = System.Drawing.SystemColors.ControlText;
                         oButtonMoveFirst.Name = ("btnFirst-" + xGroupName);
@@ -344,10 +344,10 @@ namespace TTLT55
                         oButtonMoveFirst.Click += new System.EventHandler(this.TTLT5506_btnGroup_Click);
                         oButtonMoveFirst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TTLT5506_btnGroup_KeyDown);
                         oButtonMoveFirst.Enabled = true;
-                        xth = xth + 34;
+                        xButtonLocation = xButtonLocation + 34;
                         //Tạo nút MovePrevious
                         oButtonMovePrevious.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-                        oButtonMovePrevious.Location = new System.Drawing.Point(xth, xLabelYTemp);
+                        oButtonMovePrevious.Location = new System.Drawing.Point(xButtonLocation, xLabelYTemp);
                         oButtonMovePrevious.Font = new System.Drawing.Font("Time New Roman", 9.75F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
                         oButtonMovePrevious.ForeColor = System.Drawing.SystemColors.ControlText;
                         oButtonMovePrevious.Name = ("btnPrev-" + xGroupName);
@@ -357,11 +357,11 @@ namespace TTLT55
                         oButtonMovePrevious.Click += new System.EventHandler(this.TTLT5506_btnGroup_Click);
                         oButtonMovePrevious.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TTLT5506_btnGroup_KeyDown);
                         oButtonMovePrevious.Enabled = true;
-                        xth = xth + 34;
+                        xButtonLocation = xButtonLocation + 34;
                         //Tạo nút ComboBinding
 
                         oComboBindNavigator.FormattingEnabled = true;
-                        oComboBindNavigator.Location = new System.Drawing.Point(xth, xLabelYTemp);
+                        oComboBindNavigator.Location = new System.Drawing.Point(xButtonLocation, xLabelYTemp);
                         oComboBindNavigator.Font = new System.Drawing.Font("Time New Roman", 9.75F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
                         // Code elsewhere finds this combo either by the exact name
                         // "cboCount-<group>" or by the 8-character prefix "cboCount", so both
@@ -379,11 +379,11 @@ namespace TTLT55
                         oComboBindNavigator.SelectedIndexChanged += new System.EventHandler(this.TTLT5506_cboGroup_Click);
                         oComboBindNavigator.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TTLT5506_btnGroup_KeyDown);
                         oComboBindNavigator.Enabled = true;
-                        xth = xth + 66;
+                        xButtonLocation = xButtonLocation + 66;
 
                         //Tạo nút MoveNext
                         oButtonMoveNext.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-                        oButtonMoveNext.Location = new System.Drawing.Point(xth, xLabelYTemp);
+                        oButtonMoveNext.Location = new System.Drawing.Point(xButtonLocation, xLabelYTemp);
                         oButtonMoveNext.Font = new System.Drawing.Font("Time New Roman", 9.75F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
                         oButtonMoveNext.ForeColor = System.Drawing.SystemColors.ControlText;
                         oButtonMoveNext.Name = ("btnNext-" + xGroupName);
@@ -394,11 +394,11 @@ namespace TTLT55
                         oButtonMoveNext.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TTLT5506_btnGroup_KeyDown);
                         oButtonMoveNext.Enabled = true;
 
-                        xth = xth + 34;
+                        xButtonLocation = xButtonLocation + 34;
 
                         //Tạo nút MoveLast
                         oButtonMoveLast.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-                        oButtonMoveLast.Location = new System.Drawing.Point(xth, xLabelYTemp);
+                        oButtonMoveLast.Location = new System.Drawing.Point(xButtonLocation, xLabelYTemp);
                         oButtonMoveLast.Font = new System.Drawing.Font("Time New Roman", 9.75F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
                         oButtonMoveLast.ForeColor = System.Drawing.SystemColors.ControlText;
                         oButtonMoveLast.Name = "btnLast-" + xGroupName;
@@ -409,13 +409,13 @@ namespace TTLT55
                         oButtonMoveLast.UseVisualStyleBackColor = true;
                         oButtonMoveLast.Enabled = true;
 
-                        xth = xth + 34;
+                        xButtonLocation = xButtonLocation + 34;
                         //tạo nút chọn nơi đến với điều kiện nó là văn bản đi
                         if (xGroupName.Equals("NOI_DEN") == true && (strDocumentType.IndexOf("1.")>=0))
                         {
                             System.Windows.Forms.Button oButtonBrowse = new System.Windows.Forms.Button();
                             oButtonBrowse.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-                            oButtonBrowse.Location = new System.Drawing.Point(xth, xLabelYTemp);
+                            oButtonBrowse.Location = new System.Drawing.Point(xButtonLocation, xLabelYTemp);
                             oButtonBrowse.Font = new System.Drawing.Font("Time New Roman", 9.75F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
                             oButtonBrowse.ForeColor = System.Drawing.SystemColors.ControlText;
                             oButtonBrowse.Name = "btnBrowser-" + xGroupName;
@@ -519,26 +519,25 @@ namespace TTLT55
                                 oGroup.Controls.Add(pic);
                                 //sinh ra nut mở file lựa chọn hình ảnh
                                 xLabelYTemp = xLabelYTemp+378;
-                                int xth = xControlLocation;
-                                System.Windows.Forms.Button oButtonReload;
+                                System.Windows.Forms.Button oButtonOpenFile;
                                 //tạo nút
-                                oButtonReload = new System.Windows.Forms.Button();
-                                oButtonReload.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-                                oButtonReload.Location = new System.Drawing.Point(xth, xLabelYTemp);
-                                oButtonReload.Font = new System.Drawing.Font("Time New Roman", 9.75F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
-                                oButtonReload.ForeColor = System.Drawing.SystemColors.ControlText;
+                                oButtonOpenFile = new System.Windows.Forms.Button();
+                                oButtonOpenFile.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+                                oButtonOpenFile.Location = new System.Drawing.Point(xControlLocation, xLabelYTemp);
+                                oButtonOpenFile.Font = new System.Drawing.Font("Time New Roman", 9.75F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
+                                oButtonOpenFile.ForeColor = System.Drawing.SystemColors.ControlText;
                                 // Named "btnOpenFile-<group>", so the click handler finds the
                                 // group by name and then uses the first PictureBox in it. With
                                 // more than one picture in a group, the first one always receives
                                 // the chosen file.
-                                oButtonReload.Name = "btnOpenFile-" + xGroupName;
-                                oButtonReload.Size = new System.Drawing.Size(50, 21);
-                                oButtonReload.Text = ReadResourceElement("TTLT5506_cmdOpenFile");
+                                oButtonOpenFile.Name = "btnOpenFile-" + xGroupName;
+                                oButtonOpenFile.Size = new System.Drawing.Size(50, 21);
+                                oButtonOpenFile.Text = ReadResourceElement("TTLT5506_cmdOpenFile");
                                 
-                                oButtonReload.UseVisualStyleBackColor = true;
+                                oButtonOpenFile.UseVisualStyleBackColor = true;
 
-                                oButtonReload.Click += new System.EventHandler(this.TTLT5506_btnGroup_Click);
-                                oGroup.Controls.Add(oButtonReload);
+                                oButtonOpenFile.Click += new System.EventHandler(this.TTLT5506_btnGroup_Click);
+                                oGroup.Controls.Add(oButtonOpenFile);
 
                                 xLocationY = xLocationY + 378;
                               
@@ -733,7 +732,7 @@ namespace TTLT55
                     // Group height is the panel Y used by its rows plus a 25 px margin. A group
                     // starting at Y 20 with two plain rows ends at xLocationY 80, giving 80 + 25 −
                     // 20 = 85 px. The next group starts 32 px lower, at 112.
-                    oGroup.Size = new  System.Drawing.Size(TTLT5506_MainPanel.Width - 20, (xLocationY) + 25 - xLabelTemp);
+                    oGroup.Size = new  System.Drawing.Size(TTLT5506_MainPanel.Width - 20, (xLocationY) + 25 - xGroupTop);
                     xLocationY = xLocationY + xLineDistance + 2;
                     TTLT5506_MainPanel.Controls.Add(oGroup);
                     oGroup.ResumeLayout(false);
