@@ -1140,10 +1140,10 @@ namespace TTLT55
                         if (xFields.MaxOccurs(thisGroup.Name) > (decimal)count)
                         {
                             Control oCtrl = new Control();
-                            // ValitadeGroupControl returns true when something fails. False here
+                            // HasInvalidGroupControl returns true when something fails. False here
                             // means the shown entries passed and a record may be added; on failure
                             // oCtrl is the control that failed.
-                            if (ValitadeGroupControl(thisGroup,out oCtrl)==false)
+                            if (HasInvalidGroupControl(thisGroup,out oCtrl)==false)
                             {
                                 AddFields(thisGroup);
                                 // After adding, the group shows the highest record index, which is
@@ -1363,7 +1363,7 @@ namespace TTLT55
         /// </summary>
         private void TTLT5506_cboGroup_Click(object sender, EventArgs e)
         {
-            // Orange is the mark ValitadeGroupControl leaves on a failed control, and any change
+            // Orange is the mark HasInvalidGroupControl leaves on a failed control, and any change
             // clears it. This cast runs before the type check below, so the sender must be a
             // ComboBox.
             if (((System.Windows.Forms.ComboBox)sender).BackColor == Color.Orange)
@@ -2525,28 +2525,27 @@ namespace TTLT55
         /// </summary>
         /// <param name="ctrl">Control được validate, trả về giá trị con sai</param>
         /// <returns>False nếu không sai, True nếu có sai</returns>
-        bool ValitadeControl(out System.Windows.Forms.Control ctrl)
+        bool HasInvalidControl(out System.Windows.Forms.Control ctrl)
         {
             //Đánh dấu là trước đó có lỗi validate không. Nếu chưa thì continue
             //Nó xẽ lặp tiếp tục cho đến khi thỏa
-            bool blnIsValidate = false;
-            System.Windows.Forms.Control tempCtrl = new System.Windows.Forms.Control();
-            ctrl = tempCtrl;
+            bool blnInvalid = false;
+            ctrl = new System.Windows.Forms.Control();
             // Returns true at the first enabled group that fails, with ctrl set to the failing
             // control. False means every enabled group passed; disabled groups are not checked.
-            foreach (System.Windows.Forms.Control o1 in this.TTLT5506_MainPanel.Controls)
+            foreach (System.Windows.Forms.Control cGroup in this.TTLT5506_MainPanel.Controls)
             {
-                if ((o1 is GroupBox) && ((GroupBox)o1).Enabled == true)
+                if ((cGroup is GroupBox) && cGroup.Enabled == true)
                 {
-                    bool thisValidated = ValitadeGroupControl((System.Windows.Forms.GroupBox)o1, out ctrl);
-                    if (thisValidated == true)
+                    bool thisInvalid = HasInvalidGroupControl((System.Windows.Forms.GroupBox)cGroup, out ctrl);
+                    if (thisInvalid == true)
                     {
-                        blnIsValidate = thisValidated;
-                        return blnIsValidate;
+                        blnInvalid = thisInvalid;
+                        return blnInvalid;
                     }
                 }
             }
-            return blnIsValidate;
+            return blnInvalid;
 
         }
         /// <summary>
@@ -2554,11 +2553,11 @@ namespace TTLT55
         /// </summary>
         /// <param name="ctrl">Control được validate, trả về giá trị con sai</param>
         /// <returns>False nếu không sai, True nếu có sai</returns>
-        bool ValitadeGroupControl(System.Windows.Forms.GroupBox grp, out System.Windows.Forms.Control ctrl)
+        bool HasInvalidGroupControl(System.Windows.Forms.GroupBox grp, out System.Windows.Forms.Control ctrl)
         {
             //Đánh dấu là trước đó có lỗi validate không. Nếu chưa thì continue
             //Nó xẽ lặp tiếp tục cho đến khi thỏa
-            bool blnIsValidate = false;
+            bool blnInvalid = false;
             //Lấy fields
             BiblioData oBiblioData = this.oDocument.BiblioDatas;
             schema.Fields xFields = oBiblioData.Fields;
@@ -2566,8 +2565,7 @@ namespace TTLT55
             // Checks always read record 1 of each field, whatever record the group shows. Except
             // for number fields they test the stored value, not the control text, so entries must
             // already be written into the fields for the result to reflect them.
-            System.Windows.Forms.Control tempCtrl = new System.Windows.Forms.Control();
-            ctrl = tempCtrl;
+            ctrl = new System.Windows.Forms.Control();
             foreach (System.Windows.Forms.Control ctl in grp.Controls)
             {
                 // ctrl follows the loop. On failure it is the failing control; on success it is
@@ -2581,8 +2579,8 @@ namespace TTLT55
                     {
                         ((TVDate)ctl).BackColor = Color.Orange;
                         ((TVDate)ctl).Focus();
-                        blnIsValidate = true;
-                        return blnIsValidate;
+                        blnInvalid = true;
+                        return blnInvalid;
                     }
                     else
                     {
@@ -2607,14 +2605,14 @@ namespace TTLT55
                             }
                             else
                             {
-                                decimal intTemp;
-                                ValueIsNumeric = decimal.TryParse(((System.Windows.Forms.TextBox)ctl).Text, out intTemp);
+                                decimal decTemp;
+                                ValueIsNumeric = decimal.TryParse(((System.Windows.Forms.TextBox)ctl).Text, out decTemp);
                             }
                             if (ValueIsNumeric == false)
                             {
                                 ((System.Windows.Forms.TextBox)ctl).BackColor = Color.Orange;
-                                blnIsValidate = true;
-                                return blnIsValidate;
+                                blnInvalid = true;
+                                return blnInvalid;
                             }
                             else
                             {
@@ -2632,22 +2630,22 @@ namespace TTLT55
                             {
                                 ((System.Windows.Forms.TextBox)ctl).BackColor = Color.Orange;
                                 ((System.Windows.Forms.TextBox)ctl).Focus();
-                                blnIsValidate = true;
-                                return blnIsValidate;
+                                blnInvalid = true;
+                                return blnInvalid;
                             }
                             else if (xField.Required == true && xField.Value.Equals(string.Empty) == false && xField.Value.Length < xField.MinLenght)
                             {
                                 ((System.Windows.Forms.TextBox)ctl).BackColor = Color.Orange;
                                 ((System.Windows.Forms.TextBox)ctl).Focus();
-                                blnIsValidate = true;
-                                return blnIsValidate;
+                                blnInvalid = true;
+                                return blnInvalid;
                             }
                             else if (xField.Required == false && xField.Value.Equals(string.Empty) == false && xField.Value.Length < xField.MinLenght)
                             {
                                 ((System.Windows.Forms.TextBox)ctl).BackColor = Color.Orange;
                                 ((System.Windows.Forms.TextBox)ctl).Focus();
-                                blnIsValidate = true;
-                                return blnIsValidate;
+                                blnInvalid = true;
+                                return blnInvalid;
                             }
                             else
                             {
@@ -2673,13 +2671,13 @@ namespace TTLT55
                             }
                             else
                             {
-                                decimal intTemp;
-                                ValueIsNumeric = decimal.TryParse(((AdvancedTextEditor)ctl).Text, out intTemp);
+                                decimal decTemp;
+                                ValueIsNumeric = decimal.TryParse(((AdvancedTextEditor)ctl).Text, out decTemp);
                             }
                             if (ValueIsNumeric == false)
                             {
-                                blnIsValidate = true;
-                                return blnIsValidate;
+                                blnInvalid = true;
+                                return blnInvalid;
                             }
                             else
                             {
@@ -2692,21 +2690,21 @@ namespace TTLT55
                             if (xField.Required == true && xField.Value.Equals(string.Empty))
                             {
                                 ((Control)ctl).Focus();
-                                blnIsValidate = true;
-                                return blnIsValidate;
+                                blnInvalid = true;
+                                return blnInvalid;
 
                             }
                             else if (xField.Required == true && xField.Value.Equals(string.Empty) == false && xField.Value.Length < xField.MinLenght)
                             {
                                 ((Control)ctl).Focus();
-                                blnIsValidate = true;
-                                return blnIsValidate;
+                                blnInvalid = true;
+                                return blnInvalid;
                             }
                             else if (xField.Required == false && xField.Value.Equals(string.Empty) == false && xField.Value.Length < xField.MinLenght)
                             {
                                 ((Control)ctl).Focus();
-                                blnIsValidate = true;
-                                return blnIsValidate;
+                                blnInvalid = true;
+                                return blnInvalid;
 
                             }
                         }
@@ -2723,37 +2721,37 @@ namespace TTLT55
                         {
                             ((System.Windows.Forms.ComboBox)ctl).BackColor = Color.Orange;
                             ((System.Windows.Forms.ComboBox)ctl).Focus();
-                            blnIsValidate = true;
-                            return blnIsValidate;
+                            blnInvalid = true;
+                            return blnInvalid;
 
                         }
                         else if (xField.Required == true && xField.Value.Equals(string.Empty) == false && ((System.Windows.Forms.ComboBox)ctl).Enabled && xField.Value.Length < xField.MinLenght)
                         {
                             ((System.Windows.Forms.ComboBox)ctl).BackColor = Color.Orange;
                             ((System.Windows.Forms.ComboBox)ctl).Focus();
-                            blnIsValidate = true;
-                            return blnIsValidate;
+                            blnInvalid = true;
+                            return blnInvalid;
                         }
                         else if (xField.Required == true && xField.Value.Equals(string.Empty) == false && ((System.Windows.Forms.ComboBox)ctl).Enabled && xField.Value.Length > xField.MaxLenght)
                         {
                             ((System.Windows.Forms.ComboBox)ctl).BackColor = Color.Orange;
                             ((System.Windows.Forms.ComboBox)ctl).Focus();
-                            blnIsValidate = true;
-                            return blnIsValidate;
+                            blnInvalid = true;
+                            return blnInvalid;
                         }
                         else if (xField.Required == false && xField.Value.Equals(string.Empty) == false && ((System.Windows.Forms.ComboBox)ctl).Enabled && xField.Value.Length < xField.MinLenght)
                         {
                             ((System.Windows.Forms.ComboBox)ctl).BackColor = Color.Orange;
                             ((System.Windows.Forms.ComboBox)ctl).Focus();
-                            blnIsValidate = true;
-                            return blnIsValidate;
+                            blnInvalid = true;
+                            return blnInvalid;
                         }
                         else if (xField.Required == false && xField.Value.Equals(string.Empty) == false && ((System.Windows.Forms.ComboBox)ctl).Enabled && xField.Value.Length > xField.MaxLenght)
                         {
                             ((System.Windows.Forms.ComboBox)ctl).BackColor = Color.Orange;
                             ((System.Windows.Forms.ComboBox)ctl).Focus();
-                            blnIsValidate = true;
-                            return blnIsValidate;
+                            blnInvalid = true;
+                            return blnInvalid;
                         }
                         else
                         {
@@ -2762,7 +2760,7 @@ namespace TTLT55
                     }
                 }
             }
-            return blnIsValidate;
+            return blnInvalid;
 
         }
         #endregion
@@ -2777,7 +2775,7 @@ namespace TTLT55
             //Khởi tạo một Control
             System.Windows.Forms.Control ctrl = new System.Windows.Forms.Control();
             //Nếu code đúng thì tiến hành lưu tài liệu lại
-            if (ValitadeControl(out ctrl) == false)
+            if (HasInvalidControl(out ctrl) == false)
             {
                 {
                     // Validation reads the stored fields, which is why SetDataToDocument runs
@@ -3220,7 +3218,7 @@ namespace TTLT55
             //Khởi tạo một Control
             System.Windows.Forms.Control ctrl = new System.Windows.Forms.Control();
             //Nếu code đúng thì tiến hành lưu tài liệu lại
-            if (ValitadeControl(out ctrl) == false)
+            if (HasInvalidControl(out ctrl) == false)
             {
                 {
                     schema.Field xField = oDocument.BiblioDatas.Fields.GetField("TEN_TAI_LIEU");
