@@ -198,12 +198,12 @@ namespace TTLT55
                 // stored state; anything held only in the old object is dropped.
                 oDocument = new Document.Business.Document(oDocument.DocumentType, oDocument.DocumentID);
                 oPr.ProgressBarValue = 0;
-                // GenerateForm must run before FillDataToColtrol, which walks the controls created
+                // GenerateForm must run before FillDataToControls, which walks the controls created
                 // here and matches them to fields by name.
                 GenerateForm();
                 oPr.ProgressBarValue = 50;
                 //load du lieu vao form
-                FillDataToColtrol();
+                FillDataToControls();
                 oPr.ProgressBarValue = 100;
                 // While blnFormLoading is true, handlers skip writes. It is cleared only after
                 // filling, so loading values into controls neither marks fields Edited nor turns
@@ -748,7 +748,7 @@ namespace TTLT55
         /// <summary>
         /// Đổ dữ liệu vào các field
         /// </summary>
-        public void FillDataToColtrol()
+        public void FillDataToControls()
         {
             // Copies stored values into the generated controls, prefills a new document from the
             // configuration, and sets up each repeating group's navigator. It should run while
@@ -995,7 +995,7 @@ namespace TTLT55
                         }
                         // Shows the record held in the group Tag, which is still 1 after
                         // GenerateForm.
-                        SetFocusControl((System.Windows.Forms.GroupBox)cGroup);
+                        ShowRecord((System.Windows.Forms.GroupBox)cGroup);
                         #endregion
                     }
                 }
@@ -1149,7 +1149,7 @@ namespace TTLT55
                                 // After adding, the group shows the highest record index, which is
                                 // the new one.
                                 thisGroup.Tag = xFields.MaxRowIndex(thisGroup.Name);
-                                SetFocusControl(thisGroup);
+                                ShowRecord(thisGroup);
                             }
                             else
                             {
@@ -1173,7 +1173,7 @@ namespace TTLT55
                         {
                             thisGroup.Tag = 1;
                         }
-                        SetFocusControl(thisGroup);
+                        ShowRecord(thisGroup);
                         break;
                     case "btnFirst":
                         // EditFields writes the shown entries back into the record at the current
@@ -1181,14 +1181,14 @@ namespace TTLT55
                         // lost on navigation.
                         EditFields(thisGroup);
                         thisGroup.Tag = 1;
-                        SetFocusControl(thisGroup);
+                        ShowRecord(thisGroup);
                         break;
                     case "btnPrev":
                         EditFields(thisGroup);
                         if (int.Parse(thisGroup.Tag.ToString()) > 1)
                         {
                             thisGroup.Tag = int.Parse(thisGroup.Tag.ToString()) - 1;
-                            SetFocusControl(thisGroup);
+                            ShowRecord(thisGroup);
                         }
                         break;
                     case "btnNext":
@@ -1196,13 +1196,13 @@ namespace TTLT55
                         if (int.Parse(thisGroup.Tag.ToString()) < count)
                         {
                             thisGroup.Tag = int.Parse(thisGroup.Tag.ToString()) + 1;
-                            SetFocusControl(thisGroup);
+                            ShowRecord(thisGroup);
                         }
                         break;
                     case "btnLast":
                         EditFields(thisGroup);
                         thisGroup.Tag = count;
-                        SetFocusControl(thisGroup);
+                        ShowRecord(thisGroup);
                         break;
                     case "btnOpenFile":
                         OpenFileDialog oDlg = new OpenFileDialog();
@@ -1331,21 +1331,21 @@ namespace TTLT55
                 case "Oemplus, Control":
                     AddFields(thisGroup);
                     thisGroup.Tag = xFields.MaxRowIndex(thisGroup.Name);
-                    SetFocusControl(thisGroup);
+                    ShowRecord(thisGroup);
                     break;
                 case "OemMinus, Control":
                     RemoveFields(thisGroup);
                     // After a removal by key the group returns to record 1, while the − button
                     // stays near the removed position.
                     thisGroup.Tag = 1;
-                    SetFocusControl(thisGroup);
+                    ShowRecord(thisGroup);
                     break;
                 case "Oemcomma, Control":
                     EditFields(thisGroup);
                     if (int.Parse(thisGroup.Tag.ToString()) > 1)
                     {
                         thisGroup.Tag = (int.Parse(thisGroup.Tag.ToString()) - 1);
-                        SetFocusControl(thisGroup);
+                        ShowRecord(thisGroup);
                     }
                     break;
                 case "OemPeriod, Control":
@@ -1353,7 +1353,7 @@ namespace TTLT55
                     if (int.Parse(thisGroup.Tag.ToString()) < count)
                     {
                         thisGroup.Tag = (int.Parse(thisGroup.Tag.ToString()) + 1);
-                        SetFocusControl(thisGroup);
+                        ShowRecord(thisGroup);
                     }
                     break;
             }
@@ -1416,7 +1416,7 @@ namespace TTLT55
                         // Picking an entry in the navigator selects that record; index 0 is record
                         // 1.
                         thisGroup.Tag = oCboType.SelectedIndex + 1;
-                        SetFocusControl(thisGroup);
+                        ShowRecord(thisGroup);
                     }
                     else
                     {
@@ -1511,7 +1511,7 @@ namespace TTLT55
                                 // Clearing the navigator, refilling it and setting SelectedIndex
                                 // fires the navigator's SelectedIndexChanged. That handler sets
                                 // the group Tag to 1 and reloads every control of the group from
-                                // the stored fields through SetFocusControl, which would overwrite
+                                // the stored fields through ShowRecord, which would overwrite
                                 // what the user just typed. So the text is saved here, written
                                 // back below, and the caret is put at its end.
                                 string oldValue = ((System.Windows.Forms.TextBox)sender).Text;
@@ -2283,7 +2283,7 @@ namespace TTLT55
         /// Hiển thị dữ liệu trên một giá trị tương ứng với tham số index truyền vào
         /// </summary>
         /// <param name="grp"></param>
-        private void SetFocusControl(System.Windows.Forms.GroupBox grp)
+        private void ShowRecord(System.Windows.Forms.GroupBox grp)
         {
             // Shows the record at the group Tag in every control of the group, and stores that
             // record number in each data control's Tag.
@@ -2399,7 +2399,7 @@ namespace TTLT55
                                             // The chapter is shown through this same method,
                                             // called for the CHUONG group.
                                             xGroup.Tag = xField2.Index;
-                                            this.SetFocusControl(xGroup);
+                                            this.ShowRecord(xGroup);
                                         }
                                     }
                                 }
@@ -3115,7 +3115,7 @@ namespace TTLT55
             Document.Business.Document xDocument = (Document.Business.Document)e.WinParameter.GetPara();
             System.Windows.Forms.Control grpReciver = this.TTLT5506_MainPanel.Controls["NOI_DEN"];
             // Rebuilds the NOI_DEN navigator from the row count of the document returned by the
-            // list dialog, with the same "0/0", "1/1" and "j/n" rules as FillDataToColtrol.
+            // list dialog, with the same "0/0", "1/1" and "j/n" rules as FillDataToControls.
             int count = xDocument.BiblioDatas.Fields.MaxRowIndex(grpReciver.Name);
 
             ComboBox comboCount = new ComboBox();
