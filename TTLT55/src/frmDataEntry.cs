@@ -1533,11 +1533,11 @@ namespace TTLT55
                                     // "III".
                                     if (xField.TableName.Equals("CHUONG") && xField.Name.Equals("TEN_CHUONG"))
                                     {
-                                        schema.Field xField1 = this.oDocument.BiblioDatas.Fields.GetField("CHUONG_SO", "CHUONG", xRecordNumber);
-                                        if (xField1 != null)
+                                        schema.Field xChapterNo = this.oDocument.BiblioDatas.Fields.GetField("CHUONG_SO", "CHUONG", xRecordNumber);
+                                        if (xChapterNo != null)
                                         {
-                                            xField1.Value = GetPartNumber(xField1.Index);
-                                            xField1.State = schema.FieldState.Edited;
+                                            xChapterNo.Value = GetPartNumber(xChapterNo.Index);
+                                            xChapterNo.State = schema.FieldState.Edited;
                                         }
                                     }
                                     // An article's CHUONG_SO is copied from the chapter currently
@@ -1545,8 +1545,8 @@ namespace TTLT55
                                     // selected there.
                                     if (xField.TableName.Equals("CHUONG_DIEU") && xField.Name.Equals("TEN_DIEU"))
                                     {
-                                        schema.Field xField1 = this.oDocument.BiblioDatas.Fields.GetField("CHUONG_SO", "CHUONG_DIEU", xRecordNumber);
-                                        if (xField1 != null)
+                                        schema.Field xChapterNo = this.oDocument.BiblioDatas.Fields.GetField("CHUONG_SO", "CHUONG_DIEU", xRecordNumber);
+                                        if (xChapterNo != null)
                                         {
                                             // Controls[0] is the main panel, because it was added
                                             // to the form first. A template without a "CHUONG"
@@ -1555,12 +1555,12 @@ namespace TTLT55
                                             GroupBox xGroup = (GroupBox)this.Controls[0].Controls.Find("CHUONG", true)[0];
                                             if (xGroup != null)
                                             {
-                                                schema.Field xField2 = this.oDocument.BiblioDatas.Fields.GetField("CHUONG_SO", "CHUONG", int.Parse(xGroup.Tag.ToString()));
-                                                if (xField2 != null)
+                                                schema.Field xShownChapterNo = this.oDocument.BiblioDatas.Fields.GetField("CHUONG_SO", "CHUONG", int.Parse(xGroup.Tag.ToString()));
+                                                if (xShownChapterNo != null)
                                                 {
 
-                                                    xField1.Value = xField2.Value;
-                                                    xField1.State = schema.FieldState.Edited;
+                                                    xChapterNo.Value = xShownChapterNo.Value;
+                                                    xChapterNo.State = schema.FieldState.Edited;
                                                 }
                                             }
                                         }
@@ -1661,7 +1661,7 @@ namespace TTLT55
                 BiblioData oBiblioData = this.oDocument.BiblioDatas;
                 schema.Fields xFields = oBiblioData.Fields;
                 schema.Field xField = new schema.Field();
-                schema.Field xField1 = new schema.Field();
+                schema.Field xFieldCopy = new schema.Field();
                 // The new record is built from the record at the group Tag.
                 int recordNumber = int.Parse(grp.Tag.ToString());
                 bool bFirstAdd = false;
@@ -1720,18 +1720,18 @@ namespace TTLT55
                                 // control's value. It is the copy that is added to xFields (except
                                 // on the first add), and the control is then reset to the field
                                 // default for the new entry.
-                                xField1 = new schema.Field(xField);
+                                xFieldCopy = new schema.Field(xField);
                                 xField.Value = string.Empty + ((System.Windows.Forms.ComboBox)o).Text;
                                 ((System.Windows.Forms.ComboBox)o).Tag = xField.Index;
                                 if (bFirstAdd == false)
-                                    xFields.Add(xField1);
+                                    xFields.Add(xFieldCopy);
                                 // An article's chapter number stays on the control and is copied
                                 // into the new record, so consecutive articles keep the same
                                 // chapter.
                                 if (xField.TableName.Equals("CHUONG_DIEU") && xField.Name.Equals("CHUONG_SO"))
                                 {
                                     ((System.Windows.Forms.ComboBox)o).Text = xField.Value;
-                                    xField1.Value = xField.Value;
+                                    xFieldCopy.Value = xField.Value;
                                 }
                                 else
                                     ((System.Windows.Forms.ComboBox)o).Text = xField.DefaultValue;
@@ -1743,13 +1743,13 @@ namespace TTLT55
                         xField = (schema.Field)xFields.GetField(((System.Windows.Forms.CheckBox)o).Name, grp.Name, recordNumber);
                         if ((xField != null) && (xField != null))
                         {
-                            xField1 = new schema.Field(xField);
+                            xFieldCopy = new schema.Field(xField);
                             xField.Value = ((System.Windows.Forms.CheckBox)o).Checked.ToString();
                             ((System.Windows.Forms.CheckBox)o).Tag = xField.Index;
                             // After the copy is added, the box is reset from DefaultValue, which
                             // must be "True" or "False" for bool.Parse.
                             if (bFirstAdd == false)
-                                xFields.Add(xField1);
+                                xFields.Add(xFieldCopy);
                             ((System.Windows.Forms.CheckBox)o).Checked = bool.Parse(xField.DefaultValue);
                         }
                     }
@@ -1758,7 +1758,7 @@ namespace TTLT55
                         xField = (schema.Field)xFields.GetField(((TVDate)o).Name, grp.Name, recordNumber);
                         if ((xField != null) && (xField != null))
                         {
-                            xField1 = new schema.Field(xField);
+                            xFieldCopy = new schema.Field(xField);
                             if (((TVDate)o).Value != null)
                             {
                                 xField.Value = ((TVDate)o).Text;
@@ -1769,7 +1769,7 @@ namespace TTLT55
                             }
                             ((TVDate)o).Tag = xField.Index;
                             if (bFirstAdd == false)
-                                xFields.Add(xField1);
+                                xFields.Add(xFieldCopy);
                             ((TVDate)o).Text  = xField.DefaultValue;
                         }
                     }
@@ -1783,12 +1783,12 @@ namespace TTLT55
                             // GetPartNumber from that field's index.
                             if (xField.TableName.Equals("CHUONG") && xField.Name.Equals("TEN_CHUONG"))
                             {
-                                schema.Field xField2 = (schema.Field)xFields.GetField("CHUONG_SO", "CHUONG", recordNumber);
-                                xField2.Value = GetPartNumber(xField2.Index);
-                                schema.Field xField1_1 = new schema.Field(xField2);
-                                if (xField1_1 != null)
+                                schema.Field xChapterNo = xFields.GetField("CHUONG_SO", "CHUONG", recordNumber);
+                                xChapterNo.Value = GetPartNumber(xChapterNo.Index);
+                                schema.Field xChapterNoCopy = new schema.Field(xChapterNo);
+                                if (xChapterNoCopy != null)
                                 {
-                                    xFields.Add(xField1_1);
+                                    xFields.Add(xChapterNoCopy);
                                 }
                             }
                             // For a new article, the current article's CHUONG_SO takes the chapter
@@ -1796,32 +1796,32 @@ namespace TTLT55
                             // default.
                             if (xField.TableName.Equals("CHUONG_DIEU") && xField.Name.Equals("TEN_DIEU"))
                             {
-                                schema.Field xField2 = (schema.Field)xFields.GetField("CHUONG_SO", "CHUONG_DIEU", recordNumber);
+                                schema.Field xChapterNo = xFields.GetField("CHUONG_SO", "CHUONG_DIEU", recordNumber);
 
                                 GroupBox xGroup = (GroupBox)this.Controls[0].Controls.Find("CHUONG", true)[0];
                                 if (xGroup != null)
                                 {
-                                    schema.Field xField2_1 = this.oDocument.BiblioDatas.Fields.GetField("CHUONG_SO", "CHUONG", int.Parse(xGroup.Tag.ToString()));
-                                    if (xField2_1 != null)
+                                    schema.Field xShownChapterNo = this.oDocument.BiblioDatas.Fields.GetField("CHUONG_SO", "CHUONG", int.Parse(xGroup.Tag.ToString()));
+                                    if (xShownChapterNo != null)
                                     {
-                                        xField2.Value = xField2_1.Value;
+                                        xChapterNo.Value = xShownChapterNo.Value;
                                     }
                                 }
 
-                                schema.Field xField1_1 = new schema.Field(xField2);
-                                if (xField1_1 != null)
+                                schema.Field xChapterNoCopy = new schema.Field(xChapterNo);
+                                if (xChapterNoCopy != null)
                                 {
-                                    xField1_1.Value = xField2.DefaultValue;
-                                    xFields.Add(xField1_1);
+                                    xChapterNoCopy.Value = xChapterNo.DefaultValue;
+                                    xFields.Add(xChapterNoCopy);
                                 }
 
 
                             }
-                            xField1 = new schema.Field(xField);
+                            xFieldCopy = new schema.Field(xField);
                             xField.Value = ((System.Windows.Forms.TextBox)o).Text;
                             ((System.Windows.Forms.TextBox)o).Tag = xField.Index;
                             if (bFirstAdd == false)
-                                xFields.Add(xField1);
+                                xFields.Add(xFieldCopy);
                             ((System.Windows.Forms.TextBox)o).Text  = xField.DefaultValue;
                             //Nếu trường này lock thì xác lập để người dùng không thể thay đổi thông tin
                             if (xField.Lock == true)
@@ -1840,11 +1840,11 @@ namespace TTLT55
                         xField = (schema.Field)xFields.GetField(((AdvancedTextEditor)o).Name, grp.Name, recordNumber);
                         if ((xField != null))
                         {
-                            xField1 = new schema.Field(xField);
+                            xFieldCopy = new schema.Field(xField);
                             xField.Value = ((AdvancedTextEditor)o).Rtf;
                             ((Control)o).Tag = xField.Index;
                             if (bFirstAdd == false)
-                                xFields.Add(xField1);
+                                xFields.Add(xFieldCopy);
                             ((AdvancedTextEditor)o).Text = xField.DefaultValue;
                             //Nếu trường này lock thì xác lập để người dùng không thể thay đổi thông tin
                             if (xField.Lock == true)
@@ -1871,7 +1871,7 @@ namespace TTLT55
                             }
                             if ((xField != null))
                             {
-                                xField1 = new schema.Field(xField);
+                                xFieldCopy = new schema.Field(xField);
                                 //Nếu file hình tồn tại thì cập nhật lên pic
                                 if (File.Exists(xField.DefaultValue.ToString()) == true)
                                 {
@@ -1885,7 +1885,7 @@ namespace TTLT55
                                 }
                                 ((Control)o).Tag = xField.Index;
                                 if (bFirstAdd == false)
-                                    xFields.Add(xField1);
+                                    xFields.Add(xFieldCopy);
                             }
                             else
                             {
@@ -2110,15 +2110,15 @@ namespace TTLT55
                                 // Clearing a chapter or article title also resets its CHUONG_SO.
                                 if (xField.TableName.Equals("CHUONG") && xField.Name.Equals("TEN_CHUONG"))
                                 {
-                                    schema.Field xField2 = (schema.Field)xFields.GetField("CHUONG_SO", "CHUONG", recordNumber);
-                                    xField2.Index = recordNumber;
-                                    xField2.Value = xField2.DefaultValue;
+                                    schema.Field xChapterNo = xFields.GetField("CHUONG_SO", "CHUONG", recordNumber);
+                                    xChapterNo.Index = recordNumber;
+                                    xChapterNo.Value = xChapterNo.DefaultValue;
                                 }
                                 if (xField.TableName.Equals("CHUONG_DIEU") && xField.Name.Equals("TEN_DIEU"))
                                 {
-                                    schema.Field xField2 = (schema.Field)xFields.GetField("CHUONG_SO", "CHUONG_DIEU", recordNumber);
-                                    xField2.Index = recordNumber;
-                                    xField2.Value = xField2.DefaultValue;
+                                    schema.Field xChapterNo = xFields.GetField("CHUONG_SO", "CHUONG_DIEU", recordNumber);
+                                    xChapterNo.Index = recordNumber;
+                                    xChapterNo.Value = xChapterNo.DefaultValue;
                                 }
                                 xField.Index = recordNumber;
                                 xField.Value = xField.DefaultValue;
@@ -2207,15 +2207,15 @@ namespace TTLT55
                                 // Removing a chapter or article also removes its CHUONG_SO field.
                                 if (xField.TableName.Equals("CHUONG") && xField.Name.Equals("TEN_CHUONG"))
                                 {
-                                    schema.Field xField2 = (schema.Field)xFields.GetField("CHUONG_SO", "CHUONG", recordNumber);
-                                    xField2.Index = recordNumber;
-                                    xFields.Remove(xField2);
+                                    schema.Field xChapterNo = xFields.GetField("CHUONG_SO", "CHUONG", recordNumber);
+                                    xChapterNo.Index = recordNumber;
+                                    xFields.Remove(xChapterNo);
                                 }
                                 if (xField.TableName.Equals("CHUONG_DIEU") && xField.Name.Equals("TEN_DIEU"))
                                 {
-                                    schema.Field xField2 = (schema.Field)xFields.GetField("CHUONG_SO", "CHUONG_DIEU", recordNumber);
-                                    xField2.Index = recordNumber;
-                                    xFields.Remove(xField2);
+                                    schema.Field xChapterNo = xFields.GetField("CHUONG_SO", "CHUONG_DIEU", recordNumber);
+                                    xChapterNo.Index = recordNumber;
+                                    xFields.Remove(xChapterNo);
                                 }
                                 xField.Index = recordNumber;
                                 xFields.Remove(xField);
@@ -2379,26 +2379,26 @@ namespace TTLT55
                             // order.
                             if (xField.TableName.Equals("CHUONG_DIEU") && xField.Name.Equals("TEN_DIEU"))
                             {
-                                schema.Field xField1 = this.oDocument.BiblioDatas.Fields.GetField("CHUONG_SO", "CHUONG_DIEU", recordNumber);
-                                if (xField1 != null)
+                                schema.Field xChapterNo = this.oDocument.BiblioDatas.Fields.GetField("CHUONG_SO", "CHUONG_DIEU", recordNumber);
+                                if (xChapterNo != null)
                                 {
-                                    if (!string.IsNullOrEmpty(xField1.Value))
+                                    if (!string.IsNullOrEmpty(xChapterNo.Value))
                                     {
                                         GroupBox xGroup = (GroupBox)this.TTLT5506_MainPanel.Controls["CHUONG"];
-                                        schema.Field xField2 = null;
-                                        foreach (schema.Field _XField in this.oDocument.BiblioDatas.Fields.GetFields("CHUONG"))
+                                        schema.Field xMatchingChapterNo = null;
+                                        foreach (schema.Field xChapterField in this.oDocument.BiblioDatas.Fields.GetFields("CHUONG"))
                                         {
-                                            if (_XField.Name.Equals("CHUONG_SO") && _XField.Value == xField1.Value)
+                                            if (xChapterField.Name.Equals("CHUONG_SO") && xChapterField.Value == xChapterNo.Value)
                                             {
-                                                xField2 = _XField;
+                                                xMatchingChapterNo = xChapterField;
                                                 break;
                                             }
                                         }
-                                        if (xField2 != null)
+                                        if (xMatchingChapterNo != null)
                                         {
                                             // The chapter is shown through this same method,
                                             // called for the CHUONG group.
-                                            xGroup.Tag = xField2.Index;
+                                            xGroup.Tag = xMatchingChapterNo.Index;
                                             this.ShowRecord(xGroup);
                                         }
                                     }
