@@ -189,22 +189,22 @@ namespace TTLT55
             
             // Loads the document, builds and fills the form, then shows it maximized as an MDI
             // child of the main form held in Tag. Tag must be set before calling.
-            frmProgressBar oPr = new frmProgressBar();
+            frmProgressBar oProgress = new frmProgressBar();
             try
             {
-                oPr.Show(ReadResourceElement("frmProgressBar"), ReadResourceElement("frmProgressBar_lblStatus"));
-                oPr.ProgressBarValue = 0;
+                oProgress.Show(ReadResourceElement("frmProgressBar"), ReadResourceElement("frmProgressBar_lblStatus"));
+                oProgress.ProgressBarValue = 0;
                 // Reloads the document from its type and ID, so the form always starts from the
                 // stored state; anything held only in the old object is dropped.
                 oDocument = new Document.Business.Document(oDocument.DocumentType, oDocument.DocumentID);
-                oPr.ProgressBarValue = 0;
+                oProgress.ProgressBarValue = 0;
                 // GenerateForm must run before FillDataToControls, which walks the controls created
                 // here and matches them to fields by name.
                 GenerateForm();
-                oPr.ProgressBarValue = 50;
+                oProgress.ProgressBarValue = 50;
                 //load du lieu vao form
                 FillDataToControls();
-                oPr.ProgressBarValue = 100;
+                oProgress.ProgressBarValue = 100;
                 // While blnFormLoading is true, handlers skip writes. It is cleared only after
                 // filling, so loading values into controls neither marks fields Edited nor turns
                 // navigators from "0/0" into "1/1".
@@ -227,8 +227,8 @@ namespace TTLT55
             }
             finally
             {
-                oPr.Close();
-                oPr.Dispose();
+                oProgress.Close();
+                oProgress.Dispose();
             }
         }
         /// <summary>
@@ -950,11 +950,11 @@ namespace TTLT55
                                         {
 
                                             ((System.Windows.Forms.ComboBox)o).Items.Add("0/0");
-                                            ArrayList xFilds = oDocument.BiblioDatas.Fields.GetFields(cGroup.Name, 1);
-                                            for (int fIndex = 0; fIndex <= xFilds.Count - 1; fIndex++)
+                                            ArrayList xRecordFields = oDocument.BiblioDatas.Fields.GetFields(cGroup.Name, 1);
+                                            for (int fIndex = 0; fIndex <= xRecordFields.Count - 1; fIndex++)
                                             {
-                                                schema.Field xFild = (schema.Field)xFilds[fIndex];
-                                                if ((xFild.Value.Equals(string.Empty) == false) && (xFild.Value.Equals(xFild.DefaultValue) == false) && (((System.Windows.Forms.ComboBox)o).Items[0].ToString().Equals("0/0") == true))
+                                                schema.Field xRecordField = (schema.Field)xRecordFields[fIndex];
+                                                if ((xRecordField.Value.Equals(string.Empty) == false) && (xRecordField.Value.Equals(xRecordField.DefaultValue) == false) && (((System.Windows.Forms.ComboBox)o).Items[0].ToString().Equals("0/0") == true))
                                                 {
                                                     ((System.Windows.Forms.ComboBox)o).Items.Clear();
                                                     ((System.Windows.Forms.ComboBox)o).Items.Add("1/1");
@@ -1376,46 +1376,46 @@ namespace TTLT55
                 // Null for groups without a navigator; then only the mapping and signer rules
                 // below apply.
                 System.Windows.Forms.ComboBox comboBinding = (System.Windows.Forms.ComboBox)thisGroup.Controls["cboCount-" + thisGroup.Name];
-                System.Windows.Forms.ComboBox oCboType = (System.Windows.Forms.ComboBox)sender;
+                System.Windows.Forms.ComboBox thisCombo = (System.Windows.Forms.ComboBox)sender;
                 //Tạo mới đối tượng FieldMapping
-                FieldMapping oMap = new FieldMapping(oCboType.Name, thisGroup.Name);
+                FieldMapping oMap = new FieldMapping(thisCombo.Name, thisGroup.Name);
                 ///nếu là combobox ánh xạ qua bảng khác
                 if (oMap.FieldDes.Equals(string.Empty) == false)
                 {
-                    LoadMappingTxt(oMap, oCboType);
+                    LoadMappingTxt(oMap, thisCombo);
                 }
                 ///Nếu là chức vụ người ký và hình thức ký thì gắn sự kiện để xử lý nó
 
-                if (thisGroup.Name.Equals("NGUOI_KY") && oCboType.Name.Equals("HINH_THUC_KY"))
+                if (thisGroup.Name.Equals("NGUOI_KY") && thisCombo.Name.Equals("HINH_THUC_KY"))
                 {
-                    System.Windows.Forms.TextBox oTempTextBox = new System.Windows.Forms.TextBox();
+                    System.Windows.Forms.TextBox oChucVuTextBox = new System.Windows.Forms.TextBox();
                     foreach (System.Windows.Forms.Control c in thisGroup.Controls)
                     {
                         if (c is System.Windows.Forms.TextBox)
                         {
                             if (c.Name.Equals("CHUC_VU_NGUOI_KY"))
                             {
-                                oTempTextBox = (System.Windows.Forms.TextBox)c;
+                                oChucVuTextBox = (System.Windows.Forms.TextBox)c;
                             }
                         }
                     }
-                    if (oCboType.Text.Equals(string.Empty))
+                    if (thisCombo.Text.Equals(string.Empty))
                     {
-                        oTempTextBox.Enabled = false;
-                        oTempTextBox.Text = string.Empty;
+                        oChucVuTextBox.Enabled = false;
+                        oChucVuTextBox.Text = string.Empty;
                     }
                     else
                     {
-                        oTempTextBox.Enabled = true;
+                        oChucVuTextBox.Enabled = true;
                     }
                 }
                 if (comboBinding != null)
                 {
-                    if (oCboType.Name.Equals(comboBinding.Name))
+                    if (thisCombo.Name.Equals(comboBinding.Name))
                     {
                         // Picking an entry in the navigator selects that record; index 0 is record
                         // 1.
-                        thisGroup.Tag = oCboType.SelectedIndex + 1;
+                        thisGroup.Tag = thisCombo.SelectedIndex + 1;
                         ShowRecord(thisGroup);
                     }
                     else
@@ -1425,26 +1425,26 @@ namespace TTLT55
                         // The choice is written to the record at the group Tag and marked Edited.
                         // An empty choice, or any choice while the form is loading, is not written
                         // here.
-                        if ((this.blnFormLoading == false) && (oCboType != null) && (oCboType.Text.Equals(string.Empty) == false))
+                        if ((this.blnFormLoading == false) && (thisCombo != null) && (thisCombo.Text.Equals(string.Empty) == false))
                         {
                             // Same reason as in the text handler. Turning "0/0" into "1/1" fires
                             // the navigator handler, which reloads the group's controls from the
                             // fields and would replace the value just chosen, so the choice is
                             // saved and put back.
-                            oldValue = oCboType.Text;
+                            oldValue = thisCombo.Text;
                             if (comboBinding.Items[0].ToString().Equals("0/0"))
                             {
                                 comboBinding.Items.Clear();
                                 comboBinding.Items.Add("1/1");
                                 comboBinding.SelectedIndex = 0;
                             }
-                            oCboType.Text = oldValue;
+                            thisCombo.Text = oldValue;
 
                             xField = new schema.Field();
-                            xField = this.oDocument.BiblioDatas.Fields.GetField(oCboType.Name, thisGroup.Name, int.Parse(thisGroup.Tag.ToString()));
+                            xField = this.oDocument.BiblioDatas.Fields.GetField(thisCombo.Name, thisGroup.Name, int.Parse(thisGroup.Tag.ToString()));
                             if (xField != null)
                             {
-                                xField.Value = oCboType.Text;
+                                xField.Value = thisCombo.Text;
                                 xField.State = schema.FieldState.Edited;
                             }
                         }
@@ -1470,21 +1470,21 @@ namespace TTLT55
                 //Chức vụ người ký chỉ được nhập khi đã chọn hình thức ký
                 if (thisGroup.Name.Equals("NGUOI_KY") && ((System.Windows.Forms.TextBox)sender).Name.Equals("CHUC_VU_NGUOI_KY"))
                 {
-                    System.Windows.Forms.ComboBox oTempCombo = new System.Windows.Forms.ComboBox();
+                    System.Windows.Forms.ComboBox oHinhThucKyCombo = new System.Windows.Forms.ComboBox();
                     foreach (System.Windows.Forms.Control c in thisGroup.Controls)
                     {
                         if ((c is System.Windows.Forms.ComboBox) && c.Name.Equals("HINH_THUC_KY"))
                         {
-                            oTempCombo = (System.Windows.Forms.ComboBox)c;
+                            oHinhThucKyCombo = (System.Windows.Forms.ComboBox)c;
                         }
                     }
                     // A new ComboBox has an empty Name. An empty name here means no HINH_THUC_KY
                     // combo exists in the group, so the rule does not apply.
-                    if (oTempCombo.Name.Equals(string.Empty))
+                    if (oHinhThucKyCombo.Name.Equals(string.Empty))
                     {
                         return;
                     }
-                    if (oTempCombo.Text.Equals(string.Empty))
+                    if (oHinhThucKyCombo.Text.Equals(string.Empty))
                     {
                         ((System.Windows.Forms.TextBox)sender).Enabled = false;
                         ((System.Windows.Forms.TextBox)sender).Text = string.Empty;
@@ -2050,11 +2050,11 @@ namespace TTLT55
                             {
                                 ((System.Windows.Forms.ComboBox)o).Items.Clear();
                                 ((System.Windows.Forms.ComboBox)o).Items.Add("0/0");
-                                ArrayList xFilds = oDocument.BiblioDatas.Fields.GetFields(o.Name, 1);
-                                for (int fIndex = 0; fIndex <= xFilds.Count - 1; fIndex++)
+                                ArrayList xRecordFields = oDocument.BiblioDatas.Fields.GetFields(o.Name, 1);
+                                for (int fIndex = 0; fIndex <= xRecordFields.Count - 1; fIndex++)
                                 {
-                                    schema.Field xFild = (schema.Field)xFilds[fIndex];
-                                    if ((xFild.Value.Equals(string.Empty) == false) && (xFild.Value.Equals(xFild.DefaultValue) == false) && (((System.Windows.Forms.ComboBox)o).Items[0].ToString().Equals("0/0") == true))
+                                    schema.Field xRecordField = (schema.Field)xRecordFields[fIndex];
+                                    if ((xRecordField.Value.Equals(string.Empty) == false) && (xRecordField.Value.Equals(xRecordField.DefaultValue) == false) && (((System.Windows.Forms.ComboBox)o).Items[0].ToString().Equals("0/0") == true))
                                     {
                                         ((System.Windows.Forms.ComboBox)o).Items.Clear();
                                         ((System.Windows.Forms.ComboBox)o).Items.Add("1/1");
@@ -3113,14 +3113,14 @@ namespace TTLT55
         public void LayDanhSachNoiDen(System.Object sender, FormEventArgs e)
         {
             Document.Business.Document xDocument = (Document.Business.Document)e.WinParameter.GetPara();
-            System.Windows.Forms.Control grpReciver = this.TTLT5506_MainPanel.Controls["NOI_DEN"];
+            System.Windows.Forms.Control grpReceiver = this.TTLT5506_MainPanel.Controls["NOI_DEN"];
             // Rebuilds the NOI_DEN navigator from the row count of the document returned by the
             // list dialog, with the same "0/0", "1/1" and "j/n" rules as FillDataToControls.
-            int count = xDocument.BiblioDatas.Fields.MaxRowIndex(grpReciver.Name);
+            int count = xDocument.BiblioDatas.Fields.MaxRowIndex(grpReceiver.Name);
 
             ComboBox comboCount = new ComboBox();
             // Tìm ComboBox hiển thị số bản ghi
-            foreach (System.Windows.Forms.Control o in ((System.Windows.Forms.GroupBox)grpReciver).Controls)
+            foreach (System.Windows.Forms.Control o in ((System.Windows.Forms.GroupBox)grpReceiver).Controls)
             {
                 if ((o is System.Windows.Forms.ComboBox) && (((System.Windows.Forms.ComboBox)o).Name.Length > 8) && (((System.Windows.Forms.ComboBox)o).Name.Substring(0, 8) == "cboCount"))
                 {
@@ -3128,7 +3128,7 @@ namespace TTLT55
                 }
             }
             //gán lại giá trị lên count record
-            foreach (System.Windows.Forms.Control o in ((System.Windows.Forms.GroupBox)grpReciver).Controls)
+            foreach (System.Windows.Forms.Control o in ((System.Windows.Forms.GroupBox)grpReceiver).Controls)
             {
                 if (o is System.Windows.Forms.ComboBox)
                 //Nếu là điều khiển hiển thị num records/ tổng số records
@@ -3139,11 +3139,11 @@ namespace TTLT55
                         if (count == 1)
                         {
                             ((System.Windows.Forms.ComboBox)o).Items.Add("0/0");
-                            ArrayList xFilds = oDocument.BiblioDatas.Fields.GetFields(grpReciver.Name, 1);
-                            for (int fIndex = 0; fIndex <= xFilds.Count - 1; fIndex++)
+                            ArrayList xRecordFields = oDocument.BiblioDatas.Fields.GetFields(grpReceiver.Name, 1);
+                            for (int fIndex = 0; fIndex <= xRecordFields.Count - 1; fIndex++)
                             {
-                                schema.Field xFild = (schema.Field)xFilds[fIndex];
-                                if ((xFild.Value.Equals(string.Empty) == false) && (xFild.Value.Equals(xFild.DefaultValue) == false) && (((System.Windows.Forms.ComboBox)o).Items[0].ToString().Equals("0/0") == true))
+                                schema.Field xRecordField = (schema.Field)xRecordFields[fIndex];
+                                if ((xRecordField.Value.Equals(string.Empty) == false) && (xRecordField.Value.Equals(xRecordField.DefaultValue) == false) && (((System.Windows.Forms.ComboBox)o).Items[0].ToString().Equals("0/0") == true))
                                 {
                                     ((System.Windows.Forms.ComboBox)o).Items.Clear();
                                     ((System.Windows.Forms.ComboBox)o).Items.Add("1/1");
@@ -3165,10 +3165,10 @@ namespace TTLT55
                         if (((System.Windows.Forms.ComboBox)o).Items.Count > 0)
                         {
                             ((System.Windows.Forms.ComboBox)o).SelectedIndex = 0;
-                            FieldMapping oMap = new FieldMapping(((System.Windows.Forms.ComboBox)o).Name, grpReciver.Name);
+                            FieldMapping oMap = new FieldMapping(((System.Windows.Forms.ComboBox)o).Name, grpReceiver.Name);
                             if (oMap.FieldDes.Equals(string.Empty) == false)
                             {
-                                schema.Field xField = xDocument.BiblioDatas.Fields.GetField(((System.Windows.Forms.ComboBox)o).Name, grpReciver.Name, 1);
+                                schema.Field xField = xDocument.BiblioDatas.Fields.GetField(((System.Windows.Forms.ComboBox)o).Name, grpReceiver.Name, 1);
                                 if (xField.Value != null)
                                 {
                                     ((System.Windows.Forms.ComboBox)o).SelectedIndex = ((System.Windows.Forms.ComboBox)o).Items.IndexOf(xField.Value);
