@@ -655,7 +655,7 @@ namespace TTLT55
 
                                         DocumentConfig oDocConfig = new DocumentConfig().GetDocumentConfig(oCharacterMap.ItemCode);
 
-                                        rtb.ChangeFontSize((float)oDocConfig.CharacterSize);
+                                        rtb.ChangeFontSize(oDocConfig.CharacterSize);
                                         rtb.ChangeFont("Time New Roman");
                                     }
 
@@ -670,10 +670,10 @@ namespace TTLT55
                                     // MaxLenght 32768 gives 70 px. Below 16384 the division gives
                                     // 0 and the height is 30 px; the running Y then moves by 30 +
                                     // 20 × (0 − 1) = 10 px on top of the usual 30.
-                                    rtb.Size = new System.Drawing.Size(oGroup.Width - 220, xLineDistance + 20 * (int)(xField.MaxLenght / 16384));
+                                    rtb.Size = new System.Drawing.Size(oGroup.Width - 220, xLineDistance + 20 * (xField.MaxLenght / 16384));
 
-                                    xLabelYTemp = xLabelYTemp + xLineDistance + 20 * (int)(xField.MaxLenght / 16384 - 1);
-                                    xLocationY = xLocationY + xLineDistance + 20 * (int)(xField.MaxLenght / 16384 - 1);
+                                    xLabelYTemp = xLabelYTemp + xLineDistance + 20 * (xField.MaxLenght / 16384 - 1);
+                                    xLocationY = xLocationY + xLineDistance + 20 * (xField.MaxLenght / 16384 - 1);
                                     oGroup.Controls.Add(rtb);
                                     #endregion
                                 }
@@ -706,9 +706,9 @@ namespace TTLT55
                                     {
                                         txt.Multiline = true;
                                         txt.ScrollBars = ScrollBars.Vertical;
-                                        txt.Size = new  System.Drawing.Size(oGroup.Width - 220, xLineDistance + 20 * (int)(xField.MaxLenght / 1024));
-                                        xLabelYTemp = xLabelYTemp + xLineDistance + 20 * (int)(xField.MaxLenght / 1024 - 1);
-                                        xLocationY = xLocationY + xLineDistance +  20 * (int)(xField.MaxLenght / 1024 - 1);
+                                        txt.Size = new  System.Drawing.Size(oGroup.Width - 220, xLineDistance + 20 * (xField.MaxLenght / 1024));
+                                        xLabelYTemp = xLabelYTemp + xLineDistance + 20 * (xField.MaxLenght / 1024 - 1);
+                                        xLocationY = xLocationY + xLineDistance +  20 * (xField.MaxLenght / 1024 - 1);
                                     }
                                     else
                                     {
@@ -1137,7 +1137,7 @@ namespace TTLT55
                         break;
                     case "btnNew":
                         //Kiểm tra giá trị nhỏ nhất của nhóm đó xem có vượt qua số lượng record hay không
-                        if (xFields.MaxOccurs(thisGroup.Name) > (decimal)count)
+                        if (xFields.MaxOccurs(thisGroup.Name) > count)
                         {
                             Control oCtrl = new Control();
                             // HasInvalidGroupControl returns true when something fails. False here
@@ -1232,7 +1232,7 @@ namespace TTLT55
                                 {
                                     // Pictures kept in a child table store their path in the field
                                     // "<picture>_Text" of a table named after the picture.
-                                    if ((((schema.Field)xField).IsChildTable == true))
+                                    if ((xField.IsChildTable == true))
                                     {
                                         xField = xFields.GetField(oPic.Name + "_Text", oPic.Name, int.Parse(thisGroup.Tag.ToString()));
                                     }
@@ -1242,7 +1242,7 @@ namespace TTLT55
                                         // session; later picks overwrite only Value.
                                         if ((xField.State != schema.FieldState.Edited))
                                             xField.Tag = xField.Value;
-                                        ((schema.Field)xField).State = schema.FieldState.Edited;
+                                        xField.State = schema.FieldState.Edited;
                                         xField.Value = oDlg.FileName.ToString();
                                         oPic.Image = GetImage(xField.Value.ToString());
                                         oPic.Tag = oDlg.FileName;
@@ -1713,7 +1713,7 @@ namespace TTLT55
                         else//Nếu là combobox kiểu danh mục
                         {
                             //Thì add mới nội dung vào bộ nhớ tạm xField
-                            xField = (schema.Field)xFields.GetField(((System.Windows.Forms.ComboBox)o).Name, grp.Name, recordNumber);
+                            xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                             if ((xField != null) && (xField != null))
                             {
                                 // The copy is taken before the current record receives the
@@ -1740,7 +1740,7 @@ namespace TTLT55
                     }
                     else if (o is System.Windows.Forms.CheckBox)
                     {
-                        xField = (schema.Field)xFields.GetField(((System.Windows.Forms.CheckBox)o).Name, grp.Name, recordNumber);
+                        xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                         if ((xField != null) && (xField != null))
                         {
                             xFieldCopy = new schema.Field(xField);
@@ -1755,7 +1755,7 @@ namespace TTLT55
                     }
                     else if (o is TVDate)
                     {
-                        xField = (schema.Field)xFields.GetField(((TVDate)o).Name, grp.Name, recordNumber);
+                        xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                         if ((xField != null) && (xField != null))
                         {
                             xFieldCopy = new schema.Field(xField);
@@ -1776,7 +1776,7 @@ namespace TTLT55
                     //Nếu nó thuộc kiểu không map
                     else if (o is System.Windows.Forms.TextBox)
                     {
-                        xField = (schema.Field)xFields.GetField(((System.Windows.Forms.TextBox)o).Name, grp.Name, recordNumber);
+                        xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                         if ((xField != null))
                         {
                             // A new chapter also gets a copy of its CHUONG_SO, numbered by
@@ -1837,37 +1837,37 @@ namespace TTLT55
                     ///Nếu là Mã hóa RTF
                     else if (o is AdvancedTextEditor)
                     {
-                        xField = (schema.Field)xFields.GetField(((AdvancedTextEditor)o).Name, grp.Name, recordNumber);
+                        xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                         if ((xField != null))
                         {
                             xFieldCopy = new schema.Field(xField);
                             xField.Value = ((AdvancedTextEditor)o).Rtf;
-                            ((Control)o).Tag = xField.Index;
+                            o.Tag = xField.Index;
                             if (bFirstAdd == false)
                                 xFields.Add(xFieldCopy);
                             ((AdvancedTextEditor)o).Text = xField.DefaultValue;
                             //Nếu trường này lock thì xác lập để người dùng không thể thay đổi thông tin
                             if (xField.Lock == true)
                             {
-                                ((Control)o).Enabled = false;
+                                o.Enabled = false;
                             }
                             else
                             {
-                                ((Control)o).Enabled = true;
+                                o.Enabled = true;
                             }
                         }
                     }
                     ///Nếu là picturebox
                     else if ((o is System.Windows.Forms.PictureBox))
                     {
-                        xField = (schema.Field)(xFields.GetField(((System.Windows.Forms.PictureBox)o).Name, grp.Name, recordNumber));
+                        xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                         if ((xField != null))
                         {
                             if (xField.IsChildTable == true)
                             {
                                 // Child-table pictures keep their path in "<picture>_Text", as in
                                 // the Open File handler.
-                                xField = (schema.Field)(xFields.GetField(xField.Name + "_Text", xField.Name, xField.Index));
+                                xField = xFields.GetField(xField.Name + "_Text", xField.Name, xField.Index);
                             }
                             if ((xField != null))
                             {
@@ -1883,7 +1883,7 @@ namespace TTLT55
                                 {
                                     ((System.Windows.Forms.PictureBox)o).Image = null;
                                 }
-                                ((Control)o).Tag = xField.Index;
+                                o.Tag = xField.Index;
                                 if (bFirstAdd == false)
                                     xFields.Add(xFieldCopy);
                             }
@@ -2044,7 +2044,6 @@ namespace TTLT55
                         #region
                         if (o is System.Windows.Forms.ComboBox)
                         {
-                            int xCountItem = ((System.Windows.Forms.ComboBox)o).Items.Count;
                             //nếu là combobox movement phải làm riêng cách binding dữ liệu trên nó vì nó có hai trạng thái
                             if ((((System.Windows.Forms.ComboBox)o).Name.Length > 8) && (((System.Windows.Forms.ComboBox)o).Name.Substring(0, 8) == "cboCount"))
                             {
@@ -2316,9 +2315,9 @@ namespace TTLT55
                             // When the index changes, the navigator's SelectedIndexChanged handler
                             // runs, sets the same Tag, and calls this method again for the same
                             // record.
-                            if (((System.Windows.Forms.ComboBox)o).Items.Count > (int.Parse(recordNumber.ToString()) - 1))
+                            if (((System.Windows.Forms.ComboBox)o).Items.Count > (recordNumber - 1))
                             {
-                                ((System.Windows.Forms.ComboBox)o).SelectedIndex = int.Parse(recordNumber.ToString()) - 1;
+                                ((System.Windows.Forms.ComboBox)o).SelectedIndex = recordNumber - 1;
                             }
                         }
                         else
@@ -2428,8 +2427,8 @@ namespace TTLT55
                     ///Nếu là RTF
                     else if (o is AdvancedTextEditor)
                     {
-                        ((Control)o).Tag = recordNumber;
-                        xField = xFields.GetField(((Control)o).Name, grp.Name, int.Parse(((Control)o).Tag.ToString()));
+                        o.Tag = recordNumber;
+                        xField = xFields.GetField(o.Name, grp.Name, int.Parse(o.Tag.ToString()));
                         //Hiển thị dữ liệu tại control hiện hành
                         if ((xField != null))
                         {
@@ -2444,28 +2443,28 @@ namespace TTLT55
                             //Nếu trường này lock thì xác lập để người dùng không thể thay đổi thông tin
                             if (xField.Lock == true)
                             {
-                                ((Control)o).Enabled = false;
+                                o.Enabled = false;
                             }
                             else
                             {
-                                ((Control)o).Enabled = true;
+                                o.Enabled = true;
                             }
                         }
                     }
                     ///Nếu là hình ảnh
                     else if ((o is System.Windows.Forms.PictureBox))
                     {
-                        ((Control)o).Tag = recordNumber;
+                        o.Tag = recordNumber;
                         // Image paths of saved records are relative to the document's folder,
                         // taken as the DocumentID up to its last backslash: "C:\Docs\a.xml" gives
                         // "C:\Docs". A DocumentID without a backslash makes Substring throw.
                         string thisFolder = oDocument.DocumentID.Substring(0, oDocument.DocumentID.LastIndexOf('\\'));
-                        xField = (schema.Field)(xFields.GetField(((System.Windows.Forms.PictureBox)o).Name, grp.Name, int.Parse(((Control)o).Tag.ToString())));
+                        xField = xFields.GetField(o.Name, grp.Name, int.Parse(o.Tag.ToString()));
                         if ((xField != null))
                         {
                             if (xField.IsChildTable == true)
                             {
-                                xField = (schema.Field)(xFields.GetField(xField.Name + "_Text", xField.Name, xField.Index));
+                                xField = xFields.GetField(xField.Name + "_Text", xField.Name, xField.Index);
                             }
                             if ((xField != null))
                             {
@@ -2573,7 +2572,7 @@ namespace TTLT55
                 ctrl = ctl;
                 if (ctl is TVDate)
                 {
-                    xField = (schema.Field)xFields.GetField(((TVDate)ctl).Name,grp.Name, 1);
+                    xField = xFields.GetField(ctl.Name,grp.Name, 1);
                     // A required date passes whenever Text is not null.
                     if (xField.Required == true && ((TVDate)ctl).Text == null)
                     {
@@ -2589,7 +2588,7 @@ namespace TTLT55
                 }
                 else if (ctl is System.Windows.Forms.TextBox)
                 {
-                    xField = (schema.Field)xFields.GetField(((System.Windows.Forms.TextBox)ctl).Name,grp.Name, 1);
+                    xField = xFields.GetField(ctl.Name,grp.Name, 1);
                     if ((xField != null))
                     {
                         // Number fields are checked from the control text: Integer must parse as
@@ -2656,7 +2655,7 @@ namespace TTLT55
                 }
                 else if (ctl is AdvancedTextEditor)
                 {
-                    xField = (schema.Field)xFields.GetField(((AdvancedTextEditor)ctl).Name,grp.Name, 1);
+                    xField = xFields.GetField(ctl.Name,grp.Name, 1);
                     if ((xField != null))
                     {
                         // The editor follows the same rules as text boxes, but no orange mark is
@@ -2712,7 +2711,7 @@ namespace TTLT55
                 }
                 else if (ctl is System.Windows.Forms.ComboBox)
                 {
-                    xField = (schema.Field)xFields.GetField(((System.Windows.Forms.ComboBox)ctl).Name,grp.Name, 1);
+                    xField = xFields.GetField(ctl.Name,grp.Name, 1);
                     if ((xField != null))
                     {
                         // Disabled combos are not checked. Besides MinLenght, combos also fail
@@ -2872,8 +2871,7 @@ namespace TTLT55
                 fs.Read(byByte, 0, (int)(fs.Length));
                 fs.Close();
                 MemoryStream ms = new MemoryStream(byByte);
-                Bitmap oBitmap =new  Bitmap(ms);
-                return oBitmap;
+                return new Bitmap(ms);
             }
             else
             {
@@ -2995,7 +2993,7 @@ namespace TTLT55
         {
             // The description box is found by the name "txtViewMap" + combo name. When it does not
             // exist, as during GenerateForm, no text is set, but the lookup still runs.
-            System.Windows.Forms.Control txtTemp = (System.Windows.Forms.Control)cbo.Parent.Controls["txtViewMap" + cbo.Name];
+            System.Windows.Forms.Control txtTemp = cbo.Parent.Controls["txtViewMap" + cbo.Name];
             switch (oMap.TableDes)
             {
                 case "LoaiQuyetDinh":
