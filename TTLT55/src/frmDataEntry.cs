@@ -754,8 +754,7 @@ namespace TTLT55
             // configuration, and sets up each repeating group's navigator. It should run while
             // blnFormLoading is still true, or the change handlers write the loaded values back as
             // edits.
-            BiblioData oBiblioData = oDocument.BiblioDatas;
-            schema.Fields xFields = oBiblioData.Fields;
+            schema.Fields xFields = oDocument.BiblioDatas.Fields;
             //Đưa các dữ liệu vào control
             foreach (System.Windows.Forms.Control cGroup in this.TTLT5506_MainPanel.Controls)
             {
@@ -1008,8 +1007,7 @@ namespace TTLT55
         {
             // Copies the on-screen entries into oDocument's fields. It runs before save, save as
             // and preview.
-            BiblioData oBiblioData = oDocument.BiblioDatas;
-            schema.Fields xFields = oBiblioData.Fields;
+            schema.Fields xFields = oDocument.BiblioDatas.Fields;
             // Any exception during the copy is caught and dropped. Controls after the failing one
             // are not written, and callers go on regardless.
             try
@@ -1111,8 +1109,7 @@ namespace TTLT55
                 // case below.
                 GroupBox thisGroup = (GroupBox)(this.TTLT5506_MainPanel.Controls[thisButton.Name.Substring(thisButton.Name.IndexOf("-") + 1)]);
 
-                BiblioData oBiblioData = this.oDocument.BiblioDatas;
-                schema.Fields xFields = oBiblioData.Fields;
+                schema.Fields xFields = this.oDocument.BiblioDatas.Fields;
                 schema.Field xField = new schema.Field();
 
                 //Lấy combobox binding chứa số lượng bản ghi tương ứng với nhóm đó
@@ -1309,8 +1306,7 @@ namespace TTLT55
             }
 
 
-            BiblioData oBiblioData = oDocument.BiblioDatas;
-            schema.Fields xFields = oBiblioData.Fields;
+            schema.Fields xFields = oDocument.BiblioDatas.Fields;
             schema.Field xField = new schema.Field();
 
 
@@ -1658,8 +1654,7 @@ namespace TTLT55
             // The caller then moves the Tag to the new record.
             try
             {
-                BiblioData oBiblioData = this.oDocument.BiblioDatas;
-                schema.Fields xFields = oBiblioData.Fields;
+                schema.Fields xFields = this.oDocument.BiblioDatas.Fields;
                 schema.Field xField = new schema.Field();
                 schema.Field xFieldCopy = new schema.Field();
                 // The new record is built from the record at the group Tag.
@@ -1875,8 +1870,7 @@ namespace TTLT55
                                 //Nếu file hình tồn tại thì cập nhật lên pic
                                 if (File.Exists(xField.DefaultValue.ToString()) == true)
                                 {
-                                    System.Drawing.Image oImage = GetImage(xField.DefaultValue.ToString());
-                                    ((System.Windows.Forms.PictureBox)o).Image = oImage;
+                                    ((System.Windows.Forms.PictureBox)o).Image = GetImage(xField.DefaultValue.ToString());
                                 }
                                 //Nếu không thì xóa pic 
                                 else
@@ -1940,8 +1934,7 @@ namespace TTLT55
         {
             try
             {
-                BiblioData oBiblioData = this.oDocument.BiblioDatas;
-                schema.Fields xFields = oBiblioData.Fields;
+                schema.Fields xFields = this.oDocument.BiblioDatas.Fields;
                 schema.Field xField = new schema.Field();
                 // Writes every control of the group into the record at the group Tag. Nothing is
                 // added or removed.
@@ -2024,8 +2017,7 @@ namespace TTLT55
             {
                 // Removes the record at the group Tag, or resets it when it is the only one. The
                 // caller sets the Tag to show afterwards.
-                BiblioData oBiblioData = this.oDocument.BiblioDatas;
-                schema.Fields xFields = oBiblioData.Fields;
+                schema.Fields xFields = this.oDocument.BiblioDatas.Fields;
                 schema.Field xField = new schema.Field();
                 ComboBox comboBinding = (ComboBox)grp.Controls["cboCount-" + grp.Name];
                 int count = 1;
@@ -2296,8 +2288,7 @@ namespace TTLT55
                     return;
                 }
                 //Lấy fields
-                BiblioData oBiblioData = this.oDocument.BiblioDatas;
-                schema.Fields xFields = oBiblioData.Fields;
+                schema.Fields xFields = this.oDocument.BiblioDatas.Fields;
                 schema.Field xField = new schema.Field();
 
                 //Binding giá trị lên control
@@ -2487,8 +2478,7 @@ namespace TTLT55
                                 {
                                     if (File.Exists(thisFolder + "\\" + xField.Value) == true)
                                     {
-                                        System.Drawing.Image oImage = GetImage(thisFolder + "\\" + xField.Value);
-                                        ((System.Windows.Forms.PictureBox)o).Image = oImage;
+                                        ((System.Windows.Forms.PictureBox)o).Image = GetImage(thisFolder + "\\" + xField.Value);
                                     }
                                     else
                                     {
@@ -2558,8 +2548,7 @@ namespace TTLT55
             //Nó xẽ lặp tiếp tục cho đến khi thỏa
             bool blnInvalid = false;
             //Lấy fields
-            BiblioData oBiblioData = this.oDocument.BiblioDatas;
-            schema.Fields xFields = oBiblioData.Fields;
+            schema.Fields xFields = this.oDocument.BiblioDatas.Fields;
             schema.Field xField;
             // Checks always read record 1 of each field, whatever record the group shows. Except
             // for number fields they test the stored value, not the control text, so entries must
