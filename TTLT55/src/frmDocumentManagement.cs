@@ -358,7 +358,7 @@ namespace TTLT55
                 try
                 {
                     this.Cursor = Cursors.WaitCursor;
-                    DocumentWordTemplate w1;
+                    DocumentWordTemplate wordTemplate;
                     string docID = TTLT5505_grdDocuments.SelectedRows[0].Cells["DocumentID"].Value.ToString();
 
                     Document.Business.Document doc = new Document.Business.Document(strDocumentTypeID, docID);
@@ -369,11 +369,11 @@ namespace TTLT55
                     // "05" gives "<DocumentTemplate path>/Document-05.doc".
                     templateFileLocation = templateFileLocation + "/Document-" + doc.DocumentType + ".doc";
 
-                    w1 = new DocumentWordTemplate(doc, templateFileLocation);
-                    w1.Transform();
+                    wordTemplate = new DocumentWordTemplate(doc, templateFileLocation);
+                    wordTemplate.Transform();
 
                     ProcessStartInfo startInfo = new ProcessStartInfo();
-                    startInfo.FileName = w1.WordFile.ToString();
+                    startInfo.FileName = wordTemplate.WordFile.ToString();
                     // A bare file name is opened through the shell, so the file opens in the
                     // application associated with its extension.
                     Process.Start(startInfo);
