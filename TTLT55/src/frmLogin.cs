@@ -133,17 +133,16 @@ namespace TTLT55
         // Methods
         public string Read(string KeyName)
         {
-            RegistryKey rk = baseRegistryKey;
-            RegistryKey sk1 = rk.OpenSubKey(subKey);
+            RegistryKey appKey = baseRegistryKey.OpenSubKey(subKey);
             // If the RegistryKey exists I get its value
             // or null is returned.
-            if (sk1 == null)
+            if (appKey == null)
             {
                 return null;
             }
             try
             {
-                return (string)sk1.GetValue(KeyName.ToUpper());
+                return (string)appKey.GetValue(KeyName.ToUpper());
             }
             catch (Exception)
             {
@@ -151,7 +150,7 @@ namespace TTLT55
             }
             finally
             {
-                sk1.Close();
+                appKey.Close();
             }
         }
 
@@ -161,14 +160,13 @@ namespace TTLT55
             try
             {
                 // Setting
-                RegistryKey rk = baseRegistryKey;
                 // I have to use CreateSubKey 
                 // (create or open it if already exits), 
                 // 'cause OpenSubKey open a subKey as read-only
-                RegistryKey sk1 = rk.CreateSubKey(subKey);
+                RegistryKey appKey = baseRegistryKey.CreateSubKey(subKey);
                 // Save the value
-                sk1.SetValue(KeyName.ToUpper(), Value);
-                sk1.Close();
+                appKey.SetValue(KeyName.ToUpper(), Value);
+                appKey.Close();
 
                 return true;
             }

@@ -111,9 +111,8 @@ namespace TTLT55
         /// <returns>Value of key is readed</returns>
         public string Read(string KeyName)
         {
-            RegistryKey rk = baseRegistryKey;
-            RegistryKey sk1 = rk.OpenSubKey(subKey);
-            if (sk1 == null)
+            RegistryKey appKey = baseRegistryKey.OpenSubKey(subKey);
+            if (appKey == null)
             {
                 return null;
             }
@@ -121,7 +120,7 @@ namespace TTLT55
             {
                 try
                 {
-                    return (string)sk1.GetValue(KeyName.ToUpper());
+                    return (string)appKey.GetValue(KeyName.ToUpper());
                 }
                 catch (Exception)
                 {
@@ -129,7 +128,7 @@ namespace TTLT55
                 }
                 finally
                 {
-                    sk1.Close();
+                    appKey.Close();
                 }
             }
         }
@@ -145,11 +144,10 @@ namespace TTLT55
             try
             {
                 //Setting
-                RegistryKey rk = baseRegistryKey;
-                RegistryKey sk1 = rk.CreateSubKey(subKey);
+                RegistryKey appKey = baseRegistryKey.CreateSubKey(subKey);
                 //Save 
-                sk1.SetValue(KeyName.ToUpper(), Value);
-                sk1.Close();
+                appKey.SetValue(KeyName.ToUpper(), Value);
+                appKey.Close();
                 return true;
             }
             catch (Exception)
