@@ -168,8 +168,7 @@ namespace TTLT55
 				{
 					// The login window keeps the password protected for the Windows user (DPAPI).
 					string pass = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(Read("CurrentPass")), null, DataProtectionScope.CurrentUser));
-					Security.User novaUser = new Security.User(Read("CurrentUser"), pass);
-					frmLogin.setUser(novaUser);
+					frmLogin.setUser(new Security.User(Read("CurrentUser"), pass));
 				}
 				catch (Exception)
 				{
@@ -209,7 +208,7 @@ namespace TTLT55
 
 		private void frmMain_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			if (MessageBox.Show(ReadResourceElement("TTLT5501_1"),this.Text,MessageBoxButtons.YesNo,MessageBoxIcon.Question)=="Yes".ToString())
+			if (MessageBox.Show(ReadResourceElement("TTLT5501_1"),this.Text,MessageBoxButtons.YesNo,MessageBoxIcon.Question)=="Yes")
 			{
 				e.Cancel=false;
 				MessageBox=null;
@@ -344,7 +343,7 @@ namespace TTLT55
         {
             if (this.MdiChildren.Length > 0)
             {
-                if (MessageBox.Show("Bạn có chắc chắn đóng tất cả cửa sổ không?", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == "Yes".ToString())
+                if (MessageBox.Show("Bạn có chắc chắn đóng tất cả cửa sổ không?", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == "Yes")
                 {
                     foreach (Form f in this.MdiChildren)
                     {

@@ -92,7 +92,7 @@ namespace TTLT55
             {
                 DataGridViewRow dr = dtgNoiDen.SelectedRows[0];
                  // The dialog result is compared as a string; only Yes deletes.
-                 if (MessageBox.Show("Bạn có chắc chắn xóa nơi đến đã chọn?", this.Text, WinFormsUI.MessageBox.MessageBoxButtons.YesNo, WinFormsUI.MessageBox.MessageBoxIcon.Question) == "Yes".ToString())
+                 if (MessageBox.Show("Bạn có chắc chắn xóa nơi đến đã chọn?", this.Text, WinFormsUI.MessageBox.MessageBoxButtons.YesNo, WinFormsUI.MessageBox.MessageBoxIcon.Question) == "Yes")
                 {                  
                     Noiden oNoiDen = new Noiden();
                     // The row is deleted by its code in the first cell. The grid reloads only when

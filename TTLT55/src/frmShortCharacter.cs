@@ -129,7 +129,7 @@ namespace TTLT55
             // The WinFormsUI box returns the chosen button as text, so the result is compared with
             // "Yes".
             if (MessageBox.Show("Bạn có chắc chắn xóa từ viết tắt đã chọn?", this.Text,
-                   WinFormsUI.MessageBox.MessageBoxButtons.YesNo, WinFormsUI.MessageBox.MessageBoxIcon.Question) == "Yes".ToString())
+                   WinFormsUI.MessageBox.MessageBoxButtons.YesNo, WinFormsUI.MessageBox.MessageBoxIcon.Question) == "Yes")
             {
                 ShortChar schar = new ShortChar();
                 // The grid is reloaded only when Delete reports success. On failure the row stays
