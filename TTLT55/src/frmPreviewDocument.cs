@@ -206,13 +206,13 @@ namespace TTLT55
                 this.Cursor = Cursors.WaitCursor;
                 //Đọc mẫu biểu in
                 Location oLocation = new Location();
-                string strDeclarationSteteFile = oLocation.Path("DocumentTemplate");
+                string strTemplateFile = oLocation.Path("DocumentTemplate");
                 // The template file is picked by document type, for example type 3 gives
                 // "Document-3.doc" under the DocumentTemplate folder.
-                strDeclarationSteteFile += "/Document-" + oDocument.DocumentType + ".doc";
+                strTemplateFile += "/Document-" + oDocument.DocumentType + ".doc";
                 // The template is kept in a field because Save and close use the same filled
                 // document.
-                oDocumentWordTemplate = new DocumentWordTemplate(oDocument, strDeclarationSteteFile);
+                oDocumentWordTemplate = new DocumentWordTemplate(oDocument, strTemplateFile);
                 //Hiển thị thông tin vào mẫu biểu.
                 oDocumentWordTemplate.Transform();
                 //Hiển thị tài liệu.
@@ -315,10 +315,10 @@ namespace TTLT55
                 {
                     // A null passed by reference stands for each of Quit's optional save, format
                     // and route arguments.
-                    Object sFalse = null;
+                    Object missing = null;
                     // Quit can throw when Word has already gone; the inner catch keeps that from
                     // skipping the template cleanup below.
-                    wordCtl.Application.Quit(ref sFalse, ref sFalse, ref sFalse);
+                    wordCtl.Application.Quit(ref missing, ref missing, ref missing);
                 }
                 catch { }
                 // The template keeps its own Word object, apart from the control's application, so
