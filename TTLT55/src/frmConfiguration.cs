@@ -40,7 +40,7 @@ namespace TTLT55
             this.chkMirrorMargins.Checked = cf.MirrorMargins == -1;
 
             //Contact
-            DocumentPath docPath = new DocumentPath(int.Parse(cf.CurrentYear.ToString()));
+            DocumentPath docPath = new DocumentPath(cf.CurrentYear);
             txtBrowserPath.Text = docPath.Path;
             txtTenCoquanCaptren.Text = cf.TenCoQuanCapTren;
             txtTenCQbanhanh.Text = cf.TenCoQuanBanHanh;
@@ -118,16 +118,15 @@ namespace TTLT55
                             Directory.CreateDirectory(docPath.Path);
                         }
                         //Tao dung dan theo nam cho cac loai van ban
-                        DocumentType obj = new DocumentType();
-                        foreach (DocumentType docType in obj.GetDocumentTypes())
+                        DocumentType objDocType = new DocumentType();
+                        foreach (DocumentType docType in objDocType.GetDocumentTypes())
                         {
                             // Gives <Path>\<YearPath>\<Code>. CreateDirectory also makes the
                             // missing year folder.
-                            string strDocPath = docPath.Path + "\\" + docPath.YearPath + "\\" + ((MasterData)docType).Code;
+                            string strDocPath = docPath.Path + "\\" + docPath.YearPath + "\\" + docType.Code;
                             if (!Directory.Exists(strDocPath))
                             {
-                                string strDocPathCreate = docPath.Path + "\\" + docPath.YearPath + "\\" + ((MasterData)docType).Code;
-                                Directory.CreateDirectory(strDocPathCreate);
+                                Directory.CreateDirectory(strDocPath);
                             }
                         }
                     }
