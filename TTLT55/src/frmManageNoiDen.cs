@@ -74,8 +74,7 @@ namespace TTLT55
             dtgNoiDen.Columns.Add(ColTenDiaChi);
             /////lay danh sach noi den da nhap
             Noiden oNoiDen =  new Noiden() ;
-            Noiden[] dt =  oNoiDen.Noidens () ;
-            dtgNoiDen .DataSource = dt;
+            dtgNoiDen.DataSource = oNoiDen.Noidens();
             // This only turns Edit and Delete on when rows exist. It never turns them off.
             if (dtgNoiDen.RowCount > 0)
             {
