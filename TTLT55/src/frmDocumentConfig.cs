@@ -44,9 +44,9 @@ namespace TTLT55
             doc = doc.GetDocumentConfig(row.Cells[0].Value.ToString());
 
             cboCoChu.Items.Clear();
-            foreach (string str in doc.SizeRange.Split('-'))
+            foreach (string size in doc.SizeRange.Split('-'))
             {
-                cboCoChu.Items.Add(str);
+                cboCoChu.Items.Add(size);
             }
             if (cboCoChu.Items.Count > 0)
             {
@@ -211,7 +211,7 @@ namespace TTLT55
         {
             Location l = new Location();
             string strFilename =l.Path("HelpFile");
-            System.Windows.Forms.Help.ShowHelp((Control) this, strFilename);
+            System.Windows.Forms.Help.ShowHelp(this, strFilename);
         }
     }
 }
