@@ -14,7 +14,7 @@ namespace TTLT55
     public class frmAddShortCharacter : Language.Language
     {
         private static WinFormsUI.MessageBox.MessageBox MessageBox = new WinFormsUI.MessageBox.MessageBox();
-        private Form ParentFrom;
+        private Form parentForm;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolStrip TTLT5508_uicmdManToolBar;
         private System.Windows.Forms.ToolStripButton TTLT5508_cmdSave;
@@ -33,16 +33,16 @@ namespace TTLT55
         {
             InitializeComponent();
         }
-        public frmAddShortCharacter(Form parentFrom)
+        public frmAddShortCharacter(Form parentForm)
         {
             InitializeComponent();
-            this.ParentFrom = parentFrom;
+            this.parentForm = parentForm;
             
         }
-        public frmAddShortCharacter(string Code,Form parentFrom)
+        public frmAddShortCharacter(string Code,Form parentForm)
         {
             InitializeComponent();
-            this.ParentFrom = parentFrom;
+            this.parentForm = parentForm;
             strCode = Code;
         }
 
@@ -86,9 +86,9 @@ namespace TTLT55
                     objShortChar.DocumentType = cboDocType.SelectedValue.ToString();
                 }
                 objShortChar.DocumentGroup = "1";
-                if (objShortChar.Save(objShortChar.Code, objShortChar.Name, objShortChar.DocumentGroup, objShortChar.DocumentType) && ParentFrom != null)
+                if (objShortChar.Save(objShortChar.Code, objShortChar.Name, objShortChar.DocumentGroup, objShortChar.DocumentType) && parentForm != null)
                 {
-                    ((frmShortCharacter)ParentFrom).LoadDetail();
+                    ((frmShortCharacter)parentForm).LoadDetail();
                     this.Close();
                     this.Dispose();
                 }
