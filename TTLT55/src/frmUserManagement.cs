@@ -20,7 +20,7 @@ namespace TTLT55
         public frmUserManagement()
         {
             InitializeComponent();
-            GenerateIPTypeCheckBox();
+            GenerateDocumentTypeCheckBoxes();
             MessageBox = new WinFormsUI.MessageBox.MessageBox();
         }
 
@@ -29,39 +29,39 @@ namespace TTLT55
         /// Input: none
         /// Output: privilegy of documtent
         /// </summary>
-        private void GenerateIPTypeCheckBox()
+        private void GenerateDocumentTypeCheckBoxes()
         {
             DocumentType objDocType = new DocumentType();
             this.TTLT5503_grpPrivilege.Controls.Clear();
             int locX = 15;
             int locY = 20;
             int count = 0;
-            int Height = 66;
+            int privilegeHeight = 66;
             int Height1 = 631;
             int Height2 = 190;
-            CheckBox myButton;
-            foreach (DocumentType _type in objDocType.GetDocumentTypes())
+            CheckBox checkBox;
+            foreach (DocumentType docType in objDocType.GetDocumentTypes())
             {
-                myButton = new CheckBox();
-                myButton.Location = new System.Drawing.Point(locX, locY);
-                myButton.Name = _type.Code;
-                myButton.FlatStyle = FlatStyle.Flat;
-                myButton.Size = new System.Drawing.Size(115, 30);
-                myButton.TabStop = true;
-                myButton.Text = _type.Name;
-                this.TTLT5503_grpPrivilege.Controls.Add(myButton);
-                myButton.UseVisualStyleBackColor = true;
+                checkBox = new CheckBox();
+                checkBox.Location = new System.Drawing.Point(locX, locY);
+                checkBox.Name = docType.Code;
+                checkBox.FlatStyle = FlatStyle.Flat;
+                checkBox.Size = new System.Drawing.Size(115, 30);
+                checkBox.TabStop = true;
+                checkBox.Text = docType.Name;
+                this.TTLT5503_grpPrivilege.Controls.Add(checkBox);
+                checkBox.UseVisualStyleBackColor = true;
                 count++;
                 locX += 120;
                 if (count % 3 == 0)
                 {
                     locX = 15;
                     locY += 32;
-                    Height += 32;
+                    privilegeHeight += 32;
                     Height1 += 32;
                     Height2 += 32;
                     this.Height += 32;
-                    this.TTLT5503_grpPrivilege.Size = new System.Drawing.Size(383, Height);
+                    this.TTLT5503_grpPrivilege.Size = new System.Drawing.Size(383, privilegeHeight);
                 }
             }
         }
@@ -161,7 +161,7 @@ namespace TTLT55
 
         private void UserManagement_Load(object sender, EventArgs e)
         {
-            CreateIPCColumn();
+            CreateUserListColumns();
             DisplayListUser();
             this.TTLT5503_cmdSave.Enabled = false;
             this.TTLT5503_cmdCancel.Enabled = false;
@@ -174,20 +174,20 @@ namespace TTLT55
 
         }
 
-        private void EnabledControl(bool flag)
+        private void EnabledControl(bool enabled)
         {
-            this.TTLT5503_txtPosition.Enabled = flag;
-            this.TTLT5503_txtFullname.Enabled = flag;
-            this.TTLT5503_txtPassword.Enabled = flag;
-            this.TTLT5503_txtRetypePassword.Enabled = flag;
-            this.TTLT5503_chkManager.Enabled = flag;
-            this.TTLT5503_chkStaff.Enabled = flag;
-            this.TTLT5503_chkSystemAdmin.Enabled = flag;
+            this.TTLT5503_txtPosition.Enabled = enabled;
+            this.TTLT5503_txtFullname.Enabled = enabled;
+            this.TTLT5503_txtPassword.Enabled = enabled;
+            this.TTLT5503_txtRetypePassword.Enabled = enabled;
+            this.TTLT5503_chkManager.Enabled = enabled;
+            this.TTLT5503_chkStaff.Enabled = enabled;
+            this.TTLT5503_chkSystemAdmin.Enabled = enabled;
             foreach (var c in this.TTLT5503_grpPrivilege.Controls)
             {
                 if (c is CheckBox)
                 {
-                    ((CheckBox)c).Enabled = flag;
+                    ((CheckBox)c).Enabled = enabled;
                 }
             }
         }
@@ -207,7 +207,7 @@ namespace TTLT55
         /// Input: none
         /// Output: properties of columns
         /// </summary>
-        private void CreateIPCColumn()
+        private void CreateUserListColumns()
         {
             this.TTLT5503_grdListUser.AutoGenerateColumns = false;
 
