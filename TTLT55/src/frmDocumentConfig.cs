@@ -209,8 +209,8 @@ namespace TTLT55
 
         private void TTLT5504_cmdHelp_Click(object sender, EventArgs e)
         {
-            Location l = new Location();
-            string strFilename =l.Path("HelpFile");
+            Location location = new Location();
+            string strFilename =location.Path("HelpFile");
             System.Windows.Forms.Help.ShowHelp(this, strFilename);
         }
     }

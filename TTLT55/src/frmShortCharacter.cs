@@ -91,7 +91,7 @@ namespace TTLT55
 
         private void TTLT5508_cmdHelp_Click(object sender, EventArgs e)
         {
-            DataLocation.Location help = new DataLocation.Location(); string helpFile = help.Path("HelpFile");
+            DataLocation.Location location = new DataLocation.Location(); string helpFile = location.Path("HelpFile");
             Help.ShowHelp(this, helpFile);
         }
 
