@@ -796,74 +796,74 @@ namespace Document.Business
                                 try
                                 {
                                     ExtendedRichText.AdvancedTextEditor richTextField = new ExtendedRichText.AdvancedTextEditor();
-                                    string strRTFFooter = oField.Value.Trim();
+                                    string strRtf = oField.Value.Trim();
                                     // The last 10 characters of the value are cut off here and
                                     // appended again unchanged after all rewrites, so the edits
                                     // never touch the RTF tail. A value shorter than 10 characters
                                     // throws, and the catch then leaves the field empty.
-                                    string strSTTRTF = strRTFFooter.Substring(strRTFFooter.Length - 10, 10);
-                                    strRTFFooter = strRTFFooter.Substring(0, strRTFFooter.Length - strSTTRTF.Length);
+                                    string strRtfEnd = strRtf.Substring(strRtf.Length - 10, 10);
+                                    strRtf = strRtf.Substring(0, strRtf.Length - strRtfEnd.Length);
                                     
-                                    strRTFFooter = strRTFFooter.Replace("\\pard", "\\$P$A$R$D$");
-                                    strRTFFooter = strRTFFooter.Replace("f2\\fs17\\par", "");
+                                    strRtf = strRtf.Replace("\\pard", "\\$P$A$R$D$");
+                                    strRtf = strRtf.Replace("f2\\fs17\\par", "");
                                     // Each paragraph break gains a tab. Lines 773-775 then remove
                                     // the tab again after "\f0", "." and ")", so numbered items
                                     // such as "1." or "a)" stay followed by a plain space.
-                                    strRTFFooter = strRTFFooter.Replace("\\par", "\\par\\tab");
-                                    strRTFFooter = strRTFFooter.Replace("\\par\\\\tab\\r\\n", "\\par");
+                                    strRtf = strRtf.Replace("\\par", "\\par\\tab");
+                                    strRtf = strRtf.Replace("\\par\\\\tab\\r\\n", "\\par");
                                     
                                     if (oApplication.BiblioDatas.Fields.Contains("TEN_DIEU", "CHUONG_DIEU"))
                                     {
                                         schema.Field oFieldTemp = oApplication.BiblioDatas.Fields.GetField("TEN_DIEU", "CHUONG_DIEU",oField.Index);
                                         if (oFieldTemp.Value != "")
                                         {
-                                            strRTFFooter = strRTFFooter.Replace("\\fs17", "\\tab").Replace("\\fs24","\\tab");
+                                            strRtf = strRtf.Replace("\\fs17", "\\tab").Replace("\\fs24","\\tab");
                                         }
                                     }
 
-                                    strRTFFooter = strRTFFooter.Replace("\\f0\\fs17", "");                                    
-                                    strRTFFooter = strRTFFooter.Replace("\\f0\\tab", "");
-                                    strRTFFooter = strRTFFooter.Replace(".\\tab", ". ");
-                                    strRTFFooter = strRTFFooter.Replace(")\\tab", ") ");
+                                    strRtf = strRtf.Replace("\\f0\\fs17", "");                                    
+                                    strRtf = strRtf.Replace("\\f0\\tab", "");
+                                    strRtf = strRtf.Replace(".\\tab", ". ");
+                                    strRtf = strRtf.Replace(")\\tab", ") ");
 
-                                    if (strRTFFooter.IndexOf("$P$A$R$D$\\'f4ng") > 0)
-                                        strRTFFooter = strRTFFooter.Replace("$P$A$R$D$\\'f4ng", "$P$A$R$D$\\'d4ng");
+                                    if (strRtf.IndexOf("$P$A$R$D$\\'f4ng") > 0)
+                                        strRtf = strRtf.Replace("$P$A$R$D$\\'f4ng", "$P$A$R$D$\\'d4ng");
 
-                                    if (strRTFFooter.IndexOf("$P$A$R$D$\\u273?") > 0)
-                                        strRTFFooter = strRTFFooter.Replace("$P$A$R$D$\\u273?", "$P$A$R$D$\\u272?");
+                                    if (strRtf.IndexOf("$P$A$R$D$\\u273?") > 0)
+                                        strRtf = strRtf.Replace("$P$A$R$D$\\u273?", "$P$A$R$D$\\u272?");
 
 
-                                    if (strRTFFooter.IndexOf("fs26 ") > 0)
+                                    if (strRtf.IndexOf("fs26 ") > 0)
                                     {
                                         // Only the first occurrence of "fs26 " is handled: the
                                         // character right after it is upper-cased and the rest is
                                         // trimmed, so a value whose text starts after that control
                                         // word begins with a capital.
-                                        string str1 = strRTFFooter.Substring(0, strRTFFooter.IndexOf("fs26 ") + 5);
-                                        string str2 = strRTFFooter.Substring(strRTFFooter.IndexOf("fs26 ") + 5);
-                                        str2 = str2.Substring(0, 1).ToUpper()
-                                                 + str2.Substring(1).Trim();
-                                        strRTFFooter = str1 + str2;
+                                        string strBefore = strRtf.Substring(0, strRtf.IndexOf("fs26 ") + 5);
+                                        string strAfter = strRtf.Substring(strRtf.IndexOf("fs26 ") + 5);
+                                        strAfter = strAfter.Substring(0, 1).ToUpper()
+                                                 + strAfter.Substring(1).Trim();
+                                        strRtf = strBefore + strAfter;
                                     }
 
-                                    if (strRTFFooter.IndexOf("$P$A$R$D$ ") > 0)
+                                    if (strRtf.IndexOf("$P$A$R$D$ ") > 0)
                                     {
-                                        string str1 = strRTFFooter.Substring(0, strRTFFooter.IndexOf("$P$A$R$D$ ") + 10);
-                                        string str2 = strRTFFooter.Substring(strRTFFooter.IndexOf("$P$A$R$D$ ") + 10);
+                                        string strBefore = strRtf.Substring(0, strRtf.IndexOf("$P$A$R$D$ ") + 10);
+                                        string strAfter = strRtf.Substring(strRtf.IndexOf("$P$A$R$D$ ") + 10);
                                        
-                                        str2 = str2.Substring(0, 1).ToUpper()
-                                                 + str2.Substring(1);
-                                        strRTFFooter = str1 + str2;
+                                        strAfter = strAfter.Substring(0, 1).ToUpper()
+                                                 + strAfter.Substring(1);
+                                        strRtf = strBefore + strAfter;
                                     }
 
                                     // Drops the list-number text for font indexes 0 to 50; a list
                                     // run in a higher font number keeps its "\pntext" prefix.
                                     for (i = 0; i <= 50; i++)
                                     {
-                                        strRTFFooter = strRTFFooter.Replace("\\pntext\\f" + i.ToString()+" ", "");
+                                        strRtf = strRtf.Replace("\\pntext\\f" + i.ToString()+" ", "");
                                     }
                                     
-                                    strRTFFooter = strRTFFooter.Replace("\\$P$A$R$D$", "\\pard");
+                                    strRtf = strRtf.Replace("\\$P$A$R$D$", "\\pard");
 
                                     if (oApplication.BiblioDatas.Fields.Contains("TEN_DIEU", "CHUONG_DIEU"))
                                     {
@@ -880,11 +880,11 @@ namespace Document.Business
                                                 // upper-cases the next character. IndexOf must be
                                                 // greater than 0, so a "\pard" at position 0 is
                                                 // ignored.
-                                                int intphay = strRTFFooter.IndexOf("\\pard");
-                                                if (intphay > 0)
+                                                int intPard = strRtf.IndexOf("\\pard");
+                                                if (intPard > 0)
                                                 {
-                                                    string temp = strRTFFooter.Substring(intphay + 5);
-                                                    strRTFFooter = strRTFFooter.Substring(0, intphay) + "\\tab" + temp.Substring(0, 1).ToUpper() + temp.Substring(1);
+                                                    string strAfterPard = strRtf.Substring(intPard + 5);
+                                                    strRtf = strRtf.Substring(0, intPard) + "\\tab" + strAfterPard.Substring(0, 1).ToUpper() + strAfterPard.Substring(1);
                                                 }
                                             }
                                         }
@@ -893,18 +893,18 @@ namespace Document.Business
                                             schema.Field oFieldTemp = oApplication.BiblioDatas.Fields.GetField("TEN_DIEU", "CHUONG_DIEU",oField.Index);
                                             if (oFieldTemp.Value != "")
                                             {
-                                                int intphay = strRTFFooter.IndexOf("\\pard");
-                                                if (intphay > 0)
+                                                int intPard = strRtf.IndexOf("\\pard");
+                                                if (intPard > 0)
                                                 {
-                                                    string temp = strRTFFooter.Substring(intphay + 5);
-                                                    strRTFFooter = strRTFFooter.Substring(0, intphay) + "\\tab" + temp.Substring(0, 1).ToUpper() + temp.Substring(1);
+                                                    string strAfterPard = strRtf.Substring(intPard + 5);
+                                                    strRtf = strRtf.Substring(0, intPard) + "\\tab" + strAfterPard.Substring(0, 1).ToUpper() + strAfterPard.Substring(1);
                                                 }
                                             }
                                         }
                                     }
-                                    strRTFFooter = strRTFFooter + strSTTRTF;
+                                    strRtf = strRtf + strRtfEnd;
 
-                                    richTextField.Rtf = strRTFFooter;
+                                    richTextField.Rtf = strRtf;
                                     richTextField.Rtf = richTextField.Rtf.Replace("  ", " ");
 
                                     TextBox tempText;
