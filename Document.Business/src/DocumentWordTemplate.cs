@@ -27,18 +27,17 @@ namespace Document.Business
         {
             try
             {
-                oTemplateDoc = oTemplateDoc;
                 this.strWordTemplateFile = strWordTemplateFile;
                 this.oApplication = oDocument;
                 oWordApp = new Word.ApplicationClass();
                 object oTemplate = strWordTemplateFile;
-                object oDocumentType = false;
-                object oNewTemplate = 0;
+                object oNewTemplate = false;
+                object oDocumentType = 0;
                 object oVisible = true;
                 object oMissing = Missing.Value;
                 if (oWordApp != null && oWordApp.Documents != null)
                 {
-                    oTemplateDoc = oWordApp.Documents.Add(ref oTemplate, ref oDocumentType, ref oNewTemplate, ref oVisible);
+                    oTemplateDoc = oWordApp.Documents.Add(ref oTemplate, ref oNewTemplate, ref oDocumentType, ref oVisible);
                     oTemplateDoc.PageSetup.PaperSize = WdPaperSize.wdPaperA4;
                     Word.Global app = new Global();
                     global::Document.Business.Configuration config = new global::Document.Business.Configuration();
@@ -714,7 +713,7 @@ namespace Document.Business
                     case  FieldType.IMAGE:
                         if (field.Result.Text.Equals("«" + oField.TableName + "#" + oField.Name + "»"))
                         {
-                            object oMissing = field.Result;
+                            object oRange = field.Result;
                             object oFalse = false;
                             object oTrue = true;
                             object strNullable = string.Empty;
@@ -729,7 +728,7 @@ namespace Document.Business
                                 strFileImage = oField.Value;
                             }
                             if(System.IO.File.Exists(strFileImage))
-                            oTemplateDoc.InlineShapes.AddPicture(strFileImage, ref oFalse, ref oTrue, ref oMissing);
+                            oTemplateDoc.InlineShapes.AddPicture(strFileImage, ref oFalse, ref oTrue, ref oRange);
                         }
                         break;    
                     case FieldType.DECIMAL:
@@ -1071,18 +1070,18 @@ namespace Document.Business
                             {
                                 string strTenCQ="";
                                 string strTenTatCQ = "";
-                                foreach(schema.Field field44 in  oApplication.BiblioDatas.Fields .GetFields("CO_QUAN_BAN_HANH"))
+                                foreach(schema.Field fieldCoQuan in  oApplication.BiblioDatas.Fields .GetFields("CO_QUAN_BAN_HANH"))
                                 {
-                                    if (field44.Name.Equals("TEN_CO_QUAN"))
+                                    if (fieldCoQuan.Name.Equals("TEN_CO_QUAN"))
                                     {
                                         // Every TEN_CO_QUAN row is joined with a leading "-", and
                                         // Substring(1) drops only the first dash. The short names
                                         // keep their leading dash.
-                                        strTenCQ = strTenCQ + "-" + field44.Value;
+                                        strTenCQ = strTenCQ + "-" + fieldCoQuan.Value;
                                     }
-                                    else if(field44.Name.Equals("TEN_TAT_CO_QUAN"))
+                                    else if(fieldCoQuan.Name.Equals("TEN_TAT_CO_QUAN"))
                                     {
-                                        strTenTatCQ = strTenTatCQ + "-" + field44.Value ;
+                                        strTenTatCQ = strTenTatCQ + "-" + fieldCoQuan.Value ;
                                     }
                                 }
                                 if (oField.Name.Equals("TEN_CO_QUAN"))
@@ -1177,8 +1176,8 @@ namespace Document.Business
                             {
                                 if (oField.Name.Equals("NGUOI_DEN") || oField.Name.Equals("NOI_NHAN"))
                                 {
-                                    int intMaxRowLuu = this.oApplication.BiblioDatas.Fields.MaxRowIndex("KINH_GUI");
-                                    if (intMaxRowLuu > 1)
+                                    int intMaxRowKinhGui = this.oApplication.BiblioDatas.Fields.MaxRowIndex("KINH_GUI");
+                                    if (intMaxRowKinhGui > 1)
                                     {
                                         if (oField.Index == 1)
                                         {
@@ -1196,7 +1195,7 @@ namespace Document.Business
                                                 field.Result.Text = "\n- " + field.Result.Text + ";";
                                             }
                                         }
-                                        else if (oField.Index == intMaxRowLuu)
+                                        else if (oField.Index == intMaxRowKinhGui)
                                         {
                                             field.Result.Text = "- " + (oField.Value != "" ? oField.Value.Substring(0, 1).ToUpper() + oField.Value.Substring(1) : "") + ".";
                                         }
@@ -1494,8 +1493,8 @@ namespace Document.Business
                 if (strTemp[0].Equals("KINH_GUI") && strTemp[1].Equals("NGUOI_DEN_1") && this.oApplication.DocumentType.Equals("1.9"))
                 {
                     // The expression inside the call evaluates to "KINH_GUI".
-                    int intMaxRowLuu = this.oApplication.BiblioDatas.Fields.MaxRowIndexForPrint("KINH_GUIWMLRepeat1".Substring(0, "KINH_GUIWMLRepeat1".IndexOf(DocumentWordTemplate.repeatAttribute)));
-                    if (intMaxRowLuu <= 1)
+                    int intMaxRowKinhGui = this.oApplication.BiblioDatas.Fields.MaxRowIndexForPrint("KINH_GUIWMLRepeat1".Substring(0, "KINH_GUIWMLRepeat1".IndexOf(DocumentWordTemplate.repeatAttribute)));
+                    if (intMaxRowKinhGui <= 1)
                     {
                         schema.Field oFieldKinhGui = this.oApplication.BiblioDatas.Fields.GetField("NGUOI_DEN", "KINH_GUI",1);
                         if (oFieldKinhGui != null)
