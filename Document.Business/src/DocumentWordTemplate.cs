@@ -89,7 +89,7 @@ namespace Document.Business
             // last.
             this.TransformTableWithBookmark();            
             this.ReplaceFieldDataNoRepeat();
-            this.ReplaceFooter();
+            this.ReplaceHeaderFooter();
             // Unlink turns every field into plain text, so the saved document keeps no merge
             // fields.
             oTemplateDoc.Fields.Unlink();
@@ -505,20 +505,20 @@ namespace Document.Business
             }
 
         }
-        private void ReplaceFooter()
+        private void ReplaceHeaderFooter()
         {
             if (!string.IsNullOrEmpty(this.oApplication.DocumentType))
             {
                 global::Document.Business.Configuration config = new global::Document.Business.Configuration();
                 foreach (Word.Section section in oTemplateDoc.Sections)
                 {
-                    Word.Range footerRange = section.Headers[Word.WdHeaderFooterIndex.wdHeaderFooterFirstPage].Range;
-                    if (footerRange != null)
+                    Word.Range headerRange = section.Headers[Word.WdHeaderFooterIndex.wdHeaderFooterFirstPage].Range;
+                    if (headerRange != null)
                     {
                         try
                         {
-                            Word.Table tblFooter = footerRange.Tables.Item(1);
-                            Word.Row oRow = tblFooter.Rows[1];
+                            Word.Table tblHeader = headerRange.Tables.Item(1);
+                            Word.Row oRow = tblHeader.Rows[1];
                             foreach (Word.Field field in oRow.Range.Fields)
                             {
                                 string strFieldText = field.Result.Text.Trim();
@@ -542,13 +542,13 @@ namespace Document.Business
                         }
                     }
 
-                    Word.Range footerRange1 = section.Headers[Word.WdHeaderFooterIndex.wdHeaderFooterEvenPages].Range;
-                    if (footerRange1 != null)
+                    Word.Range headerRange1 = section.Headers[Word.WdHeaderFooterIndex.wdHeaderFooterEvenPages].Range;
+                    if (headerRange1 != null)
                     {
                         try
                         {
-                            Word.Table tblFooter = footerRange1.Tables.Item(1);
-                            Word.Row oRow = tblFooter.Rows[1];
+                            Word.Table tblHeader = headerRange1.Tables.Item(1);
+                            Word.Row oRow = tblHeader.Rows[1];
                             foreach (Word.Field field in oRow.Range.Fields)
                             {
                                 string strFieldText = field.Result.Text.Trim();
@@ -569,13 +569,13 @@ namespace Document.Business
                         {
                         }
                     }
-                    Word.Range footerRange2 = section.Headers[Word.WdHeaderFooterIndex.wdHeaderFooterPrimary].Range;
-                    if (footerRange2 != null)
+                    Word.Range headerRange2 = section.Headers[Word.WdHeaderFooterIndex.wdHeaderFooterPrimary].Range;
+                    if (headerRange2 != null)
                     {
                         try
                         {
-                            Word.Table tblFooter = footerRange2.Tables.Item(1);
-                            Word.Row oRow = tblFooter.Rows[1];
+                            Word.Table tblHeader = headerRange2.Tables.Item(1);
+                            Word.Row oRow = tblHeader.Rows[1];
                             foreach (Word.Field field in oRow.Range.Fields)
                             {
                                 string strFieldText = field.Result.Text.Trim();
