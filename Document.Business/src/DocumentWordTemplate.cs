@@ -16,7 +16,7 @@ namespace Document.Business
         private Word.Document oTemplateDoc;
         private string strWordTemplateFile;
         private object strWordFile;
-        private Document oApplication;
+        private Document oDocument;
         private bool isChuongDieu = false;
         private bool isHaskinhGui = false;
         public object WordFile
@@ -28,7 +28,7 @@ namespace Document.Business
             try
             {
                 this.strWordTemplateFile = strWordTemplateFile;
-                this.oApplication = oDocument;
+                this.oDocument = oDocument;
                 oWordApp = new Word.ApplicationClass();
                 object oTemplate = strWordTemplateFile;
                 object oNewTemplate = false;
@@ -112,7 +112,7 @@ namespace Document.Business
             try
             {
                     object oMissing = null;
-                    oApplication = null;
+                    oDocument = null;
                     strWordFile = null;     
                     oWordApp.Quit(ref oMissing, ref oMissing, ref oMissing);
             }
@@ -145,11 +145,11 @@ namespace Document.Business
                     int intMaxRow = 0;
                     if (strBookmarkName.Equals("NGUOI_KYWMLRepeat1"))
                     {
-                        intMaxRow = oApplication.BiblioDatas.Fields.MaxRowIndex(strBookmarkName.Substring(0, strBookmarkName.IndexOf(DocumentWordTemplate.repeatAttribute)));
+                        intMaxRow = oDocument.BiblioDatas.Fields.MaxRowIndex(strBookmarkName.Substring(0, strBookmarkName.IndexOf(DocumentWordTemplate.repeatAttribute)));
                     }
                     else if (strBookmarkName.Equals("NOI_DI_VA_DENWMLRepeat1"))
                     {
-                        schema.Field field= oApplication.BiblioDatas.Fields.GetField("SO_NOI_DI_DEN", "NOI_DI_VA_DEN");
+                        schema.Field field= oDocument.BiblioDatas.Fields.GetField("SO_NOI_DI_DEN", "NOI_DI_VA_DEN");
                         if (field !=null)
                         {
                             int.TryParse(field.Value,out intMaxRow);
@@ -160,11 +160,11 @@ namespace Document.Business
                     }
                     else
                     {
-                        intMaxRow = (oApplication.BiblioDatas.Fields.MaxRowIndexForPrint(strBookmarkName.Substring(0, strBookmarkName.IndexOf(DocumentWordTemplate.repeatAttribute))));
+                        intMaxRow = (oDocument.BiblioDatas.Fields.MaxRowIndexForPrint(strBookmarkName.Substring(0, strBookmarkName.IndexOf(DocumentWordTemplate.repeatAttribute))));
                     }
                     // Type "1.9" with exactly one recipient drops the repeat row, and the
                     // recipient is then written through NGUOI_DEN_1 in ReplaceEmptyField.
-                    if (oApplication.DocumentType.Equals("1.9") && strBookmarkName.Equals("KINH_GUIWMLRepeat1") && intMaxRow == 1) {
+                    if (oDocument.DocumentType.Equals("1.9") && strBookmarkName.Equals("KINH_GUIWMLRepeat1") && intMaxRow == 1) {
                         intMaxRow = 0;
                     }
                     //xu ly neu intMaxRow == 0
@@ -185,13 +185,13 @@ namespace Document.Business
                             this.isChuongDieu = true;
                             //lay NOI_DUNG_CHUONG                            
                             schema.Fields oFieldsRepeat = new schema.Fields();
-                            foreach (schema.Field field in oApplication.BiblioDatas.Fields.GetFields("CHUONG_DIEU"))
+                            foreach (schema.Field field in oDocument.BiblioDatas.Fields.GetFields("CHUONG_DIEU"))
                             {
-                                schema.Field cloneField = oApplication.BiblioDatas.Fields.GetField(field.Name, field.TableName,field.Index);
+                                schema.Field cloneField = oDocument.BiblioDatas.Fields.GetField(field.Name, field.TableName,field.Index);
                                 oFieldsRepeat.Add(cloneField);
                                 this.oFieldsDieuTemp.Add(cloneField);
                             }
-                            this.intMaxChuongDieu = oApplication.BiblioDatas.Fields.MaxRowIndexForPrint("CHUONG_DIEU");
+                            this.intMaxChuongDieu = oDocument.BiblioDatas.Fields.MaxRowIndexForPrint("CHUONG_DIEU");
                             
                             for (int intIndexCD = 1; intIndexCD <= this.intMaxChuongDieu; intIndexCD++)
                             {
@@ -210,7 +210,7 @@ namespace Document.Business
                         int intRowIndex = 1;
                         int intCellIndex = 1;
 
-                        int intRepeatDefault = oApplication.BiblioDatas.Fields.MaxRowIndex("NGUOI_KY");
+                        int intRepeatDefault = oDocument.BiblioDatas.Fields.MaxRowIndex("NGUOI_KY");
                             
 
                         for (int intIndex = 1; intIndex <= intRepeatDefault; intIndex++)
@@ -231,7 +231,7 @@ namespace Document.Business
                                     {
                                         oField.TableName = strTemp[0].Trim();
                                         oField.Name = strTemp[1].Trim();
-                                        oField = oApplication.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, intIndex);
+                                        oField = oDocument.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, intIndex);
                                         this.ReplaceField(field, oField);
                                     }
                                 }
@@ -247,7 +247,7 @@ namespace Document.Business
                                     {
                                         oField.TableName = strTemp[0].Trim();
                                         oField.Name = strTemp[1].Trim();
-                                        oField = oApplication.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, intIndex);
+                                        oField = oDocument.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, intIndex);
                                         this.ReplaceField(field, oField);
                                     }
                                 }
@@ -309,19 +309,19 @@ namespace Document.Business
                         //dieu khoan diem not table
                         for (int intIndex = intRepeatIndex; intIndex <= intMaxRow; intIndex++)
                         {
-                            schema.Field oField = oApplication.BiblioDatas.Fields.GetField("CHUONG_SO", "CHUONG", intIndex);
+                            schema.Field oField = oDocument.BiblioDatas.Fields.GetField("CHUONG_SO", "CHUONG", intIndex);
                             schema.Fields oFieldsRepeat = new schema.Fields();
                             this.isChuongDieu = true;
                             this.oFieldsDieuTemp = new schema.Fields();
                             this.TransformDataRowPart(oTable, oRowPart2, oRow, intIndex);
-                            foreach (schema.Field field in oApplication.BiblioDatas.Fields.GetFields("CHUONG_DIEU"))
+                            foreach (schema.Field field in oDocument.BiblioDatas.Fields.GetFields("CHUONG_DIEU"))
                             {
                               // Gathers the content and title of each article whose CHUONG_SO
                               // matches this chapter, so the rows below hold only that chapter's
                               // articles.
                               if ((field.Name.Equals("CHUONG_SO")) && (field.Value.Equals(oField.Value)))
                               {
-                                   schema.Field field2 = oApplication.BiblioDatas.Fields.GetField("ND_CHUONG", "CHUONG_DIEU", field.Index);
+                                   schema.Field field2 = oDocument.BiblioDatas.Fields.GetField("ND_CHUONG", "CHUONG_DIEU", field.Index);
                                    if (field2 != null)
                                    {
                                        schema.Field cloneField = new schema.Field(field2);
@@ -331,7 +331,7 @@ namespace Document.Business
                                        this.oFieldsDieuTemp.Add(cloneField);
                                    }
                                     //lay field TEN_DIEU
-                                    field2 = oApplication.BiblioDatas.Fields.GetField("TEN_DIEU", "CHUONG_DIEU", field.Index);
+                                    field2 = oDocument.BiblioDatas.Fields.GetField("TEN_DIEU", "CHUONG_DIEU", field.Index);
                                     if (field2 != null)
                                     {                                        
                                         schema.Field cloneField = new schema.Field(field2);
@@ -387,7 +387,7 @@ namespace Document.Business
                     string[] strTemp = strFieldText.Replace("«", string.Empty).Replace("»", string.Empty).Split('#');
                     if (strTemp[1].Trim().Equals("STT"))
                     {
-                        if ((this.intMaxDieu == 1) && (oApplication.DocumentType == "1.1"))
+                        if ((this.intMaxDieu == 1) && (oDocument.DocumentType == "1.1"))
                         {
                             field.Result.Text = string.Empty;
                         }
@@ -400,7 +400,7 @@ namespace Document.Business
                     {
                         oField.TableName = (strTemp[0].Trim());
                         oField.Name = (strTemp[1].Trim());
-                        oField = oApplication.BiblioDatas.Fields.GetField(oField.Name, oField.TableName,Index);
+                        oField = oDocument.BiblioDatas.Fields.GetField(oField.Name, oField.TableName,Index);
                         this.ReplaceField(field, oField);
                         
 
@@ -430,7 +430,7 @@ namespace Document.Business
                    string[] strTemp = strFieldText.Replace("«", string.Empty).Replace("»", string.Empty).Split('#');
                    if (strTemp[1].Trim().Equals("STT"))
                    {
-                       if ((this.intMaxDieu == 1) && (oApplication.DocumentType == "1.1"))
+                       if ((this.intMaxDieu == 1) && (oDocument.DocumentType == "1.1"))
                        {
                            field.Result.Text = string.Empty;
                        }
@@ -444,7 +444,7 @@ namespace Document.Business
                        schema.Field oField = new schema.Field();
                        oField.TableName = (strTemp[0].Trim());
                        oField.Name = (strTemp[1].Trim());
-                       oField = oApplication.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, Index);
+                       oField = oDocument.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, Index);
                        this.ReplaceField(field, oField);
                    }
                }
@@ -481,7 +481,7 @@ namespace Document.Business
                     string[] strTemp = strFieldText.Replace("«", string.Empty).Replace("»", string.Empty).Split('#');
                     if (strTemp[1].Trim().Equals("STT"))
                     {
-                        if ((this.intMaxDieu == 1) && (oApplication.DocumentType == "1.1"))
+                        if ((this.intMaxDieu == 1) && (oDocument.DocumentType == "1.1"))
                         {
                             field.Result.Text = string.Empty;
                         }
@@ -507,7 +507,7 @@ namespace Document.Business
         }
         private void ReplaceHeaderFooter()
         {
-            if (!string.IsNullOrEmpty(this.oApplication.DocumentType))
+            if (!string.IsNullOrEmpty(this.oDocument.DocumentType))
             {
                 global::Document.Business.Configuration config = new global::Document.Business.Configuration();
                 foreach (Word.Section section in oTemplateDoc.Sections)
@@ -528,7 +528,7 @@ namespace Document.Business
                                     schema.Field oField = new schema.Field();
                                     oField.TableName = (strTemp[0].Trim());
                                     oField.Name = (strTemp[1].Trim());
-                                    oField = oApplication.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, 1);
+                                    oField = oDocument.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, 1);
                                     this.ReplaceField(field, oField);
 
                                     // Locked so that the later Fields.Unlink and any update keep
@@ -558,7 +558,7 @@ namespace Document.Business
                                     schema.Field oField = new schema.Field();
                                     oField.TableName = (strTemp[0].Trim());
                                     oField.Name = (strTemp[1].Trim());
-                                    oField = oApplication.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, 1);
+                                    oField = oDocument.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, 1);
                                     this.ReplaceField(field, oField);
 
                                     field.Locked = true;
@@ -585,7 +585,7 @@ namespace Document.Business
                                     schema.Field oField = new schema.Field();
                                     oField.TableName = (strTemp[0].Trim());
                                     oField.Name = (strTemp[1].Trim());
-                                    oField = oApplication.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, 1);
+                                    oField = oDocument.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, 1);
                                     this.ReplaceField(field, oField);
 
                                     field.Locked = true;
@@ -602,7 +602,7 @@ namespace Document.Business
 
             // Type "1.5" fills the first-row footer table with PHAN_CUOI_VAN_BAN and deletes the
             // table when that value is empty. Missing tables are skipped by the empty catch.
-            if (this.oApplication.DocumentType == "1.5")
+            if (this.oDocument.DocumentType == "1.5")
             {
                 global::Document.Business.Configuration config = new global::Document.Business.Configuration();
                 foreach (Word.Section section in oTemplateDoc.Sections)
@@ -617,7 +617,7 @@ namespace Document.Business
                             schema.Field oField = new schema.Field();
                             oField.TableName = ("PHAN_CUOI_VAN_BAN");
                             oField.Name = ("NOI_DUNG");
-                            oField = oApplication.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, 1);
+                            oField = oDocument.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, 1);
                             oRow.Range.Text = oField.Value;
                             if (string.IsNullOrEmpty(oField.Value))
                             {
@@ -640,7 +640,7 @@ namespace Document.Business
                             schema.Field oField = new schema.Field();
                             oField.TableName = ("PHAN_CUOI_VAN_BAN");
                             oField.Name = ("NOI_DUNG");
-                            oField = oApplication.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, 1);
+                            oField = oDocument.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, 1);
                             oRow.Range.Text = oField.Value;
                             if (string.IsNullOrEmpty(oField.Value))
                             {
@@ -665,7 +665,7 @@ namespace Document.Business
                             schema.Field oField = new schema.Field();
                             oField.TableName = ("PHAN_CUOI_VAN_BAN");
                             oField.Name = ("NOI_DUNG");
-                            oField = oApplication.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, 1);
+                            oField = oDocument.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, 1);
                             oRow.Range.Text = oField.Value;
                             if (string.IsNullOrEmpty(oField.Value))
                             {
@@ -692,7 +692,7 @@ namespace Document.Business
                     {
                         oField.TableName = (strTemp[0].Trim());
                         oField.Name = (strTemp[1].Trim());
-                        oField = oApplication.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, 1);
+                        oField = oDocument.BiblioDatas.Fields.GetField(oField.Name, oField.TableName, 1);
                         this.ReplaceField(field, oField);
                     }
                 }
@@ -721,7 +721,7 @@ namespace Document.Business
                             string strFileImage = string.Empty;
                             if (oField.State != FieldState.Edited)
                             {
-                                strFileImage = oApplication.DocumentID.Substring(0, oApplication.DocumentID.LastIndexOf('\\')) + "\\" + oField.Value;
+                                strFileImage = oDocument.DocumentID.Substring(0, oDocument.DocumentID.LastIndexOf('\\')) + "\\" + oField.Value;
                             }
                             else
                             {
@@ -811,9 +811,9 @@ namespace Document.Business
                                     strRtf = strRtf.Replace("\\par", "\\par\\tab");
                                     strRtf = strRtf.Replace("\\par\\\\tab\\r\\n", "\\par");
                                     
-                                    if (oApplication.BiblioDatas.Fields.Contains("TEN_DIEU", "CHUONG_DIEU"))
+                                    if (oDocument.BiblioDatas.Fields.Contains("TEN_DIEU", "CHUONG_DIEU"))
                                     {
-                                        schema.Field oFieldTemp = oApplication.BiblioDatas.Fields.GetField("TEN_DIEU", "CHUONG_DIEU",oField.Index);
+                                        schema.Field oFieldTemp = oDocument.BiblioDatas.Fields.GetField("TEN_DIEU", "CHUONG_DIEU",oField.Index);
                                         if (oFieldTemp.Value != "")
                                         {
                                             strRtf = strRtf.Replace("\\fs17", "\\tab").Replace("\\fs24","\\tab");
@@ -864,7 +864,7 @@ namespace Document.Business
                                     
                                     strRtf = strRtf.Replace("\\$P$A$R$D$", "\\pard");
 
-                                    if (oApplication.BiblioDatas.Fields.Contains("TEN_DIEU", "CHUONG_DIEU"))
+                                    if (oDocument.BiblioDatas.Fields.Contains("TEN_DIEU", "CHUONG_DIEU"))
                                     {
                                         // While a CHUONG block is being expanded, TEN_DIEU is
                                         // looked up in the clones collected for that block
@@ -889,7 +889,7 @@ namespace Document.Business
                                         }
                                         else
                                         {
-                                            schema.Field oFieldTemp = oApplication.BiblioDatas.Fields.GetField("TEN_DIEU", "CHUONG_DIEU",oField.Index);
+                                            schema.Field oFieldTemp = oDocument.BiblioDatas.Fields.GetField("TEN_DIEU", "CHUONG_DIEU",oField.Index);
                                             if (oFieldTemp.Value != "")
                                             {
                                                 int intPard = strRtf.IndexOf("\\pard");
@@ -1070,7 +1070,7 @@ namespace Document.Business
                             {
                                 string strTenCQ="";
                                 string strTenTatCQ = "";
-                                foreach(schema.Field fieldCoQuan in  oApplication.BiblioDatas.Fields .GetFields("CO_QUAN_BAN_HANH"))
+                                foreach(schema.Field fieldCoQuan in  oDocument.BiblioDatas.Fields .GetFields("CO_QUAN_BAN_HANH"))
                                 {
                                     if (fieldCoQuan.Name.Equals("TEN_CO_QUAN"))
                                     {
@@ -1098,7 +1098,7 @@ namespace Document.Business
                                 }                                
                                 else if ((oField.TableName.Equals("CHUONG_DIEU")) && (oField.Name.Equals("TEN_DIEU")) & (string.Concat(oField.Value, "") != ""))
                                 {
-                                    if ((intMaxDieu == 1) && (oApplication.DocumentType == "1.1"))
+                                    if ((intMaxDieu == 1) && (oDocument.DocumentType == "1.1"))
                                     {
                                         field.Result.Text = string.Empty;
                                     }
@@ -1134,15 +1134,15 @@ namespace Document.Business
                                          // upper-casing the first letter.
                                          field.Result.Text = CutStandardString(oField.Value.Trim().Substring(0, 1).ToUpper() + oField.Value.Trim().Substring(1));
                                     }
-                                    else if ((oField.TableName.Equals("PHAN_DAU_QUYET_DINH")) && (oField.Name.Equals("TEN_QUYET_DINH")) && (this.oApplication.DocumentType == "1.2"))
+                                    else if ((oField.TableName.Equals("PHAN_DAU_QUYET_DINH")) && (oField.Name.Equals("TEN_QUYET_DINH")) && (this.oDocument.DocumentType == "1.2"))
                                     {
                                         field.Result.Text = oField.Value.Trim() ;
                                     }
-                                    else if ((oField.TableName.Equals("PHAN_DAU_VAN_BAN")) && (oField.Name.Equals("TRICH_YEU_NOI_DUNG_23")) && (this.oApplication.DocumentType == "1.5"))
+                                    else if ((oField.TableName.Equals("PHAN_DAU_VAN_BAN")) && (oField.Name.Equals("TRICH_YEU_NOI_DUNG_23")) && (this.oDocument.DocumentType == "1.5"))
                                     {
                                         field.Result.Text = oField.Value.Trim() ;
                                     }
-                                    else if ((oField.TableName.Equals("NOI_DUNG_VAN_BAN")) && (oField.Name.Equals("HO_SO")) && (this.oApplication.DocumentType == "1.13"))
+                                    else if ((oField.TableName.Equals("NOI_DUNG_VAN_BAN")) && (oField.Name.Equals("HO_SO")) && (this.oDocument.DocumentType == "1.13"))
                                     {
                                         field.Result.Text = oField.Value.Trim() ;
                                     }
@@ -1176,12 +1176,12 @@ namespace Document.Business
                             {
                                 if (oField.Name.Equals("NGUOI_DEN") || oField.Name.Equals("NOI_NHAN"))
                                 {
-                                    int intMaxRowKinhGui = this.oApplication.BiblioDatas.Fields.MaxRowIndex("KINH_GUI");
+                                    int intMaxRowKinhGui = this.oDocument.BiblioDatas.Fields.MaxRowIndex("KINH_GUI");
                                     if (intMaxRowKinhGui > 1)
                                     {
                                         if (oField.Index == 1)
                                         {
-                                            if (oApplication.DocumentType.Equals("1.9"))
+                                            if (oDocument.DocumentType.Equals("1.9"))
                                             {
                                                 // With more than one recipient, each one becomes a
                                                 // "- " line ending in ";" and the last one ends in
@@ -1211,7 +1211,7 @@ namespace Document.Business
                                 }
                             }
 
-                            if (oField.TableName.Equals("PHAN_DAU_VAN_BAN") && oField.Name.Equals("NGUOI_GUI") && this.oApplication.DocumentType.Equals("1.9"))
+                            if (oField.TableName.Equals("PHAN_DAU_VAN_BAN") && oField.Name.Equals("NGUOI_GUI") && this.oDocument.DocumentType.Equals("1.9"))
                             {
                                 field.Result.Text = oField.Value.ToUpper();
                             } 
@@ -1244,7 +1244,7 @@ namespace Document.Business
                                         field.Result.Text = ". " + field.Result.Text;
                                     }
                                     else if (oField.Name.Equals("SO_TRANG") && string.Concat("", oField.Value) != "" &&
-                                        string.Concat("", oApplication.BiblioDatas.Fields.GetField("NGUOI_SOAN","LUU",1).Value)=="")
+                                        string.Concat("", oDocument.BiblioDatas.Fields.GetField("NGUOI_SOAN","LUU",1).Value)=="")
                                     {
                                         field.Result.Text = ". " + field.Result.Text;
                                     }
@@ -1385,18 +1385,18 @@ namespace Document.Business
                         field.Result.Text = field.Result.Text.ToUpper().Trim();
                     }
                     
-                    if((strTemp[1].Trim().Equals("DIEU")) && (this.intMaxDieu == 1) && (oApplication.DocumentType == "1.1"))
+                    if((strTemp[1].Trim().Equals("DIEU")) && (this.intMaxDieu == 1) && (oDocument.DocumentType == "1.1"))
                     {
                          field.Result.Text =  string.Empty;
                     }
 
                     // With a single recipient whose value is empty, the label is removed as well.
-                    if (strTemp[1].Trim().Equals("KINH_GUI")&& ( this.oApplication.BiblioDatas.Fields.MaxRowIndex("KINH_GUI")==1) )
+                    if (strTemp[1].Trim().Equals("KINH_GUI")&& ( this.oDocument.BiblioDatas.Fields.MaxRowIndex("KINH_GUI")==1) )
                     {
-                        schema.Field oFieldKinhGui = this.oApplication.BiblioDatas.Fields.GetField("NGUOI_DEN", "KINH_GUI", 1);
+                        schema.Field oFieldKinhGui = this.oDocument.BiblioDatas.Fields.GetField("NGUOI_DEN", "KINH_GUI", 1);
                         if (oFieldKinhGui == null)
                         {
-                            oFieldKinhGui = this.oApplication.BiblioDatas.Fields.GetField("NOI_NHAN", "KINH_GUI", 1);
+                            oFieldKinhGui = this.oDocument.BiblioDatas.Fields.GetField("NOI_NHAN", "KINH_GUI", 1);
                         }
                         if (string.IsNullOrEmpty(oFieldKinhGui.Value))
                         {
@@ -1407,12 +1407,12 @@ namespace Document.Business
 
                 if(strTemp[1].Trim().Equals("DONG_TRONG"))
                 {
-                    if (this.oApplication.BiblioDatas.Fields.MaxRowIndex("KINH_GUI") == 1)
+                    if (this.oDocument.BiblioDatas.Fields.MaxRowIndex("KINH_GUI") == 1)
                     {
-                        schema.Field oFieldKinhGui = this.oApplication.BiblioDatas.Fields.GetField("NGUOI_DEN", "KINH_GUI", 1);
+                        schema.Field oFieldKinhGui = this.oDocument.BiblioDatas.Fields.GetField("NGUOI_DEN", "KINH_GUI", 1);
                         if (oFieldKinhGui == null)
                         {
-                            oFieldKinhGui = this.oApplication.BiblioDatas.Fields.GetField("NOI_NHAN", "KINH_GUI", 1);
+                            oFieldKinhGui = this.oDocument.BiblioDatas.Fields.GetField("NOI_NHAN", "KINH_GUI", 1);
                         }
                         if (string.IsNullOrEmpty(oFieldKinhGui.Value))
                         {
@@ -1443,15 +1443,15 @@ namespace Document.Business
         private bool isEndSession(schema.Field oField)
         {
             bool result = false;
-            if (oField.TableName.Equals("QUYET_NGHI") && oField.Name.Equals("ND_QUYET_DINH") && (oField.Index == this.oApplication.BiblioDatas.Fields.MaxRowIndex("QUYET_NGHI")) && !this.oApplication.DocumentType.Equals("1.2"))
+            if (oField.TableName.Equals("QUYET_NGHI") && oField.Name.Equals("ND_QUYET_DINH") && (oField.Index == this.oDocument.BiblioDatas.Fields.MaxRowIndex("QUYET_NGHI")) && !this.oDocument.DocumentType.Equals("1.2"))
             {
                 result = true;
             }
-            if (oField.TableName.Equals("QUYET_DINH") && oField.Name.Equals("ND_QUYET_DINH") && (oField.Index == this.oApplication.BiblioDatas.Fields.MaxRowIndex("QUYET_DINH")))
+            if (oField.TableName.Equals("QUYET_DINH") && oField.Name.Equals("ND_QUYET_DINH") && (oField.Index == this.oDocument.BiblioDatas.Fields.MaxRowIndex("QUYET_DINH")))
             {
                 result = true;
             }
-            if (oField.TableName.Equals("NGHI_DINH") && oField.Name.Equals("ND_NGHI_DINH") && (oField.Index == this.oApplication.BiblioDatas.Fields.MaxRowIndex("NGHI_DINH")))
+            if (oField.TableName.Equals("NGHI_DINH") && oField.Name.Equals("ND_NGHI_DINH") && (oField.Index == this.oDocument.BiblioDatas.Fields.MaxRowIndex("NGHI_DINH")))
             {
                 result = true;
             }
@@ -1470,33 +1470,33 @@ namespace Document.Business
             if (!strTemp[1].Trim().Equals("STT"))
             {
                 field.Result.Text =  string.Empty;
-                if (strTemp[0].Equals("PHAN_DAU_NGHI_QUYET") && strTemp[1].Equals("HOI_DONG_NHAN_DAN_P") && this.oApplication.DocumentType.Equals("1.1.1"))
+                if (strTemp[0].Equals("PHAN_DAU_NGHI_QUYET") && strTemp[1].Equals("HOI_DONG_NHAN_DAN_P") && this.oDocument.DocumentType.Equals("1.1.1"))
                 {
-                    field.Result.Text = oApplication.BiblioDatas.Fields.GetField("HOI_DONG_NHAN_DAN","PHAN_DAU_NGHI_QUYET").Value; 
+                    field.Result.Text = oDocument.BiblioDatas.Fields.GetField("HOI_DONG_NHAN_DAN","PHAN_DAU_NGHI_QUYET").Value; 
                 } 
-                if (strTemp[0].Equals("PHAN_DAU_NGHI_QUYET") && strTemp[1].Equals("TEN_CO_QUAN_P") && this.oApplication.DocumentType.Equals("1.1.2"))
+                if (strTemp[0].Equals("PHAN_DAU_NGHI_QUYET") && strTemp[1].Equals("TEN_CO_QUAN_P") && this.oDocument.DocumentType.Equals("1.1.2"))
                 {
-                    field.Result.Text = oApplication.BiblioDatas.Fields.GetField("TEN_CO_QUAN_MAU_112", "PHAN_DAU_NGHI_QUYET").Value;
+                    field.Result.Text = oDocument.BiblioDatas.Fields.GetField("TEN_CO_QUAN_MAU_112", "PHAN_DAU_NGHI_QUYET").Value;
                 }
-                if (strTemp[0].Equals("PHAN_DAU_QUYET_DINH") && strTemp[1].Equals("TEN_CO_QUAN_P") && this.oApplication.DocumentType.Equals("1.2"))
+                if (strTemp[0].Equals("PHAN_DAU_QUYET_DINH") && strTemp[1].Equals("TEN_CO_QUAN_P") && this.oDocument.DocumentType.Equals("1.2"))
                 {
-                    field.Result.Text = oApplication.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_QUYET_DINH").Value;
+                    field.Result.Text = oDocument.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_QUYET_DINH").Value;
                 }
-                if (strTemp[0].Equals("PHAN_DAU_QUYET_DINH") && strTemp[1].Equals("TEN_CO_QUAN_TQ") && this.oApplication.DocumentType.Equals("1.3"))
+                if (strTemp[0].Equals("PHAN_DAU_QUYET_DINH") && strTemp[1].Equals("TEN_CO_QUAN_TQ") && this.oDocument.DocumentType.Equals("1.3"))
                 {
-                    field.Result.Text = oApplication.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_QUYET_DINH").Value;
+                    field.Result.Text = oDocument.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_QUYET_DINH").Value;
                 }
-                if (strTemp[0].Equals("PHAN_DAU_NGHI_QUYET") && strTemp[1].Equals("HOI_DONG_NHAN_DAN_P") && this.oApplication.DocumentType.Equals("1.6"))
+                if (strTemp[0].Equals("PHAN_DAU_NGHI_QUYET") && strTemp[1].Equals("HOI_DONG_NHAN_DAN_P") && this.oDocument.DocumentType.Equals("1.6"))
                 {
-                    field.Result.Text = oApplication.BiblioDatas.Fields.GetField("HOI_DONG_NHAN_DAN", "PHAN_DAU_NGHI_QUYET").Value;
+                    field.Result.Text = oDocument.BiblioDatas.Fields.GetField("HOI_DONG_NHAN_DAN", "PHAN_DAU_NGHI_QUYET").Value;
                 }
-                if (strTemp[0].Equals("KINH_GUI") && strTemp[1].Equals("NGUOI_DEN_1") && this.oApplication.DocumentType.Equals("1.9"))
+                if (strTemp[0].Equals("KINH_GUI") && strTemp[1].Equals("NGUOI_DEN_1") && this.oDocument.DocumentType.Equals("1.9"))
                 {
                     // The expression inside the call evaluates to "KINH_GUI".
-                    int intMaxRowKinhGui = this.oApplication.BiblioDatas.Fields.MaxRowIndexForPrint("KINH_GUIWMLRepeat1".Substring(0, "KINH_GUIWMLRepeat1".IndexOf(DocumentWordTemplate.repeatAttribute)));
+                    int intMaxRowKinhGui = this.oDocument.BiblioDatas.Fields.MaxRowIndexForPrint("KINH_GUIWMLRepeat1".Substring(0, "KINH_GUIWMLRepeat1".IndexOf(DocumentWordTemplate.repeatAttribute)));
                     if (intMaxRowKinhGui <= 1)
                     {
-                        schema.Field oFieldKinhGui = this.oApplication.BiblioDatas.Fields.GetField("NGUOI_DEN", "KINH_GUI",1);
+                        schema.Field oFieldKinhGui = this.oDocument.BiblioDatas.Fields.GetField("NGUOI_DEN", "KINH_GUI",1);
                         if (oFieldKinhGui != null)
                         {
                             if (oFieldKinhGui.Value.Length > 1)
@@ -1518,9 +1518,9 @@ namespace Document.Business
                         field.Result.Text = "";
                     }
                 }
-                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("TEN_CO_QUAN_P") && this.oApplication.DocumentType.Equals("1.10"))
+                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("TEN_CO_QUAN_P") && this.oDocument.DocumentType.Equals("1.10"))
                 {
-                    string str= oApplication.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value;
+                    string str= oDocument.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value;
                     if (str.Length > 2)
                     {
                         field.Result.Text = str.Substring(0, 1).ToUpper() + str.Substring(1);
@@ -1530,9 +1530,9 @@ namespace Document.Business
                         field.Result.Text =  str;
                     }
                 }
-                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("TEN_CQ_BAN_HANH_GGT") && this.oApplication.DocumentType.Equals("1.11"))
+                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("TEN_CQ_BAN_HANH_GGT") && this.oDocument.DocumentType.Equals("1.11"))
                 {
-                    string str = oApplication.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value;
+                    string str = oDocument.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value;
                     if (str.Length > 2)
                     {
                         field.Result.Text = str.Substring(0, 1).ToUpper() + str.Substring(1);
@@ -1542,9 +1542,9 @@ namespace Document.Business
                         field.Result.Text = str;
                     }
                 }
-                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("NGAY_KET_THUC") && this.oApplication.DocumentType.Equals("1.12"))
+                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("NGAY_KET_THUC") && this.oDocument.DocumentType.Equals("1.12"))
                 {
-                    string str = oApplication.BiblioDatas.Fields.GetField("THOI_GIAN_KET_THUC", "NOI_DUNG_VAN_BAN").Value;
+                    string str = oDocument.BiblioDatas.Fields.GetField("THOI_GIAN_KET_THUC", "NOI_DUNG_VAN_BAN").Value;
                     if (!string.IsNullOrEmpty(str))
                     {
                         // THOI_GIAN_KET_THUC is split on "/" as day/month/year. Parts 0, 1 and 2
@@ -1564,9 +1564,9 @@ namespace Document.Business
                         field.Result.Text = "";
                     }
                 }
-                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("THANG_KET_THUC") && this.oApplication.DocumentType.Equals("1.12"))
+                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("THANG_KET_THUC") && this.oDocument.DocumentType.Equals("1.12"))
                 {
-                    string str = oApplication.BiblioDatas.Fields.GetField("THOI_GIAN_KET_THUC", "NOI_DUNG_VAN_BAN").Value;
+                    string str = oDocument.BiblioDatas.Fields.GetField("THOI_GIAN_KET_THUC", "NOI_DUNG_VAN_BAN").Value;
                     if (!string.IsNullOrEmpty(str))
                     {
                         if (str.Split('/').Length > 1)
@@ -1583,9 +1583,9 @@ namespace Document.Business
                         field.Result.Text = "";
                     }
                 }
-                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("NAM_KET_THUC") && this.oApplication.DocumentType.Equals("1.12"))
+                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("NAM_KET_THUC") && this.oDocument.DocumentType.Equals("1.12"))
                 {
-                    string str = oApplication.BiblioDatas.Fields.GetField("THOI_GIAN_KET_THUC", "NOI_DUNG_VAN_BAN").Value;
+                    string str = oDocument.BiblioDatas.Fields.GetField("THOI_GIAN_KET_THUC", "NOI_DUNG_VAN_BAN").Value;
                     if (!string.IsNullOrEmpty(str))
                     {
                         if (str.Split('/').Length > 2)
@@ -1603,9 +1603,9 @@ namespace Document.Business
                     }
                 }
 
-                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("TEN_CO_QUAN") && this.oApplication.DocumentType.Equals("1.16"))
+                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("TEN_CO_QUAN") && this.oDocument.DocumentType.Equals("1.16"))
                 {
-                    string str = oApplication.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value;
+                    string str = oDocument.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value;
                     if (str.Length > 2)
                     {
                         field.Result.Text = str.Substring(0, 1).ToUpper() + str.Substring(1);
@@ -1616,15 +1616,15 @@ namespace Document.Business
                     }
                 }
 
-                if (strTemp[0].Equals("NOI_DEN") && strTemp[1].Equals("ONG_BA") && this.oApplication.DocumentType.Equals("1.16"))
+                if (strTemp[0].Equals("NOI_DEN") && strTemp[1].Equals("ONG_BA") && this.oDocument.DocumentType.Equals("1.16"))
                 {
-                    field.Result.Text = UpperFirstChars(oApplication.BiblioDatas.Fields.GetField("ONG_BA", "NOI_DUNG_VAN_BAN").Value);
+                    field.Result.Text = UpperFirstChars(oDocument.BiblioDatas.Fields.GetField("ONG_BA", "NOI_DUNG_VAN_BAN").Value);
                 }
 
 
-                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("TEN_CO_QUAN") && this.oApplication.DocumentType.Equals("1.18"))
+                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("TEN_CO_QUAN") && this.oDocument.DocumentType.Equals("1.18"))
                 {
-                    string str = oApplication.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value;
+                    string str = oDocument.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value;
                     if (str.Length > 2)
                     {
                         field.Result.Text = str.Substring(0, 1).ToUpper() + str.Substring(1);
@@ -1635,28 +1635,28 @@ namespace Document.Business
                     }
                 }
 
-                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("THU_KY_KY") && this.oApplication.DocumentType.Equals("1.12"))
+                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("THU_KY_KY") && this.oDocument.DocumentType.Equals("1.12"))
                 {
-                    field.Result.Text = UpperFirstChars(oApplication.BiblioDatas.Fields.GetField("THU_KY", "NOI_DUNG_VAN_BAN").Value);
+                    field.Result.Text = UpperFirstChars(oDocument.BiblioDatas.Fields.GetField("THU_KY", "NOI_DUNG_VAN_BAN").Value);
                 }
-                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("CHU_TRI_KY") && this.oApplication.DocumentType.Equals("1.12"))
+                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("CHU_TRI_KY") && this.oDocument.DocumentType.Equals("1.12"))
                 {
-                    field.Result.Text = UpperFirstChars(oApplication.BiblioDatas.Fields.GetField("CHU_TRI", "NOI_DUNG_VAN_BAN").Value);
+                    field.Result.Text = UpperFirstChars(oDocument.BiblioDatas.Fields.GetField("CHU_TRI", "NOI_DUNG_VAN_BAN").Value);
                 }
-                if (strTemp[0].Equals("NGUOI_KY") && strTemp[1].Equals("TEN_NGUOI_KY") && this.oApplication.DocumentType.Equals("1.13"))
+                if (strTemp[0].Equals("NGUOI_KY") && strTemp[1].Equals("TEN_NGUOI_KY") && this.oDocument.DocumentType.Equals("1.13"))
                 {
-                    field.Result.Text = UpperFirstChars(oApplication.BiblioDatas.Fields.GetField("HO_TEN", "NOI_DUNG_VAN_BAN").Value);
+                    field.Result.Text = UpperFirstChars(oDocument.BiblioDatas.Fields.GetField("HO_TEN", "NOI_DUNG_VAN_BAN").Value);
                 }
-                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("ONG_BA_KY") && this.oApplication.DocumentType.Equals("1.15"))
+                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("ONG_BA_KY") && this.oDocument.DocumentType.Equals("1.15"))
                 {
-                    field.Result.Text = UpperFirstChars(oApplication.BiblioDatas.Fields.GetField("ONG_BA", "NOI_DUNG_VAN_BAN").Value);
+                    field.Result.Text = UpperFirstChars(oDocument.BiblioDatas.Fields.GetField("ONG_BA", "NOI_DUNG_VAN_BAN").Value);
                 }
-                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("TEN_CO_QUAN_CN") && this.oApplication.DocumentType.Equals("1.14"))
+                if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("TEN_CO_QUAN_CN") && this.oDocument.DocumentType.Equals("1.14"))
                 {
-                    field.Result.Text = UpperFirstChars(oApplication.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value);
+                    field.Result.Text = UpperFirstChars(oDocument.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value);
                 }
 
-                if (strTemp[0].Equals("NOI_DI_VA_DEN") && strTemp[1].Equals("DI") && this.oApplication.DocumentType.Equals("1.15"))
+                if (strTemp[0].Equals("NOI_DI_VA_DEN") && strTemp[1].Equals("DI") && this.oDocument.DocumentType.Equals("1.15"))
                 {
                     // This counter alternates "Đi..." and "Đến..." for successive empty DI fields.
                     // It starts at 1, so the first one is "Đi...". This pairs with the doubled row
