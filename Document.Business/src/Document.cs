@@ -17,7 +17,7 @@ namespace Document.Business
 		private System.IO.Stream oStream;
 		private string strDocumentType;
 		private string strDocumentID;
-		private schema.Template tmp;
+		private schema.Template oTemplate;
 		private global::Document.Data.Document oDocument;
 		private BiblioData oBiblioData;
 		private DataSet oDs;
@@ -71,7 +71,7 @@ namespace Document.Business
 
 		public schema.Template Template
 		{
-			get{return tmp;}
+			get{return oTemplate;}
 		}
 
 		public string DocumentID
@@ -99,11 +99,11 @@ namespace Document.Business
 		{
 			this.DocumentType = strDocumentType;
 			DocumentID = CreateDocumentFileName();
-			tmp =  new schema.Template(this.DocumentType);
-			oStream = tmp.Stream;
+			oTemplate =  new schema.Template(this.DocumentType);
+			oStream = oTemplate.Stream;
 			oDocument = new global::Document.Data.Document();
 			oBiblioData = new BiblioData();
-			oBiblioData.Fields = tmp.FieldList;
+			oBiblioData.Fields = oTemplate.FieldList;
             oImages = new Business.Image();
 		}
 
@@ -120,13 +120,13 @@ namespace Document.Business
 		{
 			DocumentID = strDocumentID;
 			this.DocumentType = strDocumentType;
-			tmp =  new schema.Template(this.DocumentType);
-			oStream = tmp.Stream;
+			oTemplate =  new schema.Template(this.DocumentType);
+			oStream = oTemplate.Stream;
 			oStream.Position = 0;
 			oDocument = new global::Document.Data.Document();
 			oDs = oDocument.Load(oStream, strDocumentID);
 			oBiblioData = new BiblioData();
-			oBiblioData.Fields = tmp.FieldList;
+			oBiblioData.Fields = oTemplate.FieldList;
 			// Fields are filled from the file only when it exists; otherwise the template defaults
 			// remain.
 			if(File.Exists(strDocumentID)==true)
@@ -370,14 +370,14 @@ namespace Document.Business
                 strTemp = strTemp.Replace("</NewDataSet>", string.Empty);
                 // A midnight date with an offset, e.g. "T00:00:00+07:00", is removed entirely,
                 // leaving only the date part.
-                int Timezone = strTemp.IndexOf("T00:00:00");
+                int intMidnight = strTemp.IndexOf("T00:00:00");
 
-                if (Timezone >= 0)
+                if (intMidnight >= 0)
                 {
-                    string TimeZone = strTemp.Substring(Timezone, 9);
-                    string TimeZone1 = strTemp.Substring(Timezone + 10, 5);
-                    strTemp = strTemp.Replace(TimeZone + "+" + TimeZone1, string.Empty);
-                    strTemp = strTemp.Replace(TimeZone + "-" + TimeZone1, string.Empty);
+                    string strMidnight = strTemp.Substring(intMidnight, 9);
+                    string strOffset = strTemp.Substring(intMidnight + 10, 5);
+                    strTemp = strTemp.Replace(strMidnight + "+" + strOffset, string.Empty);
+                    strTemp = strTemp.Replace(strMidnight + "-" + strOffset, string.Empty);
                 }
 
                 SaveTextFile(strTemp, strTemFolder + "\\" + Path.GetFileName(strFile));
@@ -414,16 +414,16 @@ namespace Document.Business
                 strTemp = strTemp.Replace("<NewDataSet", "<TTLT55-" + this.DocumentType);
                 strTemp = strTemp.Replace(">" + Environment.NewLine + "  <TTLT55-" + this.DocumentType, string.Empty);
                 strTemp = strTemp.Replace("</NewDataSet>", string.Empty);
-                int Timezone = strTemp.IndexOf("T00:00:00");
+                int intMidnight = strTemp.IndexOf("T00:00:00");
 
                 // This overload uses > 0 while the other uses >= 0, so a match at position 0 is
                 // skipped here.
-                if (Timezone > 0)
+                if (intMidnight > 0)
                 {
-                    string TimeZone = strTemp.Substring(Timezone, 9);
-                    string TimeZone1 = strTemp.Substring(Timezone + 10, 5);
-                    strTemp = strTemp.Replace(TimeZone + "+" + TimeZone1, string.Empty);
-                    strTemp = strTemp.Replace(TimeZone + "-" + TimeZone1, string.Empty);
+                    string strMidnight = strTemp.Substring(intMidnight, 9);
+                    string strOffset = strTemp.Substring(intMidnight + 10, 5);
+                    strTemp = strTemp.Replace(strMidnight + "+" + strOffset, string.Empty);
+                    strTemp = strTemp.Replace(strMidnight + "-" + strOffset, string.Empty);
                 }
 
                 SaveTextFile(strTemp, strTemFolder + strDesFile.Substring(strDesFile.LastIndexOf("\\")));
