@@ -78,9 +78,9 @@ namespace Document.Business
         {
             // Tables are filled in the field collection's order, and every table name it lists
             // must exist in ds, since table is used without a null check.
-            for (int itemTable = 0; itemTable <= this._oFields.TableCount - 1; itemTable++)
+            for (int tableIndex = 0; tableIndex <= this._oFields.TableCount - 1; tableIndex++)
             {
-                DataTable table = ds.Tables[this._oFields.TableName(itemTable)];
+                DataTable table = ds.Tables[this._oFields.TableName(tableIndex)];
                 DataView tableView = new DataView(table);
                 // Existing rows are cleared first so the table is rebuilt from the fields, except
                 // for "TTLT55-" tables, which keep their rows and are written over from the first
@@ -106,7 +106,7 @@ namespace Document.Business
                 // Each parent table gets at least one row so the child rows added below have a row
                 // to point to. The grandparent relation's child table likewise gets a row, or else
                 // its first row's key columns are set to 0.
-                int itemCount = table.Columns.Count;
+                int columnCount = table.Columns.Count;
                 foreach (DataRelation tableRelation in table.ParentRelations)
                 {
                     if (tableRelation.ParentTable.Rows.Count <= 0)
@@ -133,8 +133,8 @@ namespace Document.Business
                 // Row i (starting at 1) takes the field values with index i. Existing rows are
                 // reused in order, and a new row is added only when the table has fewer than i
                 // rows.
-                int _maxRowIndex = this._oFields.MaxRowIndex(table.TableName);
-                for (int i = 1; i <= _maxRowIndex; i++)
+                int maxRowIndex = this._oFields.MaxRowIndex(table.TableName);
+                for (int i = 1; i <= maxRowIndex; i++)
                 {
                     DataRow row;
                     if (table.Rows.Count < i)
@@ -148,7 +148,7 @@ namespace Document.Business
                     bool isChange = false;
                     // Check row is changed from the default
                     isChange = this.CheckDefaultValues(table.TableName);
-                    for (int y = 0; y <= itemCount - 1; y++)
+                    for (int y = 0; y <= columnCount - 1; y++)
                     {
                         Field itemField = new Field();
                         itemField = this._oFields.GetField(table.Columns[y].ColumnName);
@@ -203,7 +203,7 @@ namespace Document.Business
                                                 // With no field under the parent, the field named
                                                 // like the table inside itself is used; when that is
                                                 // missing too, the column is left empty.
-                                                tmpField = this._oFields.GetField(this._oFields.TableName(itemTable), this._oFields.TableName(itemTable), i);
+                                                tmpField = this._oFields.GetField(this._oFields.TableName(tableIndex), this._oFields.TableName(tableIndex), i);
                                                 if (tmpField != null && ("" + tmpField.Value) != "")
                                                 {
                                                     row[table.Columns[y].ColumnName] = "" + tmpField.Value;
@@ -298,7 +298,7 @@ namespace Document.Business
                                                         }
                                                         else
                                                         {
-                                                            tmpField = this._oFields.GetField(this._oFields.TableName(itemTable), this._oFields.TableName(itemTable), i);
+                                                            tmpField = this._oFields.GetField(this._oFields.TableName(tableIndex), this._oFields.TableName(tableIndex), i);
                                                             if (tmpField != null)
                                                             {
                                                                 if (("" + tmpField.Value) != "")
@@ -360,16 +360,16 @@ namespace Document.Business
         /// </summary>
         public void ConvertTablesToFields(DataSet ds)
         {
-            for (int itemTable = 0; itemTable <= this._oFields.TableCount - 1; itemTable++)
+            for (int tableIndex = 0; tableIndex <= this._oFields.TableCount - 1; tableIndex++)
             {
-                DataTable table = ds.Tables[this._oFields.TableName(itemTable)];
+                DataTable table = ds.Tables[this._oFields.TableName(tableIndex)];
                 if (table != null)
                 {
-                    int itemCount = table.Columns.Count;
-                    int itemRows = table.Rows.Count;
-                    for (int i = 1; i <= itemRows; i++)
+                    int columnCount = table.Columns.Count;
+                    int rowCount = table.Rows.Count;
+                    for (int i = 1; i <= rowCount; i++)
                     {
-                        for (int y = 0; y <= itemCount - 1; y++)
+                        for (int y = 0; y <= columnCount - 1; y++)
                         {
                             // Every row is looked up through the index-1 field; this only finds
                             // the column's field definition, while the value goes into the field
@@ -421,10 +421,10 @@ namespace Document.Business
                                         }
                                         else
                                         {
-                                            itemField = this._oFields.GetField(this._oFields.TableName(itemTable), this._oFields.TableName(itemTable), 1);
+                                            itemField = this._oFields.GetField(this._oFields.TableName(tableIndex), this._oFields.TableName(tableIndex), 1);
                                             if (itemField != null)
                                             {
-                                                Field tmpField = this._oFields.GetField(this._oFields.TableName(itemTable), this._oFields.TableName(itemTable), i);
+                                                Field tmpField = this._oFields.GetField(this._oFields.TableName(tableIndex), this._oFields.TableName(tableIndex), i);
                                                 if (tmpField != null)
                                                 {
                                                     tmpField.Value = table.Rows[i - 1][y].ToString();
@@ -482,10 +482,10 @@ namespace Document.Business
                                                         // field named like the table inside itself, so both
                                                         // lookups used when writing the tables back find the
                                                         // value.
-                                                        itemField = this._oFields.GetField(this._oFields.TableName(itemTable), this._oFields.TableName(itemTable), 1);
+                                                        itemField = this._oFields.GetField(this._oFields.TableName(tableIndex), this._oFields.TableName(tableIndex), 1);
                                                         if (itemField != null)
                                                         {
-                                                            tmpField = this._oFields.GetField(this._oFields.TableName(itemTable), this._oFields.TableName(itemTable), i);
+                                                            tmpField = this._oFields.GetField(this._oFields.TableName(tableIndex), this._oFields.TableName(tableIndex), i);
                                                             if (tmpField != null)
                                                             {
                                                                 tmpField.Value = table.Rows[i - 1][y].ToString();
