@@ -44,20 +44,20 @@ namespace Document.Business
         }
         public Chuong GetChuong(string strCode)
         {
-            DataTable c_table = ds.Tables["Chuong"];
+            DataTable chuongTable = ds.Tables["Chuong"];
             // When no code matches, an empty Chuong is returned instead of null, so callers must
             // test Code for emptiness.
-            Chuong m_chuong = new Chuong();
-            foreach (DataRow row in c_table.Rows)
+            Chuong itemChuong = new Chuong();
+            foreach (DataRow row in chuongTable.Rows)
             {
                 if (row["code"].ToString().Equals(strCode))
                 {
-                    m_chuong.Code = row["code"].ToString();
-                    m_chuong.Name = row["name"].ToString();
+                    itemChuong.Code = row["code"].ToString();
+                    itemChuong.Name = row["name"].ToString();
                     break;
                 }
             }
-            return m_chuong;
+            return itemChuong;
         }
     }
 }

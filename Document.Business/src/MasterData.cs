@@ -81,20 +81,20 @@ namespace Document.Business
         }
         public Phamvi GetPhamvi(string strCode)
         {
-            DataTable pm_table = ds.Tables["Phamvi"];
+            DataTable table = ds.Tables["Phamvi"];
             // When no row matches, an empty Phamvi is returned instead of null, so callers must
             // test Code for emptiness.
-            Phamvi m_pm = new Phamvi();
-            foreach (DataRow row in pm_table.Rows)
+            Phamvi item = new Phamvi();
+            foreach (DataRow row in table.Rows)
             {
                 if (row["code"].ToString().Equals(strCode))
                 {
-                    m_pm.Code = row["code"].ToString();
-                    m_pm.Name = row["name"].ToString();
+                    item.Code = row["code"].ToString();
+                    item.Name = row["name"].ToString();
                     break;
                 }
             }
-            return m_pm;
+            return item;
         }
     }
 }
