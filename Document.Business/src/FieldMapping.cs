@@ -47,11 +47,11 @@ namespace Document.Business
         public FieldMapping(string fieldName, string tableName)
         {
             ds = new global::Document.Data.FieldMapping().Load();
-            FieldMapping s = GetFieldMapping(fieldName, tableName);
-            FieldSource = s.FieldSource;
-            TableSource = s.TableSource;
-            TableDes = s.TableDes;
-            FieldDes = s.FieldDes;
+            FieldMapping oMapping = GetFieldMapping(fieldName, tableName);
+            FieldSource = oMapping.FieldSource;
+            TableSource = oMapping.TableSource;
+            TableDes = oMapping.TableDes;
+            FieldDes = oMapping.FieldDes;
         }
 
         /// <summary>
