@@ -44,8 +44,8 @@ namespace Document.Business
                     foreach (string itemFile in Directory.GetFiles(tmpPathTodoc))
                     {
                         // A file name without a dot gives -1 here, and such a file is skipped.
-                        int f = itemFile.LastIndexOf(".");
-                        if (f >= 0 && itemFile.Substring(f).ToUpper().Equals(".XML"))
+                        int intDot = itemFile.LastIndexOf(".");
+                        if (intDot >= 0 && itemFile.Substring(intDot).ToUpper().Equals(".XML"))
                         {
                             // Mono's GetFiles joins the name with "/", and Document.Save cuts the ID at
                             // its last "\" (wrong folder, failed save), so the ID is rejoined with "\".
