@@ -1520,39 +1520,39 @@ namespace Document.Business
                 }
                 if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("TEN_CO_QUAN_P") && this.oDocument.DocumentType.Equals("1.10"))
                 {
-                    string str= oDocument.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value;
-                    if (str.Length > 2)
+                    string strTenCoQuan= oDocument.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value;
+                    if (strTenCoQuan.Length > 2)
                     {
-                        field.Result.Text = str.Substring(0, 1).ToUpper() + str.Substring(1);
+                        field.Result.Text = strTenCoQuan.Substring(0, 1).ToUpper() + strTenCoQuan.Substring(1);
                     }
                     else
                     {
-                        field.Result.Text =  str;
+                        field.Result.Text =  strTenCoQuan;
                     }
                 }
                 if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("TEN_CQ_BAN_HANH_GGT") && this.oDocument.DocumentType.Equals("1.11"))
                 {
-                    string str = oDocument.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value;
-                    if (str.Length > 2)
+                    string strTenCoQuan = oDocument.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value;
+                    if (strTenCoQuan.Length > 2)
                     {
-                        field.Result.Text = str.Substring(0, 1).ToUpper() + str.Substring(1);
+                        field.Result.Text = strTenCoQuan.Substring(0, 1).ToUpper() + strTenCoQuan.Substring(1);
                     }
                     else
                     {
-                        field.Result.Text = str;
+                        field.Result.Text = strTenCoQuan;
                     }
                 }
                 if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("NGAY_KET_THUC") && this.oDocument.DocumentType.Equals("1.12"))
                 {
-                    string str = oDocument.BiblioDatas.Fields.GetField("THOI_GIAN_KET_THUC", "NOI_DUNG_VAN_BAN").Value;
-                    if (!string.IsNullOrEmpty(str))
+                    string strKetThuc = oDocument.BiblioDatas.Fields.GetField("THOI_GIAN_KET_THUC", "NOI_DUNG_VAN_BAN").Value;
+                    if (!string.IsNullOrEmpty(strKetThuc))
                     {
                         // THOI_GIAN_KET_THUC is split on "/" as day/month/year. Parts 0, 1 and 2
                         // fill the day, month and year fields, and a missing part gives empty
                         // text.
-                        if (str.Split('/').Length > 0)
+                        if (strKetThuc.Split('/').Length > 0)
                         {
-                            field.Result.Text = str.Split('/')[0];
+                            field.Result.Text = strKetThuc.Split('/')[0];
                         }
                         else
                         {
@@ -1566,12 +1566,12 @@ namespace Document.Business
                 }
                 if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("THANG_KET_THUC") && this.oDocument.DocumentType.Equals("1.12"))
                 {
-                    string str = oDocument.BiblioDatas.Fields.GetField("THOI_GIAN_KET_THUC", "NOI_DUNG_VAN_BAN").Value;
-                    if (!string.IsNullOrEmpty(str))
+                    string strKetThuc = oDocument.BiblioDatas.Fields.GetField("THOI_GIAN_KET_THUC", "NOI_DUNG_VAN_BAN").Value;
+                    if (!string.IsNullOrEmpty(strKetThuc))
                     {
-                        if (str.Split('/').Length > 1)
+                        if (strKetThuc.Split('/').Length > 1)
                         {
-                            field.Result.Text = str.Split('/')[1];
+                            field.Result.Text = strKetThuc.Split('/')[1];
                         }
                         else
                         {
@@ -1585,12 +1585,12 @@ namespace Document.Business
                 }
                 if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("NAM_KET_THUC") && this.oDocument.DocumentType.Equals("1.12"))
                 {
-                    string str = oDocument.BiblioDatas.Fields.GetField("THOI_GIAN_KET_THUC", "NOI_DUNG_VAN_BAN").Value;
-                    if (!string.IsNullOrEmpty(str))
+                    string strKetThuc = oDocument.BiblioDatas.Fields.GetField("THOI_GIAN_KET_THUC", "NOI_DUNG_VAN_BAN").Value;
+                    if (!string.IsNullOrEmpty(strKetThuc))
                     {
-                        if (str.Split('/').Length > 2)
+                        if (strKetThuc.Split('/').Length > 2)
                         {
-                            field.Result.Text = str.Split('/')[2];
+                            field.Result.Text = strKetThuc.Split('/')[2];
                         }
                         else
                         {
@@ -1605,14 +1605,14 @@ namespace Document.Business
 
                 if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("TEN_CO_QUAN") && this.oDocument.DocumentType.Equals("1.16"))
                 {
-                    string str = oDocument.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value;
-                    if (str.Length > 2)
+                    string strTenCoQuan = oDocument.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value;
+                    if (strTenCoQuan.Length > 2)
                     {
-                        field.Result.Text = str.Substring(0, 1).ToUpper() + str.Substring(1);
+                        field.Result.Text = strTenCoQuan.Substring(0, 1).ToUpper() + strTenCoQuan.Substring(1);
                     }
                     else
                     {
-                        field.Result.Text = str;
+                        field.Result.Text = strTenCoQuan;
                     }
                 }
 
@@ -1624,14 +1624,14 @@ namespace Document.Business
 
                 if (strTemp[0].Equals("NOI_DUNG_VAN_BAN") && strTemp[1].Equals("TEN_CO_QUAN") && this.oDocument.DocumentType.Equals("1.18"))
                 {
-                    string str = oDocument.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value;
-                    if (str.Length > 2)
+                    string strTenCoQuan = oDocument.BiblioDatas.Fields.GetField("TEN_CO_QUAN", "PHAN_DAU_VAN_BAN").Value;
+                    if (strTenCoQuan.Length > 2)
                     {
-                        field.Result.Text = str.Substring(0, 1).ToUpper() + str.Substring(1);
+                        field.Result.Text = strTenCoQuan.Substring(0, 1).ToUpper() + strTenCoQuan.Substring(1);
                     }
                     else
                     {
-                        field.Result.Text = str;
+                        field.Result.Text = strTenCoQuan;
                     }
                 }
 
