@@ -51,7 +51,7 @@ namespace Document.Business
                     oTemplateDoc.PageSetup.BottomMargin = app.CentimetersToPoints(config.AfterMarginBottom / 10F);
                     // The left margin is the configured value minus 2 and the right minus 1.5,
                     // divided by 10 into centimetres. For example, MarginLeft 30 gives 2.8 cm. The
-                    // "After" values are overwritten by lines 59-62.
+                    // "After" values are overwritten by the four lines below.
                     oTemplateDoc.PageSetup.LeftMargin = app.CentimetersToPoints((config.AfterMarginLeft - 2) / 10F);
                     oTemplateDoc.PageSetup.RightMargin = app.CentimetersToPoints((config.AfterMarginRight - 1.5F) / 10F);
                     oTemplateDoc.PageSetup.TopMargin = app.CentimetersToPoints(config.MarginTop / 10F);
@@ -805,7 +805,7 @@ namespace Document.Business
                                     
                                     strRtf = strRtf.Replace("\\pard", "\\$P$A$R$D$");
                                     strRtf = strRtf.Replace("f2\\fs17\\par", "");
-                                    // Each paragraph break gains a tab. Lines 773-775 then remove
+                                    // Each paragraph break gains a tab. The replacements below then remove
                                     // the tab again after "\f0", "." and ")", so numbered items
                                     // such as "1." or "a)" stay followed by a plain space.
                                     strRtf = strRtf.Replace("\\par", "\\par\\tab");
@@ -1660,7 +1660,7 @@ namespace Document.Business
                 {
                     // This counter alternates "Đi..." and "Đến..." for successive empty DI fields.
                     // It starts at 1, so the first one is "Đi...". This pairs with the doubled row
-                    // count at line 145.
+                    // count in TransformTableWithBookmark.
                     if (this.intDiVaDen % 2 == 0)
                     {
                         field.Result.Text = "Đến...";
@@ -1688,7 +1688,7 @@ namespace Document.Business
             
         }
         /// <summary>
-        /// Alternation state for line 1526, kept for the life of this object.
+        /// Alternation state for the "Đi..."/"Đến..." fields of ReplaceEmptyField, kept for the life of this object.
         /// </summary>
         private int intDiVaDen = 1;
 
