@@ -13,7 +13,7 @@ using System.Xml.Schema;
 namespace schema
 {
 	/// <summary>
-	/// Summary description for TemplateBase.
+	/// Summary description for Template.
 	/// </summary>
 	public class Template : ITemplate
 	{
