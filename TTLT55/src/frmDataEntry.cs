@@ -773,13 +773,13 @@ namespace TTLT55
                             {
                                 // An empty value counts as unchecked. Any text other than "True"
                                 // or "False" (case ignored) makes bool.Parse throw.
-                                xField = xFields.GetField(((System.Windows.Forms.CheckBox)o1).Name, cGroup.Name, 1);
+                                xField = xFields.GetField(o1.Name, cGroup.Name, 1);
                                 ((System.Windows.Forms.CheckBox)o1).Checked = bool.Parse((xField.Value.Equals(string.Empty) == true) ? "False" : xField.Value);
                             }
                             else //kiểu tvdate
                             if (o1 is TVDate)
                             {
-                                xField = xFields.GetField(((TVDate)o1).Name, cGroup.Name, 1);
+                                xField = xFields.GetField(o1.Name, cGroup.Name, 1);
                                 if (xField != null && xField.Value.Equals(string.Empty)==false)
                                 {
                                     ((TVDate)o1).Text  = xField.Value;
@@ -792,7 +792,7 @@ namespace TTLT55
                             else //kiểu textbox
                             if (o1 is System.Windows.Forms.TextBox)
                             {
-                                xField = xFields.GetField(((System.Windows.Forms.TextBox)o1).Name, cGroup.Name, 1);
+                                xField = xFields.GetField(o1.Name, cGroup.Name, 1);
                                 if (xField != null)
                                 {
                                     ((System.Windows.Forms.TextBox)o1).Text = xField.Value;
@@ -801,7 +801,7 @@ namespace TTLT55
                             else//kiểu urlText
                                 if (o1 is AdvancedTextEditor)
                                 {
-                                    xField = xFields.GetField(((AdvancedTextEditor)o1).Name, cGroup.Name, 1);
+                                    xField = xFields.GetField(o1.Name, cGroup.Name, 1);
                                     if (xField != null)
                                     {
                                         ((AdvancedTextEditor)o1).Rtf = xField.Value;
@@ -812,14 +812,14 @@ namespace TTLT55
                                     {
                                         // The navigator combo is skipped; only data combos are
                                         // filled here.
-                                        if ((((System.Windows.Forms.ComboBox)o1).Name.Length < 8) || (((System.Windows.Forms.ComboBox)o1).Name.Substring(0, 8) != "cboCount"))
+                                        if ((o1.Name.Length < 8) || (o1.Name.Substring(0, 8) != "cboCount"))
                                         {
 
                                             //Nếu là kiểu map thì lấy tên trường map
-                                            FieldMapping oMap = new FieldMapping(((System.Windows.Forms.ComboBox)o1).Name, cGroup.Name);
+                                            FieldMapping oMap = new FieldMapping(o1.Name, cGroup.Name);
                                             if (oMap.FieldDes.Equals(string.Empty) == false)
                                             {
-                                                xField = xFields.GetField(((System.Windows.Forms.ComboBox)o1).Name, cGroup.Name, 1);
+                                                xField = xFields.GetField(o1.Name, cGroup.Name, 1);
                                                 // IndexOf gives -1 for a value that is not in the
                                                 // list, which clears the selection.
                                                 if (xField.Value != null)
@@ -833,7 +833,7 @@ namespace TTLT55
                                     else //kiểu hình ảnh
                                         if (o1 is System.Windows.Forms.PictureBox)
                                         {
-                                            xField = xFields.GetField(((System.Windows.Forms.PictureBox)o1).Name, cGroup.Name, 1);
+                                            xField = xFields.GetField(o1.Name, cGroup.Name, 1);
                                             ((System.Windows.Forms.PictureBox)o1).Image = GetImage(oDocument.DocumentID.Substring(0, oDocument.DocumentID.LastIndexOf('\\')) + "\\" + xField.Value);
                                         }
                         }
@@ -843,14 +843,14 @@ namespace TTLT55
                         if (System.IO.File.Exists(oDocument.DocumentID) == false)
                         {
                             Configuration oConfig = new Configuration();
-                            if (((System.Windows.Forms.GroupBox)cGroup).Name.Equals("PHAN_DAU_NGHI_QUYET") ||
-                                ((System.Windows.Forms.GroupBox)cGroup).Name.Equals("PHAN_DAU_NGHI_DINH") ||
-                                ((System.Windows.Forms.GroupBox)cGroup).Name.Equals("PHAN_DAU_NGHI_DINH") ||
-                                ((System.Windows.Forms.GroupBox)cGroup).Name.Equals("PHAN_DAU_QUY_CHE") ||
-                                ((System.Windows.Forms.GroupBox)cGroup).Name.Equals("PHAN_DAU_QUYET_DINH") ||
-                                ((System.Windows.Forms.GroupBox)cGroup).Name.Equals("PHAN_DAU_VAN_BAN") ||
-                                ((System.Windows.Forms.GroupBox)cGroup).Name.Equals("PHAN_CUOI_VAN_BAN") ||
-                                ((System.Windows.Forms.GroupBox)cGroup).Name.Equals("NOI_DUNG_VAN_BAN"))
+                            if (cGroup.Name.Equals("PHAN_DAU_NGHI_QUYET") ||
+                                cGroup.Name.Equals("PHAN_DAU_NGHI_DINH") ||
+                                cGroup.Name.Equals("PHAN_DAU_NGHI_DINH") ||
+                                cGroup.Name.Equals("PHAN_DAU_QUY_CHE") ||
+                                cGroup.Name.Equals("PHAN_DAU_QUYET_DINH") ||
+                                cGroup.Name.Equals("PHAN_DAU_VAN_BAN") ||
+                                cGroup.Name.Equals("PHAN_CUOI_VAN_BAN") ||
+                                cGroup.Name.Equals("NOI_DUNG_VAN_BAN"))
                             {
                                 foreach (System.Windows.Forms.Control c in ((System.Windows.Forms.GroupBox)cGroup).Controls)
                                 {
@@ -895,7 +895,7 @@ namespace TTLT55
                                             case "NOI_DUNG":
                                                 if (oDocument.DocumentType.Equals("1.5"))
                                                 {
-                                                    xField = xFields.GetField(((System.Windows.Forms.TextBox)c).Name, cGroup.Name, 1);
+                                                    xField = xFields.GetField(c.Name, cGroup.Name, 1);
                                                     string strContent = xField.DefaultValue;
                                                     strContent = strContent.Replace("[DIA_CHI]", oConfig.Address);
                                                     strContent = strContent.Replace("[DT]", oConfig.Phone);
@@ -920,14 +920,14 @@ namespace TTLT55
                         // other repeating group, and every group of a saved document, gets its
                         // navigator rebuilt.
                         if ((System.IO.File.Exists(oDocument.DocumentID) == true) ||
-                            (!((System.Windows.Forms.GroupBox)cGroup).Name.Equals("document") && !((System.Windows.Forms.GroupBox)cGroup).Name.Equals("fee")))
+                            (!cGroup.Name.Equals("document") && !cGroup.Name.Equals("fee")))
                         {
-                            int xRecordRowCount = xFields.MaxRowIndex(((System.Windows.Forms.GroupBox)cGroup).Name);
+                            int xRecordRowCount = xFields.MaxRowIndex(cGroup.Name);
                             System.Windows.Forms.ComboBox comboCount = new System.Windows.Forms.ComboBox();
                             // Tìm ComboBox hiển thị số bản ghi
                             foreach (System.Windows.Forms.Control o in ((System.Windows.Forms.GroupBox)cGroup).Controls)
                             {
-                                if ((o is System.Windows.Forms.ComboBox) && (((System.Windows.Forms.ComboBox)o).Name.Length > 8) && (((System.Windows.Forms.ComboBox)o).Name.Substring(0, 8) == "cboCount"))
+                                if ((o is System.Windows.Forms.ComboBox) && (o.Name.Length > 8) && (o.Name.Substring(0, 8) == "cboCount"))
                                 {
                                     comboCount = ((System.Windows.Forms.ComboBox)o);
                                 }
@@ -937,7 +937,7 @@ namespace TTLT55
                                 if (o is System.Windows.Forms.ComboBox)
                                 //Nếu là điều khiển hiển thị num records/ tổng số records
                                 {
-                                    if ((comboCount.Name.Equals(((System.Windows.Forms.ComboBox)o).Name) == true))
+                                    if ((comboCount.Name.Equals(o.Name) == true))
                                     {
                                         ((System.Windows.Forms.ComboBox)o).Items.Clear();
                                         // A row count of 1 may be the empty placeholder row. The
@@ -977,10 +977,10 @@ namespace TTLT55
                                         if (((System.Windows.Forms.ComboBox)o).Items.Count > 0)
                                         {
                                             ((System.Windows.Forms.ComboBox)o).SelectedIndex = 0;
-                                            FieldMapping oMap = new FieldMapping(((System.Windows.Forms.ComboBox)o).Name, cGroup.Name);
+                                            FieldMapping oMap = new FieldMapping(o.Name, cGroup.Name);
                                             if (oMap.FieldDes.Equals(string.Empty) == false)
                                             {
-                                                xField = xFields.GetField(((System.Windows.Forms.ComboBox)o).Name, cGroup.Name, 1);
+                                                xField = xFields.GetField(o.Name, cGroup.Name, 1);
                                                 if (xField.Value != null)
                                                 {
                                                     ((System.Windows.Forms.ComboBox)o).SelectedIndex = ((System.Windows.Forms.ComboBox)o).Items.IndexOf(xField.Value);
@@ -1027,13 +1027,13 @@ namespace TTLT55
                                 //checked
                                 if (o1 is System.Windows.Forms.CheckBox)
                                 {
-                                    xField = xFields.GetField(((System.Windows.Forms.CheckBox)o1).Name, cGroup.Name, 1);
+                                    xField = xFields.GetField(o1.Name, cGroup.Name, 1);
                                     xField.Value = ((System.Windows.Forms.CheckBox)o1).Checked.ToString();
                                 }
                                 else //tvdate
                                     if (o1 is TVDate)
                                     {
-                                        xField = xFields.GetField(((TVDate)o1).Name, cGroup.Name, 1);
+                                        xField = xFields.GetField(o1.Name, cGroup.Name, 1);
                                         if (xField != null)
                                         {
                                             if (((TVDate)o1).Value != null)
@@ -1051,7 +1051,7 @@ namespace TTLT55
                                     else //textbox
                                         if (o1 is System.Windows.Forms.TextBox)
                                         {
-                                            xField = xFields.GetField(((System.Windows.Forms.TextBox)o1).Name, cGroup.Name, 1);
+                                            xField = xFields.GetField(o1.Name, cGroup.Name, 1);
                                             if (xField != null)
                                             {
                                                 xField.Value = ((System.Windows.Forms.TextBox)o1).Text;
@@ -1060,7 +1060,7 @@ namespace TTLT55
                                         else //Hiện tại chúng ta chỉ có một control ExtedRichText và nó phụ thuộc vào thuộc tính name và kích thước ban đầu của text
                                             if (o1 is AdvancedTextEditor)
                                             {
-                                                xField = xFields.GetField(((AdvancedTextEditor)o1).Name, cGroup.Name, 1);
+                                                xField = xFields.GetField(o1.Name, cGroup.Name, 1);
                                                 if (xField != null)
                                                 {
                                                     xField.Value = ((AdvancedTextEditor)o1).Rtf;
@@ -1069,7 +1069,7 @@ namespace TTLT55
                                             else //Combobox
                                                 if (o1 is System.Windows.Forms.ComboBox)
                                                 {
-                                                    xField = xFields.GetField(((System.Windows.Forms.ComboBox)o1).Name, cGroup.Name, 1);
+                                                    xField = xFields.GetField(o1.Name, cGroup.Name, 1);
                                                     if (xField != null)
                                                     {
                                                         xField.Value = ((System.Windows.Forms.ComboBox)o1).Text;
@@ -1665,7 +1665,7 @@ namespace TTLT55
                 ComboBox countNavigator = new ComboBox();
                 foreach (System.Windows.Forms.Control oCtrlTemp in grp.Controls)
                 {
-                    if ((oCtrlTemp is ComboBox) && (((ComboBox)oCtrlTemp).Name.Length > 8) && (((ComboBox)oCtrlTemp).Name.Substring(0, 8) == "cboCount"))
+                    if ((oCtrlTemp is ComboBox) && (oCtrlTemp.Name.Length > 8) && (oCtrlTemp.Name.Substring(0, 8) == "cboCount"))
                         countNavigator = (ComboBox)oCtrlTemp;
                 }
                 //duyệt các control tương ứng với các trường và thay đổi gán nó vào xField tương ứng vào shcema
@@ -1678,7 +1678,7 @@ namespace TTLT55
                     if (o is System.Windows.Forms.ComboBox)
                     {
                         ///Nếu là  combobox chứa sổ lượng bản ghi
-                        if (countNavigator.Name.Equals(((System.Windows.Forms.ComboBox)o).Name))
+                        if (countNavigator.Name.Equals(o.Name))
                         {
 
                             //Nếu chưa có bản ghi nào thì thay đổi dữ liệu vào recordcount để tránh tạo ra các trường rỗng khi add mới một trường
@@ -1717,7 +1717,7 @@ namespace TTLT55
                                 // default for the new entry.
                                 xFieldCopy = new schema.Field(xField);
                                 xField.Value = string.Empty + ((System.Windows.Forms.ComboBox)o).Text;
-                                ((System.Windows.Forms.ComboBox)o).Tag = xField.Index;
+                                o.Tag = xField.Index;
                                 if (bFirstAdd == false)
                                     xFields.Add(xFieldCopy);
                                 // An article's chapter number stays on the control and is copied
@@ -1740,7 +1740,7 @@ namespace TTLT55
                         {
                             xFieldCopy = new schema.Field(xField);
                             xField.Value = ((System.Windows.Forms.CheckBox)o).Checked.ToString();
-                            ((System.Windows.Forms.CheckBox)o).Tag = xField.Index;
+                            o.Tag = xField.Index;
                             // After the copy is added, the box is reset from DefaultValue, which
                             // must be "True" or "False" for bool.Parse.
                             if (bFirstAdd == false)
@@ -1762,7 +1762,7 @@ namespace TTLT55
                             {
                                 xField.Value = null;
                             }
-                            ((TVDate)o).Tag = xField.Index;
+                            o.Tag = xField.Index;
                             if (bFirstAdd == false)
                                 xFields.Add(xFieldCopy);
                             ((TVDate)o).Text  = xField.DefaultValue;
@@ -1814,18 +1814,18 @@ namespace TTLT55
                             }
                             xFieldCopy = new schema.Field(xField);
                             xField.Value = ((System.Windows.Forms.TextBox)o).Text;
-                            ((System.Windows.Forms.TextBox)o).Tag = xField.Index;
+                            o.Tag = xField.Index;
                             if (bFirstAdd == false)
                                 xFields.Add(xFieldCopy);
                             ((System.Windows.Forms.TextBox)o).Text  = xField.DefaultValue;
                             //Nếu trường này lock thì xác lập để người dùng không thể thay đổi thông tin
                             if (xField.Lock == true)
                             {
-                                ((System.Windows.Forms.TextBox)o).Enabled = false;
+                                o.Enabled = false;
                             }
                             else
                             {
-                                ((System.Windows.Forms.TextBox)o).Enabled = true;
+                                o.Enabled = true;
                             }
                         }
                     }
@@ -1948,9 +1948,9 @@ namespace TTLT55
                     {
                         // The navigator combo holds no data and is skipped. Data combos store
                         // their visible text, which for mapped fields is the code.
-                        if ((((System.Windows.Forms.ComboBox)o).Name.Length <= 8) || ((((System.Windows.Forms.ComboBox)o).Name.Length > 8) && (((System.Windows.Forms.ComboBox)o).Name.Substring(0, 8) != "cboCount")))
+                        if ((o.Name.Length <= 8) || ((o.Name.Length > 8) && (o.Name.Substring(0, 8) != "cboCount")))
                         {
-                            xField = xFields.GetField(((System.Windows.Forms.ComboBox)o).Name, grp.Name, recordNumber);
+                            xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                             if (xField != null)
                             {
                                 xField.Value = string.Empty + ((System.Windows.Forms.ComboBox)o).Text;
@@ -1959,7 +1959,7 @@ namespace TTLT55
                     }
                     else if (o is System.Windows.Forms.CheckBox)
                     {
-                        xField = xFields.GetField(((System.Windows.Forms.CheckBox)o).Name, grp.Name, recordNumber);
+                        xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                         if (xField != null)
                         {
                             xField.Value = ((System.Windows.Forms.CheckBox)o).Checked.ToString();
@@ -1967,7 +1967,7 @@ namespace TTLT55
                     }
                     else if (o is TVDate)
                     {
-                        xField = xFields.GetField(((TVDate)o).Name, grp.Name, recordNumber);
+                        xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                         if (xField != null)
                         {
                             if (((TVDate)o).Value != null)
@@ -1982,7 +1982,7 @@ namespace TTLT55
                     }
                     else if (o is System.Windows.Forms.TextBox)
                     {
-                        xField = xFields.GetField(((System.Windows.Forms.TextBox)o).Name, grp.Name, recordNumber);
+                        xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                         if (xField != null)
                         {
                             xField.Value = ((System.Windows.Forms.TextBox)o).Text;
@@ -1991,7 +1991,7 @@ namespace TTLT55
                     ///Nếu là mã hóa RTF
                     else if (o is AdvancedTextEditor)
                     {
-                        xField = xFields.GetField(((AdvancedTextEditor)o).Name, grp.Name, recordNumber);
+                        xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                         // A blank editor leaves the stored value as it was, so clearing an
                         // editor's text is not written here.
                         if ((xField != null) && (((AdvancedTextEditor)o).Text.Trim().Equals(string.Empty) == false))
@@ -2037,7 +2037,7 @@ namespace TTLT55
                         if (o is System.Windows.Forms.ComboBox)
                         {
                             //nếu là combobox movement phải làm riêng cách binding dữ liệu trên nó vì nó có hai trạng thái
-                            if ((((System.Windows.Forms.ComboBox)o).Name.Length > 8) && (((System.Windows.Forms.ComboBox)o).Name.Substring(0, 8) == "cboCount"))
+                            if ((o.Name.Length > 8) && (o.Name.Substring(0, 8) == "cboCount"))
                             {
                                 ((System.Windows.Forms.ComboBox)o).Items.Clear();
                                 ((System.Windows.Forms.ComboBox)o).Items.Add("0/0");
@@ -2054,9 +2054,9 @@ namespace TTLT55
                             }
                             else
                             {
-                                ((System.Windows.Forms.ComboBox)o).Tag = recordNumber;
+                                o.Tag = recordNumber;
                                 //Xóa giá trị trong trường tương ứng
-                                xField = xFields.GetField(((System.Windows.Forms.ComboBox)o).Name, grp.Name, recordNumber);
+                                xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                                 if ((xField != null))
                                 {
                                     xField.Value = string.Empty;
@@ -2071,7 +2071,7 @@ namespace TTLT55
                         else if (o is System.Windows.Forms.CheckBox)
                         {
                             //Xóa dữ liệu ở node hiện hành
-                            xField = xFields.GetField(((System.Windows.Forms.CheckBox)o).Name, grp.Name, recordNumber);
+                            xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                             if ((xField != null))
                             {
                                 xField.Index = recordNumber;
@@ -2082,7 +2082,7 @@ namespace TTLT55
                         else if (o is TVDate)
                         {
 
-                            xField = xFields.GetField(((TVDate)o).Name, grp.Name, recordNumber);
+                            xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                             if ((xField != null))
                             {
                                 xField.Index = recordNumber;
@@ -2095,7 +2095,7 @@ namespace TTLT55
                         else if (o is System.Windows.Forms.TextBox)
                         {
                             //Xóa dữ liệu ở node hiện hành
-                            xField = xFields.GetField(((System.Windows.Forms.TextBox)o).Name, grp.Name, recordNumber);
+                            xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                             if ((xField != null))
                             {
                                 // Clearing a chapter or article title also resets its CHUONG_SO.
@@ -2120,7 +2120,7 @@ namespace TTLT55
                         else if (o is AdvancedTextEditor)
                         {
                             //Xóa dữ liệu ở node hiện hành
-                            xField = xFields.GetField(((AdvancedTextEditor)o).Name, grp.Name, recordNumber);
+                            xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                             if ((xField != null))
                             {
                                 xField.Index = recordNumber;
@@ -2145,7 +2145,7 @@ namespace TTLT55
                             // Item count minus one is the record count after the removal, e.g. 3
                             // items give 2.
                             int xCountItem = ((System.Windows.Forms.ComboBox)o).Items.Count - 1;
-                            if ((((System.Windows.Forms.ComboBox)o).Name.Length > 8) && (((System.Windows.Forms.ComboBox)o).Name.Substring(0, 8) == "cboCount"))
+                            if ((o.Name.Length > 8) && (o.Name.Substring(0, 8) == "cboCount"))
                             {
                                 ((System.Windows.Forms.ComboBox)o).Items.Clear();
                                 grp.Tag = 1;
@@ -2158,8 +2158,8 @@ namespace TTLT55
                             }
                             else
                             {
-                                ((System.Windows.Forms.ComboBox)o).Tag = recordNumber;
-                                xField = xFields.GetField(((System.Windows.Forms.ComboBox)o).Name, grp.Name, recordNumber);
+                                o.Tag = recordNumber;
+                                xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                                 if ((xField != null))
                                 {
                                     xFields.Remove(xField);
@@ -2170,7 +2170,7 @@ namespace TTLT55
                         else if (o is System.Windows.Forms.CheckBox)
                         {
                             //Xóa dữ liệu ở node hiện hành
-                            xField = xFields.GetField(((System.Windows.Forms.CheckBox)o).Name, grp.Name, recordNumber);
+                            xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                             if ((xField != null))
                             {
                                 xField.Index = recordNumber;
@@ -2180,7 +2180,7 @@ namespace TTLT55
                         else if (o is TVDate)
                         {
                             //Xóa dữ liệu ở node hiện hành
-                            xField = xFields.GetField(((TVDate)o).Name, grp.Name, recordNumber);
+                            xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                             if ((xField != null))
                             {
                                 xField.Index = recordNumber;
@@ -2192,7 +2192,7 @@ namespace TTLT55
                         else if (o is System.Windows.Forms.TextBox)
                         {
                             //Xóa dữ liệu ở node hiện hành
-                            xField = xFields.GetField(((System.Windows.Forms.TextBox)o).Name, grp.Name, recordNumber);
+                            xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                             if ((xField != null))
                             {
                                 // Removing a chapter or article also removes its CHUONG_SO field.
@@ -2213,18 +2213,18 @@ namespace TTLT55
                                 //Nếu là trường lock thì để người dùng không thể chỉnh sửa dữ liệu
                                 if (xField.Lock == true)
                                 {
-                                    ((System.Windows.Forms.TextBox)o).Enabled = false;
+                                    o.Enabled = false;
                                 }
                                 else
                                 {
-                                    ((System.Windows.Forms.TextBox)o).Enabled = true;
+                                    o.Enabled = true;
                                 }
                             }
                         }
                         else if (o is AdvancedTextEditor)
                         {
                             //Xóa dữ liệu ở node hiện hành
-                            xField = xFields.GetField(((AdvancedTextEditor)o).Name, grp.Name, recordNumber);
+                            xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                             if ((xField != null))
                             {
                                 xField.Index = recordNumber;
@@ -2232,11 +2232,11 @@ namespace TTLT55
                                 //Nếu là trường lock thì để người dùng không thể chỉnh sửa dữ liệu
                                 if (xField.Lock == true)
                                 {
-                                    ((AdvancedTextEditor)o).Enabled = false;
+                                    o.Enabled = false;
                                 }
                                 else
                                 {
-                                    ((AdvancedTextEditor)o).Enabled = true;
+                                    o.Enabled = true;
                                 }
                             }
                         }
@@ -2244,7 +2244,7 @@ namespace TTLT55
                         else if ((o is System.Windows.Forms.PictureBox))
                         {
                             //Xóa dữ liệu ở node hiện hành
-                            xField = xFields.GetField(((System.Windows.Forms.PictureBox)o).Name, grp.Name, recordNumber);
+                            xField = xFields.GetField(o.Name, grp.Name, recordNumber);
                             if ((xField != null))
                             {
                                 if (xField.IsChildTable == true)
@@ -2301,7 +2301,7 @@ namespace TTLT55
                     {
                         //Sinh control binding navigator
 
-                        if ((((System.Windows.Forms.ComboBox)o).Name.Length > 8) && (((System.Windows.Forms.ComboBox)o).Name.Substring(0, 8) == "cboCount"))
+                        if ((o.Name.Length > 8) && (o.Name.Substring(0, 8) == "cboCount"))
                         {
                             // When the index changes, the navigator's SelectedIndexChanged handler
                             // runs, sets the same Tag, and calls this method again for the same
@@ -2313,8 +2313,8 @@ namespace TTLT55
                         }
                         else
                         {
-                            ((System.Windows.Forms.ComboBox)o).Tag = recordNumber;
-                            xField = xFields.GetField(((System.Windows.Forms.ComboBox)o).Name, grp.Name, int.Parse(((System.Windows.Forms.ComboBox)o).Tag.ToString()));
+                            o.Tag = recordNumber;
+                            xField = xFields.GetField(o.Name, grp.Name, int.Parse(o.Tag.ToString()));
                             if ((xField != null))
                             {
                                 ((System.Windows.Forms.ComboBox)o).SelectAll();
@@ -2329,14 +2329,14 @@ namespace TTLT55
                                 {
                                     ((System.Windows.Forms.ComboBox)o).SelectedIndex = ((System.Windows.Forms.ComboBox)o).FindString(xField.Value, 0);
                                 }
-                                ((System.Windows.Forms.ComboBox)o).Enabled = true;
+                                o.Enabled = true;
                             }
                         }
                     }
                     else if (o is CheckBox)
                     {
-                        ((System.Windows.Forms.CheckBox)o).Tag = recordNumber;
-                        xField = xFields.GetField(((System.Windows.Forms.CheckBox)o).Name, grp.Name, int.Parse(((System.Windows.Forms.CheckBox)o).Tag.ToString()));
+                        o.Tag = recordNumber;
+                        xField = xFields.GetField(o.Name, grp.Name, int.Parse(o.Tag.ToString()));
                         // Check boxes keep their current state when the stored value is empty.
                         if ((xField != null) && (xField.Value.Equals(string.Empty) == false))
                         {
@@ -2345,8 +2345,8 @@ namespace TTLT55
                     }
                     else if (o is TVDate)
                     {
-                        ((TVDate)o).Tag = recordNumber;
-                        xField = xFields.GetField(((TVDate)o).Name, grp.Name, int.Parse(((TVDate)o).Tag.ToString()));
+                        o.Tag = recordNumber;
+                        xField = xFields.GetField(o.Name, grp.Name, int.Parse(o.Tag.ToString()));
                         if ((xField != null) && (xField.Value.Equals(string.Empty) == false))
                         {
                             ((TVDate)o).Text = xField.Value;
@@ -2359,8 +2359,8 @@ namespace TTLT55
 
                     else if (o is System.Windows.Forms.TextBox)
                     {
-                        ((System.Windows.Forms.TextBox)o).Tag = recordNumber;
-                        xField = xFields.GetField(((System.Windows.Forms.TextBox)o).Name, grp.Name, int.Parse(((System.Windows.Forms.TextBox)o).Tag.ToString()));
+                        o.Tag = recordNumber;
+                        xField = xFields.GetField(o.Name, grp.Name, int.Parse(o.Tag.ToString()));
                         //Hiển thị dữ liệu tại control hiện hành
                         if ((xField != null))
                         {
@@ -2407,11 +2407,11 @@ namespace TTLT55
                             //Nếu trường này lock thì xác lập để người dùng không thể thay đổi thông tin
                             if (xField.Lock == true)
                             {
-                                ((System.Windows.Forms.TextBox)o).Enabled = false;
+                                o.Enabled = false;
                             }
                             else
                             {
-                                ((System.Windows.Forms.TextBox)o).Enabled = true;
+                                o.Enabled = true;
                             }
                         }
                     }
@@ -2705,7 +2705,7 @@ namespace TTLT55
                     {
                         // Disabled combos are not checked. Besides MinLenght, combos also fail
                         // when the value is longer than MaxLenght.
-                        if (xField.Required == true && xField.Value.Equals(string.Empty) && ((System.Windows.Forms.ComboBox)ctl).Enabled)
+                        if (xField.Required == true && xField.Value.Equals(string.Empty) && ctl.Enabled)
                         {
                             ((System.Windows.Forms.ComboBox)ctl).BackColor = Color.Orange;
                             ((System.Windows.Forms.ComboBox)ctl).Focus();
@@ -2713,28 +2713,28 @@ namespace TTLT55
                             return blnInvalid;
 
                         }
-                        else if (xField.Required == true && xField.Value.Equals(string.Empty) == false && ((System.Windows.Forms.ComboBox)ctl).Enabled && xField.Value.Length < xField.MinLenght)
+                        else if (xField.Required == true && xField.Value.Equals(string.Empty) == false && ctl.Enabled && xField.Value.Length < xField.MinLenght)
                         {
                             ((System.Windows.Forms.ComboBox)ctl).BackColor = Color.Orange;
                             ((System.Windows.Forms.ComboBox)ctl).Focus();
                             blnInvalid = true;
                             return blnInvalid;
                         }
-                        else if (xField.Required == true && xField.Value.Equals(string.Empty) == false && ((System.Windows.Forms.ComboBox)ctl).Enabled && xField.Value.Length > xField.MaxLenght)
+                        else if (xField.Required == true && xField.Value.Equals(string.Empty) == false && ctl.Enabled && xField.Value.Length > xField.MaxLenght)
                         {
                             ((System.Windows.Forms.ComboBox)ctl).BackColor = Color.Orange;
                             ((System.Windows.Forms.ComboBox)ctl).Focus();
                             blnInvalid = true;
                             return blnInvalid;
                         }
-                        else if (xField.Required == false && xField.Value.Equals(string.Empty) == false && ((System.Windows.Forms.ComboBox)ctl).Enabled && xField.Value.Length < xField.MinLenght)
+                        else if (xField.Required == false && xField.Value.Equals(string.Empty) == false && ctl.Enabled && xField.Value.Length < xField.MinLenght)
                         {
                             ((System.Windows.Forms.ComboBox)ctl).BackColor = Color.Orange;
                             ((System.Windows.Forms.ComboBox)ctl).Focus();
                             blnInvalid = true;
                             return blnInvalid;
                         }
-                        else if (xField.Required == false && xField.Value.Equals(string.Empty) == false && ((System.Windows.Forms.ComboBox)ctl).Enabled && xField.Value.Length > xField.MaxLenght)
+                        else if (xField.Required == false && xField.Value.Equals(string.Empty) == false && ctl.Enabled && xField.Value.Length > xField.MaxLenght)
                         {
                             ((System.Windows.Forms.ComboBox)ctl).BackColor = Color.Orange;
                             ((System.Windows.Forms.ComboBox)ctl).Focus();
@@ -3109,7 +3109,7 @@ namespace TTLT55
             // Tìm ComboBox hiển thị số bản ghi
             foreach (System.Windows.Forms.Control o in ((System.Windows.Forms.GroupBox)grpReceiver).Controls)
             {
-                if ((o is System.Windows.Forms.ComboBox) && (((System.Windows.Forms.ComboBox)o).Name.Length > 8) && (((System.Windows.Forms.ComboBox)o).Name.Substring(0, 8) == "cboCount"))
+                if ((o is System.Windows.Forms.ComboBox) && (o.Name.Length > 8) && (o.Name.Substring(0, 8) == "cboCount"))
                 {
                     comboCount = ((System.Windows.Forms.ComboBox)o);
                 }
@@ -3120,7 +3120,7 @@ namespace TTLT55
                 if (o is System.Windows.Forms.ComboBox)
                 //Nếu là điều khiển hiển thị num records/ tổng số records
                 {
-                    if ((comboCount.Name.Equals(((System.Windows.Forms.ComboBox)o).Name) == true))
+                    if ((comboCount.Name.Equals(o.Name) == true))
                     {
                         ((System.Windows.Forms.ComboBox)o).Items.Clear();
                         if (count == 1)
@@ -3152,10 +3152,10 @@ namespace TTLT55
                         if (((System.Windows.Forms.ComboBox)o).Items.Count > 0)
                         {
                             ((System.Windows.Forms.ComboBox)o).SelectedIndex = 0;
-                            FieldMapping oMap = new FieldMapping(((System.Windows.Forms.ComboBox)o).Name, grpReceiver.Name);
+                            FieldMapping oMap = new FieldMapping(o.Name, grpReceiver.Name);
                             if (oMap.FieldDes.Equals(string.Empty) == false)
                             {
-                                schema.Field xField = xDocument.BiblioDatas.Fields.GetField(((System.Windows.Forms.ComboBox)o).Name, grpReceiver.Name, 1);
+                                schema.Field xField = xDocument.BiblioDatas.Fields.GetField(o.Name, grpReceiver.Name, 1);
                                 if (xField.Value != null)
                                 {
                                     ((System.Windows.Forms.ComboBox)o).SelectedIndex = ((System.Windows.Forms.ComboBox)o).Items.IndexOf(xField.Value);
