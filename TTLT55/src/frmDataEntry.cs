@@ -1526,7 +1526,8 @@ namespace TTLT55
                                 {
                                     // Typing a chapter title numbers the chapter: CHUONG_SO gets
                                     // the Roman numeral of that field's index, e.g. index 3 gives
-                                    // "III".
+                                    // "III". The locked box shows it, so that moving and saving,
+                                    // which write the box back, keep it.
                                     if (xField.TableName.Equals("CHUONG") && xField.Name.Equals("TEN_CHUONG"))
                                     {
                                         schema.Field xChapterNo = this.oDocument.BiblioDatas.Fields.GetField("CHUONG_SO", "CHUONG", xRecordNumber);
@@ -1534,6 +1535,13 @@ namespace TTLT55
                                         {
                                             xChapterNo.Value = GetPartNumber(xChapterNo.Index);
                                             xChapterNo.State = schema.FieldState.Edited;
+                                            foreach (System.Windows.Forms.Control c in thisGroup.Controls)
+                                            {
+                                                if ((c is System.Windows.Forms.TextBox) && c.Name.Equals("CHUONG_SO"))
+                                                {
+                                                    c.Text = xChapterNo.Value;
+                                                }
+                                            }
                                         }
                                     }
                                     // An article's CHUONG_SO is copied from the chapter currently

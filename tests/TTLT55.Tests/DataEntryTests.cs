@@ -101,6 +101,24 @@ namespace TTLT55.Tests
 		}
 
 		[Fact]
+		public void ChaptersKeepTheirNumbersThroughMovingBackToTheFirstAndSaving()
+		{
+			frmDataEntry form = Open(new frmMain(), "1.3.1");
+			Field<TextBox>(form, "PHAN_DAU_QUY_CHE", "TRICH_YEU_NOI_DUNG").Text = "Quy chế làm việc";
+			Field<TextBox>(form, "CHUONG", "TEN_CHUONG").Text = "Quy định chung";
+			Press(form, "btnNew", "CHUONG");
+			Field<TextBox>(form, "CHUONG", "TEN_CHUONG").Text = "Tổ chức thực hiện";
+			Press(form, "btnFirst", "CHUONG");
+			Assert.Equal("I", Field<TextBox>(form, "CHUONG", "CHUONG_SO").Text);
+			Field<TextBox>(form, "NGUOI_KY", "TEN_NGUOI_KY").Text = "Lê Thị Bình";
+			Assert.Equal(new[] { form.ReadResourceElement("SUCESS_MSG_01") }, Save(form, "TTLT5506_cmdSave_Click", "Quy chế"));
+
+			schema.Fields fields = new Document.Business.Document("1.3.1", Id(form)).BiblioDatas.Fields;
+			Assert.Equal("I", fields.GetField("CHUONG_SO", "CHUONG", 1).Value);
+			Assert.Equal("II", fields.GetField("CHUONG_SO", "CHUONG", 2).Value);
+		}
+
+		[Fact]
 		public void SavingWithARequiredFieldLeftEmptyNamesThatFieldAndWritesNothing()
 		{
 			frmDataEntry form = Open(new frmMain(), "1.16");
